@@ -7,7 +7,7 @@ using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraSpellChecker;
 using YmGeneralLib.Generic;
 using System.Threading.Tasks;
-using DraveDor;
+using UEFrame;
 using DevExpress.XtraRichEdit;
 using DevExpress.Office.Utils;
 using QuaraTia.Event;
@@ -19,7 +19,7 @@ using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Linq;
 using System.Collections;
-using DraveDor.FileStyle;
+using UEFrame.FileStyle;
 using MemoryDataBaseInfo;
 using System.Drawing.Imaging;
 

@@ -15,9 +15,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSpellChecker;
 using DevExpress.XtraRichEdit.Commands;
 using QuaraTia.Event;
-using DraveDor;
-using DraveDor.FileStyle;
-using RenleRix.Generic;
+using UEFrame;
+using UEFrame.FileStyle;
+using YmGeneralLib.Generic;
 
 namespace QuaraTia
 {

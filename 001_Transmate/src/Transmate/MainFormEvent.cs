@@ -5,6 +5,7 @@ using UEFrame;
 using UEFrame.FileStyle;
 
 using QuaraTia;
+using QuaraTia.Generic;
 
 using System.Data;
 using System.Diagnostics;

@@ -117,6 +117,9 @@ namespace Transmate
         }
 
         private static Mutex _mtx;
+        private static FileStream _single;
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int flock(IntPtr fd, int operation);
         [STAThread]
         static void Main(string[] args)
         {
@@ -134,6 +137,13 @@ namespace Transmate
             // second launch sees startup false and exits without a message, though the splash
             // shown above has already started.
             _mtx = new Mutex(false, "TransmateSingle", out startup);
+            // Mono's named mutex is seen by its own process only, so there a lock on a file in
+            // the temp folder (released when the process ends) tells a second launch the same.
+            if (startup && Type.GetType("Mono.Runtime") != null)
+            {
+                _single = new FileStream(Path.Combine(Path.GetTempPath(), "TransmateSingle." + Environment.UserName), FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite);
+                startup = flock(_single.SafeFileHandle.DangerousGetHandle(), 6) == 0; // LOCK_EX | LOCK_NB
+            }
             if (!startup)
                 return;
             DevExpress.Skins.SkinManager.EnableFormSkins();
@@ -191,6 +201,11 @@ namespace Transmate
 
 
         public static bool Quit = true;
+
+        /// <summary>
+        /// 当前工作项状态(打开翻译窗口时取自LangConfig.Workitem)
+        /// </summary>
+        public static string Workitemstate;
 
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {

@@ -9,7 +9,29 @@ namespace QuaraTia.Generic
 {
     public class BingTranslator
     {
-     
+        private readonly string souLang;
+        private readonly string tranLang;
+        private readonly string clientId;
+        private readonly string clientSecret;
+
+        /// <summary>
+        /// 按语种名称和账号（Client ID、Client Secret）创建
+        /// </summary>
+        public BingTranslator(string souLang, string tranLang, string clientId, string clientSecret)
+        {
+            this.souLang = souLang;
+            this.tranLang = tranLang;
+            this.clientId = clientId;
+            this.clientSecret = clientSecret;
+        }
+
+        /// <summary>
+        /// 用创建时的语种和账号获取bing翻译的结果
+        /// </summary>
+        public string Translate(string soutext)
+        {
+            return Translate(soutext, souLang, tranLang, clientId, clientSecret);
+        }
 
         /// <summary>
         /// 获取bing翻译的结果
@@ -20,6 +42,11 @@ namespace QuaraTia.Generic
         /// <returns></returns>
       public static string Translate(string soutext, string flang, string tlang)
         {
+            return Translate(soutext, flang, tlang, "YOUR_CLIENT_ID", "YOUR_CLIENT_SECRET");
+        }
+
+      private static string Translate(string soutext, string flang, string tlang, string clientId, string clientSecret)
+        {
             // Unsupported languages throw before any network call. Any failure after that returns
             // "", which callers cannot tell apart from an empty translation.
             string toReturn;
@@ -29,7 +56,7 @@ namespace QuaraTia.Generic
             {
                 throw new Exception("暂时不支持此语种！");
             }
-            AdmAuthentication admAuth = new AdmAuthentication("YOUR_CLIENT_ID", "YOUR_CLIENT_SECRET");//通过这种方式创建身份验证对象比较好
+            AdmAuthentication admAuth = new AdmAuthentication(clientId, clientSecret);//通过这种方式创建身份验证对象比较好
             try
             {
                 // A new token is requested on every call. Nothing here caches it.
@@ -177,5 +204,41 @@ namespace QuaraTia.Generic
 
         [DataMember]
         public string scope { get; set; }
+    }
+
+    /// <summary>
+    /// Bing翻译的身份验证：用Client ID和Client Secret向令牌服务换取访问令牌
+    /// </summary>
+    public class AdmAuthentication
+    {
+        public static readonly string DatamarketAccessUri = "http://datamarket.accesscontrol.windows.net/v2/OAuth2-13";
+        private string request;
+
+        public AdmAuthentication(string clientId, string clientSecret)
+        {
+            this.request = string.Format("grant_type=client_credentials&client_id={0}&client_secret={1}&scope=http://api.microsofttranslator.com",
+                Uri.EscapeDataString(clientId), Uri.EscapeDataString(clientSecret));
+        }
+
+        /// <summary>
+        /// 获取访问令牌（每次调用都重新申请）；失败时抛出WebException
+        /// </summary>
+        public AdmAccessToken GetAccessToken()
+        {
+            WebRequest webRequest = WebRequest.Create(DatamarketAccessUri);
+            webRequest.ContentType = "application/x-www-form-urlencoded";
+            webRequest.Method = "POST";
+            byte[] bytes = Encoding.ASCII.GetBytes(this.request);
+            webRequest.ContentLength = bytes.Length;
+            using (Stream outputStream = webRequest.GetRequestStream())
+            {
+                outputStream.Write(bytes, 0, bytes.Length);
+            }
+            using (WebResponse webResponse = webRequest.GetResponse())
+            {
+                DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(AdmAccessToken));
+                return (AdmAccessToken)serializer.ReadObject(webResponse.GetResponseStream());
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress: appearance settings (font, colours, text options) of a control or grid part,
 // written from the program's calls.
+using System;
 using System.Drawing;
 using DevExpress.Utils.Drawing;
 
@@ -8,6 +9,7 @@ namespace DevExpress.Utils
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
+    public enum DefaultBoolean { True, False, Default }
 
     public partial class AppearanceOptions
     {
@@ -29,6 +31,8 @@ namespace DevExpress.Utils
     public partial class AppearanceObject
     {
         private Font font;
+        private Color foreColor = SystemColors.ControlText;
+        private Color backColor = Color.Empty;
 
         public AppearanceObject()
         {
@@ -36,14 +40,27 @@ namespace DevExpress.Utils
             TextOptions = new TextOptions();
         }
 
+        /// <summary>Raised when a colour or the font is set, so the owning control can show it.</summary>
+        internal event EventHandler Changed;
+
         public Font Font
         {
-            get { return font ?? Control.DefaultFontOrFallback; }
-            set { font = value; Options.UseFont = value != null; }
+            get { return font ?? System.Windows.Forms.Control.DefaultFont; }
+            set { font = value; Options.UseFont = value != null; OnChanged(); }
         }
 
-        public Color ForeColor { get; set; } = SystemColors.ControlText;
-        public Color BackColor { get; set; } = Color.Empty;
+        public Color ForeColor
+        {
+            get { return foreColor; }
+            set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); }
+        }
+
+        public Color BackColor
+        {
+            get { return backColor; }
+            set { backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); }
+        }
+
         public Color BackColor2 { get; set; } = Color.Empty;
         public Color BorderColor { get; set; } = Color.Empty;
         public AppearanceOptions Options { get; private set; }
@@ -68,9 +85,18 @@ namespace DevExpress.Utils
             return new SolidBrush(ForeColor);
         }
 
-        private static class Control
+        /// <summary>Puts the colours and font that are in use onto a WinForms control.</summary>
+        internal void ApplyTo(System.Windows.Forms.Control control)
         {
-            public static Font DefaultFontOrFallback { get { return System.Windows.Forms.Control.DefaultFont; } }
+            if (control == null) return;
+            if (Options.UseFont && font != null) control.Font = font;
+            if (Options.UseForeColor) control.ForeColor = foreColor;
+            if (Options.UseBackColor) control.BackColor = backColor;
+        }
+
+        private void OnChanged()
+        {
+            Changed?.Invoke(this, EventArgs.Empty);
         }
     }
 }

@@ -1,0 +1,9 @@
+namespace QuaraTia.Event {
+    /// <summary>
+    /// 换行方向
+    /// </summary>
+    public enum RowChengeEnum {
+        Next,
+        UpPage
+    }
+}
