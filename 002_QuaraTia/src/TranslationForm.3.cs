@@ -449,6 +449,7 @@ namespace QuaraTia
         /// <summary>
         /// 快速查询事件
         /// </summary>
+        private LookDelegate ad;
         public event LookDelegate SearchingEvents
         {
             // Lock-free subscribe. The new delegate is combined onto a snapshot of ad, and the
@@ -910,17 +911,17 @@ namespace QuaraTia
                 if (e.KeyValue >= 49 && e.KeyValue <= 57)
                 {
                     e.Handled = true;
-                    onGet.Invoke(e.KeyValue - 49);
+                    onGet?.Invoke(e.KeyValue - 49);
                 }
                 else if (e.KeyValue >= 97 && e.KeyValue <= 105)
                 {
                     e.Handled = true;
-                    onGet.Invoke(e.KeyValue - 97);
+                    onGet?.Invoke(e.KeyValue - 97);
                 }
                 else if (e.KeyValue == 96 || e.KeyValue == 48)
                 {
                     e.Handled = true;
-                    onGet.Invoke(9);
+                    onGet?.Invoke(9);
                 }
             }
         }

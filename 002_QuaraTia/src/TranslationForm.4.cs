@@ -571,8 +571,9 @@ namespace QuaraTia
         /// </summary>
         private void SelectLinkToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // A new handler is added on every click to a shared instance, so one choice can
-            // trigger the link creation more than once.
+            // The dialog is shared, so the handler is removed before it is added: one choice
+            // creates the link once.
+            XtraSelectLinkForm.Instance.CreateHyperlinkforSelectedText -= new Action<string>(Instance_CreateHyperlinkforSelectedText);
             XtraSelectLinkForm.Instance.CreateHyperlinkforSelectedText += new Action<string>(Instance_CreateHyperlinkforSelectedText);
             XtraSelectLinkForm.Instance.ShowDialog();
 

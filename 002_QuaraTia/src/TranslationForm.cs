@@ -146,11 +146,43 @@ namespace QuaraTia
         /// context.
         /// </summary>
         [DllImport("imm32.dll", EntryPoint = "ImmGetContext")]
-        public extern static IntPtr ImmGetContext(IntPtr hwnd);
+        private extern static IntPtr NativeImmGetContext(IntPtr hwnd);
         [DllImport("imm32.dll", EntryPoint = "ImmGetConversionStatus")]
-        public extern static bool ImmGetConversionStatus(IntPtr himc, ref IntPtr lpdw, ref IntPtr lpdw2);
+        private extern static bool NativeImmGetConversionStatus(IntPtr himc, ref IntPtr lpdw, ref IntPtr lpdw2);
         [DllImport("imm32.dll", EntryPoint = "ImmSetConversionStatus")]
-        public extern static bool ImmSetConversionStatus(IntPtr himc, IntPtr dw1, IntPtr dw2);
+        private extern static bool NativeImmSetConversionStatus(IntPtr himc, IntPtr dw1, IntPtr dw2);
+
+        /// <summary>
+        /// 系统没有imm32.dll（如Linux）时不再调用，输入法状态保持不变
+        /// </summary>
+        private static bool immMissing;
+
+        public static IntPtr ImmGetContext(IntPtr hwnd)
+        {
+            if (immMissing) return IntPtr.Zero;
+            try { return NativeImmGetContext(hwnd); }
+            catch (DllNotFoundException) { immMissing = true; }
+            catch (EntryPointNotFoundException) { immMissing = true; }
+            return IntPtr.Zero;
+        }
+
+        public static bool ImmGetConversionStatus(IntPtr himc, ref IntPtr lpdw, ref IntPtr lpdw2)
+        {
+            if (immMissing) return false;
+            try { return NativeImmGetConversionStatus(himc, ref lpdw, ref lpdw2); }
+            catch (DllNotFoundException) { immMissing = true; }
+            catch (EntryPointNotFoundException) { immMissing = true; }
+            return false;
+        }
+
+        public static bool ImmSetConversionStatus(IntPtr himc, IntPtr dw1, IntPtr dw2)
+        {
+            if (immMissing) return false;
+            try { return NativeImmSetConversionStatus(himc, dw1, dw2); }
+            catch (DllNotFoundException) { immMissing = true; }
+            catch (EntryPointNotFoundException) { immMissing = true; }
+            return false;
+        }
 
         #region 公共属性
         public string UtxFilePath = "";//utx项目文件路徑
@@ -200,6 +232,13 @@ namespace QuaraTia
         /// </summary>
         public event Action<int> GetMemByNum;
 
+        // The parts raise these events through the short names below.
+        private static EventHandler l { get { return ShowMiniToolbar; } }
+        private EventHandler SeClipBoard { get { return UpdateFormatRibbonStatus; } }
+        private static Action<bool> q { get { return SetTranWordRibbonEnableStatus; } }
+        private Action<int> r { get { return GetMemByNum; } }
+        private ButtonChangedHandler z { get { return ButtonChanged; } }
+        private ReferenceHandler aa { get { return ReferenceClick; } }
 
         #endregion
 
@@ -378,7 +417,6 @@ namespace QuaraTia
 
 
         }
-        public delegate void MemAndTermHandler(object sender, MemAndTremEvent e);
 
         /// <summary>
         /// Occurs when [focused cell chenged].

@@ -251,6 +251,8 @@ namespace WebStub
                     return MachineTranslation.Baidu(this, r);
                 case "api.tmxmall.com":
                     return TmxmallService.Answer(this, r);
+                case "www.transtool.example":
+                    return HelpSite.Answer(r);
             }
             StubResponse page = SearchSites.Answer(this, r);
             return page ?? StubResponse.NotFound(r);

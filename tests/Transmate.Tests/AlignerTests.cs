@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
+using MemoryDataBaseInfo;
 using TransAlignerSpace;
 using Xunit;
 
@@ -55,6 +57,74 @@ namespace Transmate.Tests
             // "Smith." does.
             List<string> parts = FileConfig.SplitWord("I met Mr. Smith. He left.");
             Assert.Equal(new[] { "I met Mr. Smith. ", "He left." }, parts);
+        }
+
+        [Fact]
+        public void Aligner_saves_uealg_and_opens_it_again()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            try
+            {
+                string file = Path.Combine(dir, "a.uealg");
+                using (TransAlignerForm taf = new TransAlignerForm(Path.Combine(dir, "Management.xml")))
+                {
+                    taf.DataSource = new SouAndTranLst
+                    {
+                        new SouAndTran { ParagraphIndex = 1, SouWord = "Tom & Jerry <1>", TranWord = "猫和老鼠", Stat = true },
+                        new SouAndTran { ParagraphIndex = 2, SouWord = "Good bye.", TranWord = "" }
+                    };
+                    taf.SaveFile(file);
+                    Assert.True(taf.savefile);
+                    Assert.Equal(file, taf.FilePath);
+                }
+                using (TransAlignerForm taf = new TransAlignerForm(Path.Combine(dir, "Management.xml")))
+                {
+                    taf.OpenFileUealg(file);
+                    Assert.True(taf.state);
+                    Assert.Equal(file, taf.FilePath);
+                    Assert.Equal(new[] { "1|Tom & Jerry <1>|猫和老鼠|True", "2|Good bye.||False" },
+                        taf.DataSource.Select(x => x.ParagraphIndex + "|" + x.SouWord + "|" + x.TranWord + "|" + x.Stat));
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void Aligner_exports_pairs_to_a_memory_under_the_detected_language_pair()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            try
+            {
+                string file = Path.Combine(dir, "a.uealg");
+                string memory = Path.Combine(dir, "m.uetm");
+                Uealg.saveutx(new SouAndTranLst
+                {
+                    new SouAndTran { ParagraphIndex = 1, SouWord = "Good morning.", TranWord = "早上好。" },
+                    new SouAndTran { ParagraphIndex = 2, SouWord = "Good bye.", TranWord = "再见。" },
+                    new SouAndTran { ParagraphIndex = 3, SouWord = "Untranslated.", TranWord = "" }
+                }, file);
+                using (TransAlignerForm taf = new TransAlignerForm(Path.Combine(dir, "Management.xml")))
+                {
+                    taf.OpenFileUealg(file);
+                    // A .uealg carries no languages: they are told from the text, by the names the
+                    // memories use.
+                    taf.GetsLanguage();
+                    Assert.Equal("英语", taf.Sou);
+                    Assert.Equal("中文简体", taf.Tran);
+
+                    int exported = taf.ExportData(new List<MemoryClass> { new MemoryClass { MemoryPaths = memory } });
+                    Assert.Equal(2, exported);
+                }
+                List<MemoryFields> rows = new MemFileService().GetLoaclMemDate("英语", "中文简体", memory, "");
+                Assert.Equal(new[] { "Good morning.=早上好。", "Good bye.=再见。" }, rows.Select(x => x.Orig + "=" + x.Tran));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -191,13 +191,13 @@ namespace TransAlignerSpace
         public static string GetLang(string str)
         {
             // Counts runs of Latin letters (with _ ' -) as words against single CJK characters, so
-            // "hello 你好" scores 1 to 2 and returns 中文. With no match at all, lang keeps a null key
-            // and 中文 is returned.
+            // "hello 你好" scores 1 to 2 and returns 中文简体. With no match at all, lang keeps a null
+            // key and 中文简体 is returned. The names are the ones the memories' language pairs use.
             KeyValuePair<string, int> lang = new KeyValuePair<string, int>();
             Dictionary<string, int> Langlst = new Dictionary<string, int>();
             int tem = 0;
-            Langlst["英文"] = Regex.Matches(str, @"(?i)[a-z_'-]+").Count;
-            Langlst["中文"] = Regex.Matches(str, @"[\u4e00-\u9fa5]").Count;
+            Langlst["英语"] = Regex.Matches(str, @"(?i)[a-z_'-]+").Count;
+            Langlst["中文简体"] = Regex.Matches(str, @"[\u4e00-\u9fa5]").Count;
 
             foreach (var lan in Langlst)
             {
@@ -207,7 +207,7 @@ namespace TransAlignerSpace
                 }
             }
             if (string.IsNullOrEmpty(lang.Key))
-                return "中文";
+                return "中文简体";
             return lang.Key;
         }
     }

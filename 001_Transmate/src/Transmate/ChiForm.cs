@@ -15,13 +15,13 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using MemoryDataBaseInfo.Entity;
 using UEFrame;
-using UEFrame.ExchangeData;
 using UEFrame.FileStyle;
 using QuaraTia;
 using QuaraTia.Event;
 using MemoryDataBaseInfo;
 using Transmate.Properties;
 using Transmate.FromEvent;
+using CustomTerm = QuaraTia.Event.CustomTerm;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit.Commands.Internal;
@@ -34,6 +34,11 @@ namespace Transmate
     public partial class ChiForm : TranslationForm
     {
         public AttrUser Au;
+
+        /// <summary>
+        /// 最近创建的翻译窗口
+        /// </summary>
+        public static ChiForm johnform;
 
         /// <summary>
         /// 当前行索引
@@ -98,6 +103,7 @@ namespace Transmate
             : base(filename, userpro, TransLationFormType.Chi, num)
         {
             this.InitializeComponent();
+            johnform = this;
             this.AnnotationVisible = false;
             this.AnnotationColumnText = "校稿";
         }
@@ -106,6 +112,7 @@ namespace Transmate
             : base(filename, userpro, TransLationFormType.Chi)
         {
             this.InitializeComponent();
+            johnform = this;
             this.AnnotationVisible = false;
             this.AnnotationColumnText = "校稿";
         }
@@ -114,6 +121,7 @@ namespace Transmate
             : base(TransLationFormType.Chi)
         {
             this.InitializeComponent();
+            johnform = this;
             this.AnnotationVisible = false;
             this.AnnotationColumnText = "校稿";
         }
@@ -419,9 +427,9 @@ namespace Transmate
                 #region 修改记忆库信息
                 MainForm.fm.QueryStatus();
                 List<String> MemPath = MainForm.fm.MemoryUpdate;
-                // Only an UpPage move with a non-blank old translation saves the old source and
-                // translation pair, to every updatable memory.
-                if (e.Direction == RowChengeEnum.UpPage && !String.IsNullOrWhiteSpace(e.OldTranText))
+                // A confirmed segment (the editor sends Next on Ctrl+Enter) with a non-blank
+                // translation saves its source and translation pair to every updatable memory.
+                if (e.Direction == RowChengeEnum.Next && !String.IsNullOrWhiteSpace(e.OldTranText))
                 {
 
                     MemFileService msvice = new MemFileService();
@@ -576,6 +584,18 @@ namespace Transmate
         private void ChiForm_Load(object sender, EventArgs e)
         {
             SetTermPath();
+        }
+
+        /// <summary>
+        /// 关闭没有放进主窗口的翻译窗口（打开后未显示的）；已显示在主窗口中的不关闭
+        /// </summary>
+        public void CloseMe()
+        {
+            if (!this.IsDisposed && this.MdiParent == null && !this.Visible)
+            {
+                this.Close();
+                this.Dispose();
+            }
         }
 
         /// <summary>

@@ -314,6 +314,10 @@ namespace Transmate
                                             // passed through unchanged. A true result only adds to
                                             // i1.
                                             bool tpd = Tf.Pretranslation(Transmate.FromEvent.ConnectionString.DataProcedureStr, Transmate.FromEvent.ConnectionString.SqlitePwd, false, projectSourceLanguage, projectTargetLanguage, terlist);
+                                            // The utx keeps pointing at the project file: Litepath
+                                            // carried the memories only for the pretranslation.
+                                            Tf.DataSource.Litepath = Messpaths;
+                                            Tf.Save(spath);
                                             if (tpd)
                                             {
                                                 i1++;
@@ -550,31 +554,6 @@ namespace Transmate
         #endregion
 
         #region 内部方法
-        /// <summary>
-        /// 生成XPath字符串常量
-        /// </summary>
-        private static string XPathLiteral(string value)
-        {
-            // A null value becomes an empty literal, so the query matches only empty elements.
-            if (value == null)
-            {
-                return "''";
-            }
-            // XPath 1.0 has no escape inside a literal, so the quote character that does not occur
-            // in the value is used as the delimiter.
-            if (!value.Contains("'"))
-            {
-                return "'" + value + "'";
-            }
-            if (!value.Contains("\""))
-            {
-                return "\"" + value + "\"";
-            }
-            // For a value holding both quote kinds, the text is split at each single quote and
-            // rejoined with concat. For example, It's "x" becomes concat('It',"'",'s "x"').
-            return "concat('" + value.Replace("'", "',\"'\",'") + "')";
-        }
-
         private void simpleButton3_Click(object sender, EventArgs e)
         {
 

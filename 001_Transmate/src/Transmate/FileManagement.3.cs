@@ -17,7 +17,6 @@ using MemoryDataBaseInfo.Entity;
 using Plugin;
 using UEFrame.FileOperate;
 using QuaraTia;
-using Plugin.FourthInterface;
 
 namespace Transmate
 {
@@ -204,7 +203,7 @@ namespace Transmate
                             MemFileService fileservice = new MemFileService();
                             filepath = memOpenDialog.FileName;
                             int importSum = 0;
-                            listmf = memoryform.ImportsdltmFile();
+                            listmf = memoryform.ImportsdltmFile(memOpenDialog.FileName, projectSourceLanguage, projectTargetLanguage);
                             if (listmf != null && listmf.Count > 0)
                             {
                                 try

@@ -490,7 +490,7 @@ namespace Transmate
                                     int i = 0;
                                     // The sdltb reader belongs to a separate XtraTermbaseData
                                     // instance rather than to this form.
-                                    listTerm = xtd.ImportsdltbFile();
+                                    listTerm = xtd.ImportsdltbFile(ofd.FileName, projectSourceLanguage, projectTargetLanguage);
                                     if (listTerm != null && listTerm.Count > 0)
                                     {
                                         {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using QuaraTia;
-using UEWord;
-using UEContent;
 using Transmate.Control;
 using Transmate.FromEvent;
 using DevExpress.XtraSplashScreen;

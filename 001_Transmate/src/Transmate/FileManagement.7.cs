@@ -336,7 +336,7 @@ namespace Transmate
         private void FileManagement_Enter(object sender, EventArgs e)
         {
             translation_Enter_Leave(this.EnterNumber);
-            ef.Invoke(this);
+            SetFileManagement?.Invoke(this);
         }
         /// <summary>
         /// Shows the file list: rebuilds _myfilelist from the File elements in the project file and
@@ -462,22 +462,6 @@ namespace Transmate
                 downClickFlag = false;
             }
 
-        }
-
-        /// <summary>
-        /// Builds an XPath string literal for a value that may hold quotes. Without quotes it is
-        /// wrapped in single quotes; with only single quotes it is wrapped in double quotes; with
-        /// both it becomes a concat() of pieces, e.g. a'b"c gives concat('a',"'",'b"c'). A null
-        /// value gives the empty literal.
-        /// </summary>
-        private static string XPathLiteral(string value)
-        {
-            if (value == null) return "''";
-            if (!value.Contains("'")) return "'" + value + "'";
-            if (!value.Contains("\"")) return "\"" + value + "\"";
-            // Each single quote closes the current literal, adds "'" as its own argument and
-            // reopens, so the pieces join back to the input.
-            return "concat('" + value.Replace("'", "',\"'\",'") + "')";
         }
 
         /*获取有效记忆库*/

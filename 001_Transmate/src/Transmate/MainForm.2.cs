@@ -13,17 +13,12 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using HtmlAgilityPack;
-using PanGu;
 using Plugin;
-using TMdal;
 using Transmate.FromEvent;
 using UEFrame;
 using QuaraTia;
 using YmGeneralLib.Generic;
-using TerminologyImportSpace;
 using TransAlignerSpace;
-using FileManagement;
-using SearchSection;
 using System.ComponentModel.Design;
 
 namespace Transmate

@@ -11,9 +11,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 
-using Transmate.Common;
 using Transmate.TransmateAligner;
-using Transmate.UIPlugin;
 
 using MemoryDataBaseInfo;
 using MemoryDataBaseInfo.ORM;

@@ -11,13 +11,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Ribbon;
 using YmGeneralLib.Generic;
 using DevExpress.XtraBars;
-using Transmate.Memory;
-using Transmate.TermBase;
-using Systran;
-using Transmate.GoogleFrame;
-using Transmate.BaiduFrame;
 using TransmateEnterprise.ExtensionClass;
-using Transmate.file;
 
 namespace Transmate
 {
@@ -40,7 +34,6 @@ namespace Transmate
         /// </summary>
         public static FileManagement fm = null;
 
-        public delegate void OpenFileCreateForm(string filename, files tf, pfiles pf);
         public delegate void SetTerm(List<string> lst);
 
        

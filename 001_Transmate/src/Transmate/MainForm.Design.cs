@@ -1,7 +1,6 @@
 #pragma warning disable 109
 namespace Transmate
 {
-    using UERibbonCommon;
 
     partial class MainForm
     {

@@ -12,18 +12,12 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using Plugin;
-using Transmate.Plugin;
-using Transmate.Style;
 using TransmateEnterprise;
 using QuaraTia;
 using QuaraTia.Event;
-using YmCommUtils;
 using YmControlLib;
-using Transmate.Util;
-using QuaraTia.Util;
 using YmGeneralLib;
 using Transmate.FromEvent;
-using Transmate.Update;
 namespace Transmate
 {
 	/// <summary>
@@ -94,6 +88,8 @@ namespace Transmate
         public MainForm(string filepath)
 		{
 			InitializeComponent();
+            FileManagement.SetFileManagement += new Action<FileManagement>(FileManagement_SetFileManagement);
+            FileManagement.translation_Enter_Leave += new Action<int>(fm_gridcontrol2_enter);
 			LoadSkin();
 			List<AttrUser> lsu = Program.Usercg.Personality.AttrUser.Where(p => p.Uname == "").ToList();
 			if (lsu.Count > 0)
@@ -109,8 +105,13 @@ namespace Transmate
 				XtraMessageBox.Show("配置文件加载错误!", "Transmate");
 				this.Close();
 			}
+			// No project window opens here, so the editor's memory and term look-ups use a project
+			// view of their own, pointed at the file's project when the editor becomes active.
+			fm = new FileManagement();
 			// The file opens through an asynchronous delegate call, so CreateForm runs off the UI
-			// thread; this is why it reaches controls only through Invoke.
+			// thread; this is why it reaches controls only through Invoke, which needs the window
+			// handle at once.
+			CreateHandle();
 			OpenFileCreateForm ofCreateFormDelegate = new OpenFileCreateForm(CreateForm);
 			// 该方法将在后台线程上执行委托的异步调用。
 			ofCreateFormDelegate.BeginInvoke(filepath, null, null, null, null);

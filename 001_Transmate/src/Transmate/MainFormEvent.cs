@@ -79,7 +79,7 @@ namespace Transmate
                 {
                     for (int i = 0; i < mllResult.tu_set.Length; i++)
                     {
-                        Tu tu = mllResult.tu_set[i];
+                        TmxMall.Tu tu = mllResult.tu_set[i];
                         // The row layout is icon, category, running number, source, match, target,
                         // origin. The category text "Tmxmall在线翻译" is what the grid handlers switch
                         // on. The fuzzy value is parsed with the current culture and shown as a

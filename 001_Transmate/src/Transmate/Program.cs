@@ -162,7 +162,9 @@ namespace Transmate
         public static void Login()
         {
 
-            string commandLine = Environment.CommandLine;
+            // Windows quotes each path the shell passes ("exe" "file"); Mono's command line quotes only
+            // arguments with spaces, so the arguments are quoted here the way Windows passes them.
+            string commandLine = string.Join(" ", Environment.GetCommandLineArgs().Select(a => "\"" + a + "\""));
             // Splitting the raw command line on double quotes turns "exe" "file" into ["", exe, "
             // ", file, ""]. More than 3 parts means a quoted argument exists, and the
             // second-to-last part is the last quoted path.

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using QuaraTia;
-using MemoryLib;
 using MemoryDataBaseInfo;
 using YmGeneralLib;
 using YmGeneralLib.ExcelLib;

@@ -17,8 +17,6 @@ using System.Text;
 using System.Windows.Forms;
 using UEFrame.FileOperate;
 using UEFrame.FileStyle;
-using UEFrame.UEControls;
-using UEFrame.UEControls.Controls;
 using QuaraTia;
 using YmGeneralLib.Generic;
 using System.Net;

@@ -159,6 +159,14 @@ namespace Transmate
             {
                 //每次带入记忆库查询后剩下的值存储下来，供模糊匹配使用
                 mfs.ExacmatchMemByList(fileList, Sou, Tran, memory, FromEvent.ConnectionString.SqlitePwd, ref list2, ref NumberSegments);
+                // 完全匹配的句段(不在剩下的句段中)的字数,与句段数一样逐库累加
+                foreach (string segment in fileList)
+                {
+                    if (segment != null && !list2.Contains(segment))
+                    {
+                        Length += System.Text.RegularExpressions.Regex.Matches(segment, @"[\d\.\~a-zA-Z`!@#$%\^\&\*\(\)\{\}\:\\/\'\<\>,_\+\-\=\x22;]+|[\u4e00-\u9fa5，。；？~！：、‘“”’……《》【】（）]").Count;
+                    }
+                }
             }
             //以上为筛选出100%的
 

@@ -9,7 +9,6 @@ using System.Xml;
 using System.Text;
 using YmGeneralLib.Generic;
 using System.Linq;
-using Transmate.Entity;
 using QuaraTia;
 using UEFrame.FileOperate;
 using Transmate.FromEvent;
@@ -1317,6 +1316,7 @@ namespace Transmate
                             }
                             break;
                         case 2:
+                        {
                             //导出xlsx  
                             MemFileService services = new MemFileService();
                             List<MemoryDataBaseInfo.MemoryFields> lists = services.GetLoaclMemDate(Sou, Tran, memory, ConnectionString.SqlitePwd);
@@ -1331,6 +1331,7 @@ namespace Transmate
                             // were written.
                             XtraMessageBox.Show(index - 1 > 0 ? "成功导出" + (index - 1) + "条数据" : "导出失败", "Transmate");
                             break;
+                        }
                         case 3:
                             MemFileService servicess = new MemFileService();
                             List<MemoryDataBaseInfo.MemoryFields> listss = servicess.GetLoaclMemDate(Sou, Tran, memory, ConnectionString.SqlitePwd);

@@ -792,7 +792,8 @@ namespace Transmate
             string ueprjpath = "";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                ueprjpath = openFileDialog1.FileName;
+                // The path is cut at "\" below; a dialog under Mono answers with "/".
+                ueprjpath = openFileDialog1.FileName.Replace('/', '\\');
             }
             else 
             {
@@ -953,7 +954,8 @@ namespace Transmate
         /// </summary>
         private void CopyDirectory(string srcdir, string desdir)
         {
-            string folderName = srcdir.Substring(srcdir.LastIndexOf("\\") + 1);
+            // Names are taken with Path.GetFileName: under Mono the entries come back joined with "/".
+            string folderName = Path.GetFileName(srcdir);
 
             string desfolderdir = desdir + "\\" + folderName;
 
@@ -968,7 +970,7 @@ namespace Transmate
             {
                 if (Directory.Exists(file))// 先当作目录处理如果存在这个目录就递归Copy该目录下面的文件
                 {
-                    string currentdir = desfolderdir + "\\" + file.Substring(file.LastIndexOf("\\") + 1);
+                    string currentdir = desfolderdir + "\\" + Path.GetFileName(file);
                     if (!Directory.Exists(currentdir))
                     {
                         Directory.CreateDirectory(currentdir);
@@ -981,7 +983,7 @@ namespace Transmate
 
                 else // 否则直接copy文件
                 {
-                    string srcfileName = file.Substring(file.LastIndexOf("\\") + 1);
+                    string srcfileName = Path.GetFileName(file);
 
                     srcfileName = desfolderdir + "\\" + srcfileName;
 

@@ -232,6 +232,17 @@ namespace Transmate
 
         }
         /// <summary>
+        /// 导入指定的sdl术语库文件：项目窗口在新建的窗体上调用，文件与语言对由调用方给出
+        /// </summary>
+        public List<MemoryFields> ImportsdltbFile(string path, string sl, string tl)
+        {
+            filepath = path;
+            Sou = sl;
+            Tran = tl;
+            return ImportsdltbFile();
+        }
+
+        /// <summary>
         /// 导入sdl
         /// </summary>
         /// <returns></returns>

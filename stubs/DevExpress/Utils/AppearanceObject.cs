@@ -40,25 +40,26 @@ namespace DevExpress.Utils
             TextOptions = new TextOptions();
         }
 
-        /// <summary>Raised when a colour or the font is set, so the owning control can show it.</summary>
+        /// <summary>Raised when a colour or the font changes, so the owning control can show it (setting the
+        /// value it already has raises nothing: handlers that set appearances while painting repaint once).</summary>
         internal event EventHandler Changed;
 
         public Font Font
         {
             get { return font ?? System.Windows.Forms.Control.DefaultFont; }
-            set { font = value; Options.UseFont = value != null; OnChanged(); }
+            set { if (Equals(font, value)) return; font = value; Options.UseFont = value != null; OnChanged(); }
         }
 
         public Color ForeColor
         {
             get { return foreColor; }
-            set { foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); }
+            set { if (foreColor == value) return; foreColor = value; Options.UseForeColor = !value.IsEmpty; OnChanged(); }
         }
 
         public Color BackColor
         {
             get { return backColor; }
-            set { backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); }
+            set { if (backColor == value) return; backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); }
         }
 
         public Color BackColor2 { get; set; } = Color.Empty;

@@ -14,6 +14,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         private AppearanceObject appearance = new AppearanceObject();
         private bool readOnly;
+        private ContextMenuStrip contextMenuStrip;
 
         public RepositoryItem()
         {
@@ -31,6 +32,13 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return readOnly; }
             set { readOnly = value; OnPropertiesChanged(); }
+        }
+
+        /// <summary>The editor's shortcut menu; it replaces the menu the editor shows by itself.</summary>
+        public virtual ContextMenuStrip ContextMenuStrip
+        {
+            get { return contextMenuStrip; }
+            set { contextMenuStrip = value; OnPropertiesChanged(); }
         }
 
         // Raised for every editor that uses these settings, with the editor as sender.
@@ -58,6 +66,7 @@ namespace DevExpress.XtraEditors.Repository
             AutoHeight = item.AutoHeight;
             readOnly = item.ReadOnly;
             NullText = item.NullText;
+            contextMenuStrip = item.ContextMenuStrip;
             AppearanceObject a = item.Appearance;
             if (a.Options.UseFont) appearance.Font = a.Font;
             if (a.Options.UseForeColor) appearance.ForeColor = a.ForeColor;
@@ -94,7 +103,9 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Tells the editor that owns these settings to show them.</summary>
         protected void OnPropertiesChanged()
         {
-            if (OwnerEdit != null) OwnerEdit.OnPropertiesChanged();
+            if (OwnerEdit == null) return;
+            OwnerEdit.ApplyContextMenuStrip();
+            OwnerEdit.OnPropertiesChanged();
         }
 
         protected internal virtual void RaiseEditValueChanged(object sender, EventArgs e)
@@ -177,6 +188,15 @@ namespace DevExpress.XtraEditors
         {
             EditValueChanged?.Invoke(this, EventArgs.Empty);
             Properties.RaiseEditValueChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>The settings' shortcut menu, on the editor and the control it wraps.</summary>
+        internal void ApplyContextMenuStrip()
+        {
+            ContextMenuStrip menu = Properties.ContextMenuStrip;
+            if (menu == null) return;
+            ContextMenuStrip = menu;
+            foreach (Control c in Controls) c.ContextMenuStrip = menu;
         }
 
         /// <summary>Shows the edit value in the wrapped control; editors override it.</summary>

@@ -108,11 +108,23 @@ namespace DevExpress.XtraGrid
             AllowUserToResizeRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            ScrollBars = ScrollBars.Vertical;
             BackgroundColor = SystemColors.Window;
             BorderStyle = BorderStyle.None;
             RowHeadersWidth = 24;
             RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             EnableHeadersVisualStyles = false;
+        }
+
+        // Enter does not move to the next row: the view's KeyDown gets it (Enter/F2 open the editor there).
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            return (keyData & Keys.KeyCode) != Keys.Enter && base.ProcessDialogKey(keyData);
+        }
+
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            return e.KeyCode == Keys.Enter || base.ProcessDataGridViewKey(e);
         }
     }
 }

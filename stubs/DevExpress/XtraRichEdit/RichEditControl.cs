@@ -140,6 +140,7 @@ namespace DevExpress.XtraRichEdit
         private void Step(List<Snapshot> from, List<Snapshot> to)
         {
             if (from.Count == 0) return;
+            PullSelection(document);
             to.Add(Take());
             Snapshot s = from[from.Count - 1];
             from.RemoveAt(from.Count - 1);
@@ -231,11 +232,16 @@ namespace DevExpress.XtraRichEdit
         {
             FontStyle style = (f.Bold ? FontStyle.Bold : 0) | (f.Italic ? FontStyle.Italic : 0)
                 | (f.Underline != UnderlineType.None ? FontStyle.Underline : 0) | (f.Strikeout != StrikeoutType.None ? FontStyle.Strikeout : 0);
-            SelectionFont = GetFont(f.FontName, f.Script == CharScript.None ? f.FontSize : f.FontSize * 0.7f, style);
-            SelectionColor = f.ForeColor.IsEmpty ? ForeColor : f.ForeColor;
-            SelectionBackColor = f.BackColor.IsEmpty ? BackColor : f.BackColor;
-            SelectionCharOffset = f.Script == CharScript.Subscript ? -4 : f.Script == CharScript.Superscript ? 4 : 0;
+            // Mono's box lays out a line wrongly once its fonts differ in size (and neither draws a background colour
+            // nor raises/lowers text), so there sub/superscript keep their size and the background is not shown.
+            // Only what differs from the box's defaults is set: each further format call risks Mono's layout.
+            SelectionFont = GetFont(f.FontName, f.Script == CharScript.None || OnMono ? f.FontSize : f.FontSize * 0.7f, style);
+            if (!f.ForeColor.IsEmpty) SelectionColor = f.ForeColor;
+            if (!f.BackColor.IsEmpty && !OnMono) SelectionBackColor = f.BackColor;
+            if (f.Script != CharScript.None) SelectionCharOffset = f.Script == CharScript.Subscript ? -4 : 4;
         }
+
+        private static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
 
         private static Font GetFont(string name, float size, FontStyle style)
         {
@@ -308,6 +314,7 @@ namespace DevExpress.XtraRichEdit
 
         private void RaiseAutoCorrect()
         {
+            if (IsDisposed) return;
             int caret = SelectionStart;
             if (AutoCorrect == null || caret <= 0 || SelectionLength > 0 || caret > document.TextLength) return;
             AutoCorrectEventArgs args = new AutoCorrectEventArgs { AutoCorrectInfo = new AutoCorrectInfo(document, caret - 1, caret) };
@@ -346,7 +353,7 @@ namespace DevExpress.XtraRichEdit
                 ToolStripItem mi = strip.Items.Add(it.Caption, null, (s, ev) => it.Action());
                 mi.Enabled = it.Enabled;
             }
-            strip.Closed += (s, ev) => BeginInvoke(new Action(strip.Dispose));
+            strip.Closed += (s, ev) => { if (!IsDisposed) BeginInvoke(new Action(strip.Dispose)); };
             strip.Show(this, at);
         }
     }
@@ -362,12 +369,6 @@ namespace DevExpress.XtraRichEdit
         {
             get { return document.GetHtml(); }
             set { document.SetHtml(value); }
-        }
-
-        public string Text
-        {
-            get { return document.Text.ToString(); }
-            set { document.SetContent(value ?? "", null, new CharFormat()); }
         }
 
         public void Dispose() { }

@@ -10,7 +10,9 @@ namespace UEFrame.FileStyle
     {
         private string souWord = string.Empty;
         private string tranWord = string.Empty;
-        private string tranStatus = new Status("未翻译", "", "", "", "").JsonSerializer();
+        private static readonly string UntranslatedStatus = new Status("未翻译", "", "", "", "").JsonSerializer();
+
+        private string tranStatus = UntranslatedStatus;
 
         /// <summary>
         /// 行号（打开文件时按顺序重编）

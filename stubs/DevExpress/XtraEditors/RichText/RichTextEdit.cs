@@ -82,12 +82,13 @@ namespace DevExpress.XtraEditors
         private bool IsHtml { get { return Properties.DocumentFormat == DocumentFormat.Html; } }
 
         /// <summary>
-        /// The document as HTML or plain text. Setting it only loads the value (as the grid does when it opens the
-        /// editor on a cell): no change events. Edits in the document raise EditValueChanging and EditValueChanged.
+        /// The document as HTML or plain text: the value loaded until the document changes. Setting it only loads
+        /// the value (as the grid does when it opens the editor on a cell): no change events. Edits in the document
+        /// raise EditValueChanging and EditValueChanged.
         /// </summary>
         public override object EditValue
         {
-            get { return IsHtml ? richEdit.HtmlText : richEdit.Text; }
+            get { return value; }
             set
             {
                 this.value = value;
@@ -110,11 +111,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>A cancelled change puts the last value back.</summary>
+        /// <summary>A change of the value (not of formatting alone in plain text) asks EditValueChanging first; a
+        /// cancelled change puts the last value back.</summary>
         private void OnContentChanged()
         {
             if (loading) return;
-            object now = EditValue;
+            string now = IsHtml ? richEdit.HtmlText : richEdit.Text;
+            if (now == Convert.ToString(value)) return;
             ChangingEventArgs args = new ChangingEventArgs(value, now);
             Properties.RaiseEditValueChanging(this, args);
             if (args.Cancel)
@@ -126,6 +129,11 @@ namespace DevExpress.XtraEditors
             }
             value = now;
             OnEditValueChanged();
+        }
+
+        protected internal override void OnPropertiesChanged()
+        {
+            richEdit.ReadOnly = Properties.ReadOnly;
         }
 
         protected override void OnGotFocus(EventArgs e)
@@ -183,8 +191,6 @@ namespace DevExpress.XtraEditors.Registrator
                 lock (items) return name != null && items.TryGetValue(name, out info) ? info : null;
             }
         }
-
-        public int Count { get { lock (items) return items.Count; } }
     }
 
     public partial class EditorRegistrationInfo
@@ -209,9 +215,8 @@ namespace DevExpress.XtraEditors.ViewInfo
     {
         private readonly RichEditViewer viewer = new RichEditViewer();
 
-        public RichTextEditViewInfo(RepositoryItem item) { Item = item; }
+        public RichTextEditViewInfo(RepositoryItem item) { }
 
-        public RepositoryItem Item { get; private set; }
         public RichEditViewer Viewer { get { return viewer; } }
         public object EditValue { get { return viewer.EditValue; } set { viewer.EditValue = value; } }
         public virtual string DisplayText { get { return EditValue == null ? string.Empty : EditValue.ToString(); } }

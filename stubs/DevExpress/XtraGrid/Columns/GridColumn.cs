@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith }
+    public enum AutoFilterCondition { Default, Like, Equals, Contains }
 
     public partial class OptionsColumn
     {

@@ -116,13 +116,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class RowStyleEventArgs : EventArgs
     {
-        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance)
+        public RowStyleEventArgs(int rowHandle)
         {
             RowHandle = rowHandle;
-            Appearance = appearance;
         }
         public int RowHandle { get; private set; }
-        public AppearanceObject Appearance { get; private set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -165,7 +163,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; internal set; }
         public bool InRow { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator; } }
-        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
     }
 
     public partial class GraphicsInfo

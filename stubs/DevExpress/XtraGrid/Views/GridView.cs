@@ -44,10 +44,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int editHandle;
         private GridColumn editColumn;
         private int indicatorWidth = -1;
-        private int updateCount;
         private int lastTopRow = -1;
-        private bool syncing, posting, refreshPosted, heightsPosted, settingValue;
+        private bool syncing, posting, refreshPosted, heightsPosted, settingValue, topCheckPosted;
         private Graphics measureGraphics;
+        private readonly Dictionary<string, float> textHeights = new Dictionary<string, float>();
 
         public GridView()
         {
@@ -298,7 +298,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     case AutoFilterCondition.Contains: match = text.IndexOf(f.Value, StringComparison.CurrentCultureIgnoreCase) >= 0; break;
                     case AutoFilterCondition.Equals: match = string.Equals(text, f.Value, StringComparison.CurrentCultureIgnoreCase); break;
-                    case AutoFilterCondition.EndsWith: match = text.EndsWith(f.Value, StringComparison.CurrentCultureIgnoreCase); break;
                     default: match = text.StartsWith(f.Value, StringComparison.CurrentCultureIgnoreCase); break;
                 }
                 if (!match) return false;
@@ -331,8 +330,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             get
             {
-                if (grid == null || grid.RowCount == 0) return 0;
-                return Math.Max(0, grid.FirstDisplayedScrollingRowIndex - Offset);
+                if (grid == null || grid.RowCount <= Offset) return 0;
+                // The row under the top edge of the scrolling rows (below the headers and the auto-filter row).
+                int y = (grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0) + (Offset == 1 ? grid.Rows[0].Height : 0) + 1;
+                int r = grid.HitTest(grid.RowHeadersVisible ? grid.RowHeadersWidth + 2 : 2, y).RowIndex;
+                return r < Offset ? 0 : r - Offset;
             }
         }
 
@@ -340,7 +342,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public bool Focus() { return grid != null && grid.Focus(); }
 
-        /// <summary>The selected rows in ascending order; without MultiSelect, the focused row.</summary>
+        /// <summary>The selected rows in ascending order; without MultiSelect (or with none selected), the focused row.</summary>
         public int[] GetSelectedRows()
         {
             if (grid == null || !OptionsSelection.MultiSelect)
@@ -351,6 +353,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 int h = HandleOf(row.Index);
                 if (IsDataRow(h)) result.Add(h);
             }
+            if (result.Count == 0 && IsDataRow(focusedHandle)) result.Add(focusedHandle);
             result.Sort();
             return result.ToArray();
         }
@@ -372,7 +375,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (handle != GridControl.AutoFilterRowHandle || Offset == 0)
                 handle = rows.Count == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(rows.Count - 1, handle));
-            if (handle == focusedHandle) { SyncCurrentCell(select); return; }
+            if (handle == focusedHandle) { SyncCurrentCell(false); return; }
             CloseEditor();
             int prev = focusedHandle;
             focusedHandle = handle;
@@ -402,7 +405,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                     grid.Rows[r].Selected = true;
                 }
             }
-            catch (InvalidOperationException) { }
+            catch (InvalidOperationException)
+            {
+                // The DataGridView refuses to move its current cell from inside its own cell events
+                // (a FocusedRowChanged handler that sets FocusedRowHandle); the view's focus is already set.
+            }
             finally { syncing = false; }
             grid.InvalidateRow(r);
         }
@@ -413,6 +420,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int top = TopRowIndex;
             if (top == lastTopRow) return;
             lastTopRow = top;
+            PlaceEditor();
             TopRowChanged?.Invoke(this, EventArgs.Empty);
         }
         #endregion
@@ -483,7 +491,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Closes the editor without writing its value.</summary>
-        public void HideEditor()
+        private void HideEditor()
         {
             BaseEdit ed = editor;
             if (ed == null) return;
@@ -616,9 +624,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         protected override void OnLayoutChanged() { SyncLayout(false); }
 
-        public void BeginUpdate() { updateCount++; }
-        public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) SyncLayout(false); }
-
         internal override void OnGridControlChanged()
         {
             GridDataView target = GridControl != null && GridControl.MainView == this ? GridControl.Grid : null;
@@ -642,6 +647,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.Scroll += OnGridScroll;
                 g.ColumnWidthChanged += OnColumnWidthChanged;
                 g.SizeChanged += OnGridSizeChanged;
+                g.Paint += OnGridPaint;
             }
             else
             {
@@ -655,13 +661,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.Scroll -= OnGridScroll;
                 g.ColumnWidthChanged -= OnColumnWidthChanged;
                 g.SizeChanged -= OnGridSizeChanged;
+                g.Paint -= OnGridPaint;
             }
         }
 
         /// <summary>Builds the DataGridView's columns from the shown GridColumns, then the rows.</summary>
         private void SyncLayout(bool resetFocus)
         {
-            if (IsInitializing || updateCount > 0) return;
+            if (IsInitializing) return;
             if (grid == null) { RefreshRows(resetFocus); return; }
             List<GridColumn> cols = VisibleColumns();
             bool same = grid.ColumnCount == cols.Count;
@@ -678,15 +685,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                         DataGridViewTextBoxColumn c = new DataGridViewTextBoxColumn();
                         c.Tag = col;
                         c.SortMode = DataGridViewColumnSortMode.NotSortable;
-                        c.MinimumWidth = Math.Max(col.MinWidth, 5);
-                        c.Width = Math.Max(col.Width, c.MinimumWidth);
-                        c.FillWeight = Math.Max(1, Math.Min(col.Width, 10000));
                         grid.Columns.Add(c);
                     }
                 }
                 foreach (DataGridViewColumn c in grid.Columns)
                 {
                     GridColumn col = (GridColumn)c.Tag;
+                    c.MinimumWidth = Math.Max(col.MinWidth, 5);
+                    c.FillWeight = Math.Max(1, Math.Min(col.Width, 10000));
                     c.HeaderText = col.Caption;
                     c.HeaderCell.Style.Alignment = Alignment(col.AppearanceHeader, DataGridViewContentAlignment.MiddleLeft);
                 }
@@ -737,6 +743,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int handle = resetFocus ? 0 : focusedHandle;
             if (handle == GridControl.InvalidRowHandle) handle = 0;
             FocusRow(handle, resetFocus || !OptionsSelection.MultiSelect);
+            if (resetFocus) SyncCurrentCell(true);
             PlaceEditor();
             grid.Invalidate();
             CheckTopRow();
@@ -780,9 +787,16 @@ namespace DevExpress.XtraGrid.Views.Grid
                     string text = GetRowCellDisplayText(rowHandle, col);
                     if (text.Length == 0) continue;
                     int width = Math.Max(10, c.Width - 6);
-                    float h = IsHtml(col.ColumnEdit, text)
-                        ? RichCellPainter.Layout(MeasureGraphics, text, new Rectangle(0, 0, width, int.MaxValue / 2), false)
-                        : MeasureGraphics.MeasureString(text, font, width).Height;
+                    bool html = IsHtml(col.ColumnEdit, text);
+                    string key = width + "|" + (html ? "" : font.Name + font.Size + font.Style) + "|" + text;
+                    float h;
+                    if (!textHeights.TryGetValue(key, out h))
+                    {
+                        h = html ? RichCellPainter.Layout(MeasureGraphics, text, new Rectangle(0, 0, width, int.MaxValue / 2), false)
+                            : MeasureGraphics.MeasureString(text, font, width).Height;
+                        if (textHeights.Count > 50000) textHeights.Clear();
+                        textHeights[key] = h;
+                    }
                     height = Math.Max(height, (int)Math.Ceiling(h) + 7);
                 }
             }
@@ -836,7 +850,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (item is RepositoryItemHyperLinkEdit) item.RaiseClick(this, EventArgs.Empty);
             else if (item is RepositoryItemCheckEdit)
             {
-                if (OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && col.OptionsColumn.AllowEdit && !col.OptionsColumn.ReadOnly && !item.ReadOnly)
+                // The check box's Click comes first; a handler that rebinds the grid (new row objects)
+                // has taken the click over, and the cell is then not toggled here.
+                object row = GetRow(handle);
+                item.RaiseClick(this, EventArgs.Empty);
+                if (GetRow(handle) == row && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && col.OptionsColumn.AllowEdit && !col.OptionsColumn.ReadOnly && !item.ReadOnly)
                 {
                     object value = GetRowCellValue(handle, col);
                     SetRowCellValue(handle, col, !(value is bool && (bool)value));
@@ -881,6 +899,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         private void OnGridSizeChanged(object sender, EventArgs e) { PlaceEditor(); }
+
+        /// <summary>Scrolling by keys does not always raise Scroll: after each paint, see whether the top row moved.</summary>
+        private void OnGridPaint(object sender, PaintEventArgs e)
+        {
+            if (topCheckPosted) return;
+            topCheckPosted = true;
+            grid.BeginInvoke(new Action(() => { topCheckPosted = false; CheckTopRow(); }));
+        }
         #endregion
 
         #region painting
@@ -895,15 +921,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             Font font = row.Font;
             Color back = row.Options.UseBackColor ? row.BackColor : SystemColors.Window;
             Color fore = row.Options.UseForeColor ? row.ForeColor : SystemColors.WindowText;
-            AppearanceObject style = null;
             if (handle == GridControl.AutoFilterRowHandle) back = FilterBack;
             else
             {
-                if (RowStyle != null)
-                {
-                    style = new AppearanceObject();
-                    RowStyle(this, new RowStyleEventArgs(handle, style));
-                }
+                if (RowStyle != null) RowStyle(this, new RowStyleEventArgs(handle));
                 if (!row.Options.UseBackColor && OptionsView.EnableAppearanceOddRow && handle % 2 == 1) back = OddBack;
                 AppearanceObject state = null;
                 if (handle == focusedHandle && OptionsSelection.EnableAppearanceFocusedRow)
@@ -926,12 +947,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             AppearanceObject cell = col.AppearanceCell;
             if (cell.Options.UseBackColor) back = cell.BackColor;
             if (cell.Options.UseForeColor) fore = cell.ForeColor;
-            if (style != null)
-            {
-                if (style.Options.UseBackColor) back = style.BackColor;
-                if (style.Options.UseForeColor) fore = style.ForeColor;
-                if (style.Options.UseFont) font = style.Font;
-            }
             AppearanceObject a = new AppearanceObject();
             a.Font = font;
             a.BackColor = back;

@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using UEFrame.FileStyle;
+using YmGeneralLib.Generic;
+using Xunit;
+
+namespace Transmate.Tests
+{
+    /// <summary>
+    /// The main window from the program's start: Program.Usercg as Program.CreateUserConfig makes it,
+    /// then MainForm() (no file) or MainForm(path) (a file given on the command line). The runner sets
+    /// HOME to a scratch folder and TEMP (MainForm reads it).
+    /// </summary>
+    public class MainFormTests : IDisposable
+    {
+        private readonly string dir;
+
+        public MainFormTests()
+        {
+            dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Program.UserConfigPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Transmate", "UserConfig.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(Program.UserConfigPath));
+            UserConfig usercg = new UserConfig { Personality = new Personality(), LstLangConfigs = new LstLangConfig() };
+            usercg.Personality.AttrUser.Add(new AttrUser { Uname = "", UserId = "", Mw = "1080", Mh = "810", filterindex = 1, Sname = "宋体", Ssize = "14.25", AutoSave = false, AutoTime = 600000, MatchPercent = 50, Maximum = 5 });
+            usercg.LstLangConfigs.LangConfig.Add(new LangConfig { username = "" });
+            usercg.Personality.LanguageInfo.Add(new Language { sourceLanguage = "", targetLangage = "" });
+            YmXmlSerializer.SaveXml(Program.UserConfigPath, usercg);
+            Program.Usercg = usercg;
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(dir, true); } catch (Exception) { }
+        }
+
+        /// <summary>A .utx made from a text file the way a project makes it (converter, source copy, saveutx).</summary>
+        private string MakeUtx()
+        {
+            string source = Path.Combine(dir, "a.txt");
+            File.WriteAllText(source, "第一句。第二句。\r\n第三句。", Encoding.GetEncoding("GB2312"));
+            ABSFile converter = (ABSFile)Activator.CreateInstance(fileconfig.GetFileStyle(".txt"));
+            converter.ProjectPath = Directory.CreateDirectory(Path.Combine(dir, "P1")).FullName;
+            TransmateDataLst lst = converter.OpenFile(source);
+            File.Copy(source, lst.SouFilename);
+            lst.SouLang = "中文简体";
+            lst.TranLang = "英语";
+            ABSFile.saveutx(lst);
+            return lst.UtxFileName;
+        }
+
+        /// <summary>Runs the message loop until the condition holds (the file opens on a pool thread).</summary>
+        private static T WaitFor<T>(Func<T> value) where T : class
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            T result;
+            while ((result = value()) == null && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.NotNull(result);
+            return result;
+        }
+
+        private static string[] VisiblePages(MainForm form)
+        {
+            RibbonControl ribbon = form.Controls.OfType<RibbonControl>().Single();
+            return ribbon.Pages.Where(p => p.Visible).Select(p => p.Text).ToArray();
+        }
+
+        [Fact]
+        public void Window_opens_with_its_ribbon_pages_and_the_project_list_as_first_child()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.IsType<XtraProjectInfoForm>(form.MdiChildren[0]);
+                Assert.Equal(new[] { "项目", "语料管理", "设置", "帮助" }, VisiblePages(form));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Utx_path_from_the_command_line_opens_in_an_editor_tab_with_the_translation_page()
+        {
+            string utx = MakeUtx();
+            using (MainForm form = new MainForm(utx))
+            {
+                form.Show();
+                ChiForm editor = WaitFor(() => form.MdiChildren.OfType<ChiForm>().FirstOrDefault());
+                Application.DoEvents();
+                Assert.Equal(utx, editor.DataSource.UtxFileName);
+                Assert.Equal(3, editor.DataSource.Count);
+                Assert.Same(editor, form.ActiveMdiChild);
+                Assert.Contains("翻译", VisiblePages(form));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Next_segment_button_moves_the_editor_to_the_next_row()
+        {
+            using (MainForm form = new MainForm(MakeUtx()))
+            {
+                form.Show();
+                ChiForm editor = WaitFor(() => form.MdiChildren.OfType<ChiForm>().FirstOrDefault());
+                Application.DoEvents();
+                editor.MainTranView.FocusedRowHandle = 0;
+                typeof(MainForm).GetMethod("iNextButton_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, null });
+                Assert.Equal(1, editor.MainTranView.FocusedRowHandle);
+                form.Close();
+            }
+        }
+    }
+}
