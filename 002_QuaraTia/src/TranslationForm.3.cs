@@ -887,7 +887,8 @@ namespace QuaraTia
             // Alt, no number key is handled.
             if (ShortcutsDic.ContainsKey(shortcutName))
             {
-                string modifier = ShortcutsDic[shortcutName];
+                // A shortcut left unset in the settings (null) is no modifier.
+                string modifier = ShortcutsDic[shortcutName] ?? string.Empty;
                 switch (modifier.ToUpper())
                 {
                     case "CTRL"://ctrl key

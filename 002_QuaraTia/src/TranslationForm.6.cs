@@ -152,8 +152,9 @@ namespace QuaraTia
             // treated as empty.
             try
             {
+                // An empty clipboard gives no data object under Mono.
                 IDataObject dataObject = Clipboard.GetDataObject();
-                if (dataObject.GetDataPresent(DataFormats.Text))
+                if (dataObject != null && dataObject.GetDataPresent(DataFormats.Text))
                 {
                     return true;
                 }

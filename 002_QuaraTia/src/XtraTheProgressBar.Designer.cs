@@ -17,7 +17,6 @@ namespace QuaraTia
         {
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.SuspendLayout();
             // 
             // labelControl1
@@ -36,24 +35,14 @@ namespace QuaraTia
             this.labelControl2.TabIndex = 1;
             this.labelControl2.Text = "文件较大时需要较长时间，请耐心等待";
             // 
-            // progressBar1
-            // 
-            this.progressBar1.Location = new System.Drawing.Point(20, 64);
-            this.progressBar1.MarqueeAnimationSpeed = 30;
-            this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(300, 16);
-            this.progressBar1.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
-            this.progressBar1.TabIndex = 2;
-            // 
             // XtraTheProgressBar
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(340, 100);
+            this.ClientSize = new System.Drawing.Size(340, 72);
             this.ControlBox = false;
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.labelControl2);
-            this.Controls.Add(this.progressBar1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -69,6 +58,5 @@ namespace QuaraTia
 
         public DevExpress.XtraEditors.LabelControl labelControl1;
         public DevExpress.XtraEditors.LabelControl labelControl2;
-        private System.Windows.Forms.ProgressBar progressBar1;
     }
 }

@@ -1,3 +1,4 @@
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -15,11 +16,13 @@ namespace QuaraTia
 
         /// <summary>
         /// 显示到任务结束：调用方以中止本线程结束等待，此时窗体随即关闭（Mono 不会替被中止的线程关闭它）。
+        /// 半秒内结束的任务不显示窗体，免得窗口一闪，也免得在绘制中途被中止。
         /// </summary>
         public new DialogResult ShowDialog()
         {
             try
             {
+                Thread.Sleep(500);
                 return base.ShowDialog();
             }
             finally

@@ -95,7 +95,8 @@ namespace WebStub
                 {
                     return; // listener stopped
                 }
-                ThreadPool.QueueUserWorkItem(_ => Serve(client));
+                // A thread of its own, so a busy thread pool in the process that hosts the server can't delay the answer.
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
         }
 

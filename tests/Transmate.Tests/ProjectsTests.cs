@@ -14,7 +14,7 @@ namespace Transmate.Tests
     /// <summary>
     /// Projects: the project list (XtraProjectInfoForm), the new-project wizard (CreatingProject, XtraAddFile,
     /// XtraAddMemoryFile) and the project window (FileManagement), reached through their public methods the way
-    /// MainForm calls them. The dialogs a job opens are answered by <see cref="Dialogs"/>. HOME is a scratch folder
+    /// MainForm calls them. The dialogs a job opens are answered by <see cref="ProjectDialogs"/>. HOME is a scratch folder
     /// (the runner sets it); each test starts with no registry and no project folder.
     /// </summary>
     public class ProjectsTests : IDisposable
@@ -106,9 +106,9 @@ namespace Transmate.Tests
         }
 
         /// <summary>Creates a project through the list's "创建项目" and the wizard's "完成".</summary>
-        private Dialogs CreateProject(string name, string src = "英语", string tgt = "中文简体")
+        private ProjectDialogs CreateProject(string name, string src = "英语", string tgt = "中文简体")
         {
-            Dialogs d = new Dialogs(cp => { FillProject(cp, name, src, tgt); Press(cp, "simpleButton1"); });
+            ProjectDialogs d = new ProjectDialogs(cp => { FillProject(cp, name, src, tgt); Press(cp, "simpleButton1"); });
             using (d) proinfo.CreateProject();
             return d;
         }
@@ -244,7 +244,7 @@ namespace Transmate.Tests
         public void CreateProject_WritesTheRegistryEntryAndTheProjectFile()
         {
             OpenProjectList();
-            Dialogs d = CreateProject("Alpha");
+            ProjectDialogs d = CreateProject("Alpha");
 
             Assert.Contains("创建项目成功", d.Messages);
             XmlDocument reg = Load(Registry);
@@ -270,7 +270,7 @@ namespace Transmate.Tests
         public void CreateProject_RefusesAnEmptyNameEqualLanguagesAndAPastDeadline()
         {
             OpenProjectList();
-            Dialogs d = new Dialogs(cp =>
+            ProjectDialogs d = new ProjectDialogs(cp =>
             {
                 FillProject(cp, "", "英语", "中文简体");
                 Press(cp, "simpleButton1");
@@ -302,7 +302,7 @@ namespace Transmate.Tests
             reg.Save(Registry);
 
             int memoryRows = -1;
-            Dialogs d = new Dialogs(
+            ProjectDialogs d = new ProjectDialogs(
                 cp => { FillProject(cp, "Alpha", "英语", "中文简体"); Press(cp, "simpleButton4"); },   // 下一步
                 files => Press(files, "simpleButton4"),                                              // 下一步 (no files)
                 memories =>
@@ -345,7 +345,7 @@ namespace Transmate.Tests
         {
             OpenProjectList();
             CreateProject("Alpha");
-            Dialogs d = new Dialogs(edit =>
+            ProjectDialogs d = new ProjectDialogs(edit =>
             {
                 Get<Control>(edit, "textEdit3").Text = "客户乙";
                 Get<Control>(edit, "textEdit4").Text = "加急";
@@ -391,10 +391,10 @@ namespace Transmate.Tests
             string package = Path.Combine(Home, "pkg", "Gamma");
             Directory.CreateDirectory(package);
             File.Copy(Ueprj("Gamma"), Path.Combine(package, "FileInformation.ueprj"));
-            using (new Dialogs()) proinfo.deletePrj();
+            using (new ProjectDialogs()) proinfo.deletePrj();
             Assert.Empty(Texts(Load(Registry), "//Name"));
 
-            Dialogs load = new Dialogs(dialog => Dialogs.ChooseFile(dialog, Path.Combine(package, "FileInformation.ueprj")));
+            ProjectDialogs load = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, Path.Combine(package, "FileInformation.ueprj")));
             using (load) proinfo.loadPrj();
 
             XmlNode name = Load(Registry).SelectSingleNode("//Name[ProjectName='Gamma']");
@@ -411,7 +411,7 @@ namespace Transmate.Tests
             CreateProject("Beta");
             Get<GridView>(proinfo, "gridView1").FocusedRowHandle = 0;
 
-            Dialogs d = new Dialogs();
+            ProjectDialogs d = new ProjectDialogs();
             using (d) proinfo.deletePrj();
 
             Assert.Equal(new[] { "确定删除?" }, d.Messages);
@@ -447,7 +447,7 @@ namespace Transmate.Tests
 
         private static void Import(FileManagement f, string path)
         {
-            Dialogs d = new Dialogs(dialog => Dialogs.ChooseFile(dialog, path));
+            ProjectDialogs d = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, path));
             using (d) f.ImportFile();
             Assert.Empty(d.Messages);
             System.Threading.Thread.Sleep(300);
@@ -498,10 +498,10 @@ namespace Transmate.Tests
 
             Assert.Equal(files.Select(Path.GetFileName).Concat(new[] { "u.utx" }), Texts(Load(Ueprj("Alpha")), "//ProjectInformation/File/FileName"));
             Assert.Equal(files.Count + 1, f.gridView2.RowCount);
-            Dialogs refused = new Dialogs(dialog => Dialogs.ChooseFile(dialog, SourceFile("n.pdf", "%PDF")));
+            ProjectDialogs refused = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, SourceFile("n.pdf", "%PDF")));
             using (refused) f.ImportFile();
             Assert.Equal(new[] { "导入文件失败，错误原因：该文件格式暂时不被支持。" }, refused.Messages);
-            Dialogs again = new Dialogs(dialog => Dialogs.ChooseFile(dialog, files[0]));
+            ProjectDialogs again = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, files[0]));
             using (again) f.ImportFile();
             Assert.Equal(new[] { "导入文件失败，错误原因：同名文件已经存在" }, again.Messages);
         }
@@ -557,8 +557,8 @@ namespace Transmate.Tests
             File.WriteAllText(Path.Combine(dir, "c.pdf"), "%PDF");
             List<string> notImported = null;
 
-            Dialogs d = new Dialogs(
-                dialog => Dialogs.ChooseFolder(dialog, dir),
+            ProjectDialogs d = new ProjectDialogs(
+                dialog => ProjectDialogs.ChooseFolder(dialog, dir),
                 list => { notImported = Get<ListBox>(list, "listBoxControl1").Items.Cast<string>().ToList(); list.Close(); });
             using (d) f.ImportingFolders();
 
@@ -586,7 +586,7 @@ namespace Transmate.Tests
 
             string utxB = prj.SelectSingleNode("//File[FileName='b.txt']/UtxPath").InnerText;
             f.gridView2.FocusedRowHandle = 0;
-            Dialogs d = new Dialogs();
+            ProjectDialogs d = new ProjectDialogs();
             using (d) f.ListDeleted();
             Assert.Equal(new[] { "确认删除?" }, d.Messages);
             Assert.Equal(new[] { "a.txt" }, Texts(Load(Ueprj("Alpha")), "//ProjectInformation/File/FileName"));
@@ -614,13 +614,13 @@ namespace Transmate.Tests
             FileManagement f = ProjectWindow();
             string mem = NewMemory("pre.uetm", "Good morning.", "早上好。");
             Page(f, "memNavBarItem");
-            using (new Dialogs(dialog => Dialogs.ChooseFile(dialog, mem))) f.MemAddToLst();
+            using (new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, mem))) f.MemAddToLst();
             ClickCell(Get<GridView>(f, "gridView3"), 0, "UseState");
             Page(f, "transFileNavBarItem");
             Import(f, SourceFile("a.txt", "Good morning.\r\nSee you."));
             f.gridView2.FocusedRowHandle = 0;
 
-            Dialogs d = new Dialogs(pre => Press(pre, "simpleButton1"));
+            ProjectDialogs d = new ProjectDialogs(pre => Press(pre, "simpleButton1"));
             using (d) f.PreTranslation();
 
             Assert.Equal(new[] { "预翻译完成，共翻译1句。" }, d.Messages);
@@ -637,11 +637,20 @@ namespace Transmate.Tests
             FileManagement f = ProjectWindow();
             Import(f, SourceFile("a.txt", "Good morning. Good morning. See you."));
             f.gridView2.FocusedRowHandle = 0;
+            string utx = Load(Ueprj("Alpha")).SelectSingleNode("//File/UtxPath").InnerText;
+            // The first segment translated in the editor.
+            using (QuaraTia.TranslationForm editor = new QuaraTia.TranslationForm(utx, f.ProjectName))
+            {
+                editor.DataSource[0].TranWord = "早上好。";
+                editor.Save(utx);
+            }
+            string before = File.ReadAllText(utx);
+            Assert.Contains("早上好。", before);
             string html = Path.Combine(Home, "count.html");
             string csv = Path.Combine(Home, "count.csv");
             int reportRows = 0;
 
-            Dialogs d = new Dialogs(
+            ProjectDialogs d = new ProjectDialogs(
                 options => Press(options, "simpleButton1"),
                 report =>
                 {
@@ -649,11 +658,13 @@ namespace Transmate.Tests
                     Press(report, "simpleButton1");
                     report.Close();
                 },
-                save => Dialogs.ChooseFile(save, html, 1));
+                save => ProjectDialogs.ChooseFile(save, html, 1));
             using (d) f.CountingSelectedRowsWords();
             Assert.True(reportRows > 0);
             Assert.Contains("导出html成功", d.Messages);
             Assert.Contains("<table", File.ReadAllText(html), StringComparison.OrdinalIgnoreCase);
+            // Counting re-segments the side file elsewhere: the project's work file stays as it was.
+            Assert.Equal(before, File.ReadAllText(utx));
         }
 
         [Fact]
@@ -667,16 +678,16 @@ namespace Transmate.Tests
             string tmx = Path.Combine(Home, "out", "w.tmx");
             Directory.CreateDirectory(Path.GetDirectoryName(target));
 
-            Dialogs t = new Dialogs(save => Dialogs.ChooseFile(save, target));
+            ProjectDialogs t = new ProjectDialogs(save => ProjectDialogs.ChooseFile(save, target));
             using (t) f.ExportTranslationResult();
             Assert.Contains("导出成功！", t.Messages);
             Assert.True(File.Exists(target));
 
-            Dialogs b = new Dialogs(table => Press(table, "simpleButton1"), save => Dialogs.ChooseFile(save, bilingual));
+            ProjectDialogs b = new ProjectDialogs(table => Press(table, "simpleButton1"), save => ProjectDialogs.ChooseFile(save, bilingual));
             using (b) f.ExportTranslationContrast();
             Assert.True(File.Exists(bilingual));
 
-            Dialogs x = new Dialogs(save => Dialogs.ChooseFile(save, tmx));
+            ProjectDialogs x = new ProjectDialogs(save => ProjectDialogs.ChooseFile(save, tmx));
             using (x) f.fileManagementFormExportTMX();
             Assert.Contains("导出TMX成功！", x.Messages);
             Assert.True(File.Exists(tmx));
@@ -690,7 +701,7 @@ namespace Transmate.Tests
             f.gridView2.FocusedRowHandle = 0;
             string review = Path.Combine(Home, "a_外部审校.docx");
 
-            Dialogs export = new Dialogs(save => Dialogs.ChooseFile(save, review));
+            ProjectDialogs export = new ProjectDialogs(save => ProjectDialogs.ChooseFile(save, review));
             using (export) f.导出word表格ToolStripMenuItem_Click(null, EventArgs.Empty);
             Assert.Contains("导出外部审校成功", export.Messages);
 
@@ -703,7 +714,7 @@ namespace Transmate.Tests
                 cell.AppendChild(new DocumentFormat.OpenXml.Wordprocessing.Paragraph(new DocumentFormat.OpenXml.Wordprocessing.Run(new DocumentFormat.OpenXml.Wordprocessing.Text("早上好。"))));
                 doc.MainDocumentPart.Document.Save();
             }
-            Dialogs import = new Dialogs(open => Dialogs.ChooseFile(open, review));
+            ProjectDialogs import = new ProjectDialogs(open => ProjectDialogs.ChooseFile(open, review));
             using (import) f.导入word表格ToolStripMenuItem_Click(null, EventArgs.Empty);
 
             // One segment in the file, one taken from the table.
@@ -727,9 +738,9 @@ namespace Transmate.Tests
             string t1 = term = NewTermbase("t1.uetb");
             Page(f, "memNavBarItem");
             foreach (string m in new[] { m1, m2 })
-                using (Dialogs d = new Dialogs(dialog => Dialogs.ChooseFile(dialog, m))) f.MemAddToLst();
+                using (ProjectDialogs d = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, m))) f.MemAddToLst();
             Page(f, "termNavBarItem");
-            using (Dialogs d = new Dialogs(dialog => Dialogs.ChooseFile(dialog, t1))) f.TermAddToList();
+            using (ProjectDialogs d = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, t1))) f.TermAddToList();
             Page(f, "memNavBarItem");
             return f;
         }
@@ -746,7 +757,7 @@ namespace Transmate.Tests
             Assert.Equal("m1.uetm", view.GetRowCellValue(0, view.Columns[2]));
             Assert.Equal(mem2, view.GetRowCellValue(1, view.Columns[3]));
             // The same file again is refused.
-            Dialogs again = new Dialogs(dialog => Dialogs.ChooseFile(dialog, mem1));
+            ProjectDialogs again = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, mem1));
             using (again) f.MemAddToLst();
             Assert.Equal(new[] { "该文件在列表中已存在" }, again.Messages);
         }
@@ -765,10 +776,10 @@ namespace Transmate.Tests
                 Press(create, "simpleButton1");
             };
 
-            Dialogs m = new Dialogs(fill);
+            ProjectDialogs m = new ProjectDialogs(fill);
             using (m) f.MemNew();
             Page(f, "termNavBarItem");
-            Dialogs t = new Dialogs(fill);
+            ProjectDialogs t = new ProjectDialogs(fill);
             using (t) f.TermNew();
 
             Assert.Equal(new[] { "创建记忆库成功" }, m.Messages);
@@ -805,11 +816,11 @@ namespace Transmate.Tests
             JetFile.WriteConcepts(sdltb, new[] { "<cG><c>1</c><lG><l lang=\"EN\" type=\"English\"/><tG><t>glossary</t></tG></lG><lG><l lang=\"ZH\" type=\"Chinese\"/><tG><t>术语表</t></tG></lG></cG>" });
 
             Get<GridView>(f, "gridView3").FocusedRowHandle = 1;
-            Dialogs m = new Dialogs(open => Dialogs.ChooseFile(open, sdltm));
+            ProjectDialogs m = new ProjectDialogs(open => ProjectDialogs.ChooseFile(open, sdltm));
             using (m) f.MemImport();
             Page(f, "termNavBarItem");
             Get<GridView>(f, "gridView4").FocusedRowHandle = 0;
-            Dialogs t = new Dialogs(open => Dialogs.ChooseFile(open, sdltb));
+            ProjectDialogs t = new ProjectDialogs(open => ProjectDialogs.ChooseFile(open, sdltb));
             using (t) f.TermImport();
 
             Assert.Equal(new[] { "导入记忆库成功,总条数1条，插入了1条" }, m.Messages);
@@ -880,12 +891,12 @@ namespace Transmate.Tests
             string tmx = Path.Combine(Home, "m1.tmx");
 
             view.FocusedRowHandle = 0;
-            Dialogs export = new Dialogs(dialog => Dialogs.ChooseFile(dialog, tmx, 5));
+            ProjectDialogs export = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, tmx, 5));
             using (export) f.MemExport();
             Assert.True(File.Exists(tmx));
 
             view.FocusedRowHandle = 1;
-            Dialogs import = new Dialogs(dialog => Dialogs.ChooseFile(dialog, tmx));
+            ProjectDialogs import = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, tmx));
             using (import) f.MemImport();
 
             Assert.Contains("导入记忆库成功,总条数1条，插入了1条", import.Messages);
@@ -903,7 +914,7 @@ namespace Transmate.Tests
             ClickCell(view, 0, "UseState");
             view.FocusedRowHandle = 0;
 
-            Dialogs d = new Dialogs();
+            ProjectDialogs d = new ProjectDialogs();
             using (d) f.MemDelete();
 
             Assert.Equal(new[] { mem2 }, Texts(Load(Registry), "//MemoryManagement/Memory/MemoryPaths"));
@@ -931,18 +942,18 @@ namespace Transmate.Tests
             File.WriteAllText(tbxIn, "<?xml version=\"1.0\" encoding=\"utf-8\"?><martif type=\"TBX\" xml:lang=\"en\"><martifHeader><fileDesc><sourceDesc><p/></sourceDesc></fileDesc></martifHeader>" +
                 "<text><body><termEntry id=\"c1\"><langSet xml:lang=\"en-US\"><tig><term>cat</term></tig></langSet><langSet xml:lang=\"zh-CN\"><tig><term>猫</term></tig></langSet></termEntry></body></text></martif>");
             view.FocusedRowHandle = 0;
-            Dialogs import = new Dialogs(dialog => Dialogs.ChooseFile(dialog, tbxIn));
+            ProjectDialogs import = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, tbxIn));
             using (import) f.TermImport();
             List<MemoryFields> rows = new TermFileSwrvice().QueryTerm("英语", "中文简体", term);
             Assert.Equal("cat", rows.Single().Orig);
             Assert.Equal("猫", rows.Single().Tran);
 
             string tbxOut = Path.Combine(Home, "out.tbx");
-            Dialogs export = new Dialogs(dialog => Dialogs.ChooseFile(dialog, tbxOut, 4));
+            ProjectDialogs export = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, tbxOut, 4));
             using (export) f.TermExport();
             Assert.Contains("猫", File.ReadAllText(tbxOut));
 
-            Dialogs delete = new Dialogs();
+            ProjectDialogs delete = new ProjectDialogs();
             using (delete) f.TermDelete();
             Assert.Empty(Texts(Load(Registry), "//TerminologyManagement/TerminologyDatabase"));
             Assert.Empty(Texts(Load(Ueprj("Alpha")), "//TerminologyManagement/TerminologyDatabase"));
@@ -956,7 +967,7 @@ namespace Transmate.Tests
     /// Answers the modal dialogs a job opens: message boxes are recorded and answered with <see cref="Answer"/>;
     /// any other dialog goes to the next step, in order, or is closed when no step is left.
     /// </summary>
-    internal sealed class Dialogs : IDisposable
+    internal sealed class ProjectDialogs : IDisposable
     {
         private readonly Timer timer = new Timer { Interval = 100 };
         private readonly Queue<Action<Form>> steps;
@@ -964,7 +975,7 @@ namespace Transmate.Tests
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.OK;
 
-        public Dialogs(params Action<Form>[] steps)
+        public ProjectDialogs(params Action<Form>[] steps)
         {
             this.steps = new Queue<Action<Form>>(steps);
             timer.Tick += Tick;

@@ -46,7 +46,7 @@ namespace Transmate
         public TranslationForm Tf;
         private XtraProjectInfoForm pInfoForm;
         private readonly List<MyFileinfo> _myfilelist = new List<MyFileinfo>();
-        private readonly string ProPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Transmate\\MyProject\\";
+        private readonly string ProPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Dratetia\\MyProject\\";
 
         public string Filename = "";
         private bool UseState = false;

@@ -65,6 +65,7 @@ namespace Transmate
                 var mystream = wc.OpenRead(url);
                 var sr = new StreamReader(mystream); //定义返回流的读写对象，读取数据
                 string src = sr.ReadToEnd();  //将流中的数据赋给字符串
+                sr.Close();
                 doc.LoadHtml(src);
             }
             catch (Exception ex)
@@ -247,6 +248,7 @@ namespace Transmate
                 var mystream = wc.OpenRead(url);
                 var sr = new StreamReader(mystream); //定义返回流的读写对象，读取数据
                 string src = sr.ReadToEnd();  //将流中的数据赋给字符串
+                sr.Close();
 
                 doc1.LoadHtml(src);
             }

@@ -384,6 +384,8 @@ namespace Transmate
             }
             if (e.FintOrR == FintOrReplace.ReplaceAll)
             {
+                // 先关闭编辑器,免得它稍后把替换前的文字写回
+                gridView1.CloseEditor();
                 foreach (MemoryFields item in GridDataSource)
                 {
                     string orig = e.FieldName != "Tran" ? ReplaceWord(item.Orig, e) : item.Orig;

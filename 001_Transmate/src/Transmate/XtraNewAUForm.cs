@@ -14,7 +14,7 @@ namespace Transmate
     {
         private static XtraNewAUForm _instance;
 
-        private List<string> field;
+        private List<string> termPaths;
 
         private XtraNewAUForm()
             : base(null, null, null, "添加术语", true)
@@ -42,10 +42,10 @@ namespace Transmate
         /// </summary>
         public List<string> Field
         {
-            get { return field; }
+            get { return termPaths; }
             set
             {
-                field = value;
+                termPaths = value;
                 FillTermBases();
             }
         }
@@ -54,9 +54,9 @@ namespace Transmate
         {
             comboBoxEdit1.Properties.Items.Clear();
             List<string> paths = new List<string>();
-            if (field != null)
+            if (termPaths != null)
             {
-                paths.AddRange(field.FindAll(p => !string.IsNullOrWhiteSpace(p)));
+                paths.AddRange(termPaths.FindAll(p => !string.IsNullOrWhiteSpace(p)));
             }
             string xml = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), @"Transmate\Management.xml");
             if (paths.Count == 0 && File.Exists(xml))
