@@ -6,4 +6,9 @@ dotnet build tests/Transmate.Tests/Transmate.Tests.csproj -c Release -nologo -cl
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all TEMP="${TEMP:-/tmp}"
 export HOME="$(mktemp -d)"
-xvfb-run -a mono "$runner" tests/Transmate.Tests/bin/Release/net48/Transmate.Tests.dll -noshadow -parallel none
+dll=tests/Transmate.Tests/bin/Release/net48/Transmate.Tests.dll
+# The tests of the online services run in a process of their own: in a process where the main window has opened a
+# file, a later web request can wait until its time-out (not found yet).
+web=(-class Transmate.Tests.ServicesTests -class Transmate.Tests.DialogsTests)
+xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none "${web[@]}"
+xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -noclass Transmate.Tests.ServicesTests -noclass Transmate.Tests.DialogsTests

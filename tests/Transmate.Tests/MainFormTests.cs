@@ -67,6 +67,20 @@ namespace Transmate.Tests
             return result;
         }
 
+        /// <summary>
+        /// Runs the message loop a while longer: CreateForm goes on invoking the window from its pool thread
+        /// after the tab is shown, and a window closed under it leaves that thread waiting for good.
+        /// </summary>
+        private static void Pump()
+        {
+            DateTime end = DateTime.Now.AddSeconds(1);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
         private static string[] VisiblePages(MainForm form)
         {
             RibbonControl ribbon = form.Controls.OfType<RibbonControl>().Single();
@@ -94,7 +108,7 @@ namespace Transmate.Tests
             {
                 form.Show();
                 ChiForm editor = WaitFor(() => form.MdiChildren.OfType<ChiForm>().FirstOrDefault());
-                Application.DoEvents();
+                Pump();
                 Assert.Equal(utx, editor.DataSource.UtxFileName);
                 Assert.Equal(3, editor.DataSource.Count);
                 Assert.Same(editor, form.ActiveMdiChild);
@@ -110,7 +124,7 @@ namespace Transmate.Tests
             {
                 form.Show();
                 ChiForm editor = WaitFor(() => form.MdiChildren.OfType<ChiForm>().FirstOrDefault());
-                Application.DoEvents();
+                Pump();
                 editor.MainTranView.FocusedRowHandle = 0;
                 typeof(MainForm).GetMethod("iNextButton_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { null, null });

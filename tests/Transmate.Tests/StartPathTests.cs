@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Xml;
 using YmGeneralLib.Generic;
 using Xunit;
@@ -15,66 +16,11 @@ namespace Transmate.Tests
         private static readonly string UserConfigPath =
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Transmate", "UserConfig.xml");
 
-        // Program.cs can't compile until MainForm does, so these two repeat Program.GetUserConfig and
-        // Program.CreateUserConfig call for call (YmXmlSerializer and the config classes). Once Program
-        // compiles, the tests should call Program's own and read Program.Usercg.
+        /// <summary>Program.Main's own reading of the configuration (GetUserConfig, private in Program).</summary>
         private static UserConfig GetUserConfig()
         {
-            if (File.Exists(UserConfigPath))
-            {
-                try
-                {
-                    UserConfig usercg = YmXmlSerializer.openxml(UserConfigPath, typeof(UserConfig)) as UserConfig;
-                    if (usercg == null)
-                    {
-                        File.Delete(UserConfigPath);
-                        return CreateUserConfig();
-                    }
-                    return usercg;
-                }
-                catch (Exception)
-                {
-                    File.Delete(UserConfigPath);
-                    return CreateUserConfig();
-                }
-            }
-            return CreateUserConfig();
-        }
-
-        private static UserConfig CreateUserConfig()
-        {
-            UserConfig usercg = new UserConfig();
-            Personality lp = new Personality();
-            AttrUser au = new AttrUser();
-            LstLangConfig lu = new LstLangConfig();
-            LangConfig lc = new LangConfig();
-            Language lge = new Language();
-            lc.username = "";
-            lu.LangConfig.Add(lc);
-            au.Uname = "";
-            au.UserId = "";
-            au.Mw = 1080.ToString();
-            au.Mh = 810.ToString();
-            au.filterindex = 1;
-            au.Sname = "宋体";
-            au.Ssize = "14.25";
-            au.AutoSave = false;
-            au.AutoTime = 600000;
-            au.MatchPercent = 50;
-            au.Maximum = 5;
-            lge.sourceLanguage = "";
-            lge.targetLangage = "";
-            lp.LanguageInfo.Add(lge);
-            lp.AttrUser.Add(au);
-            usercg.Personality = lp;
-            usercg.LstLangConfigs = lu;
-            string home = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Transmate");
-            if (!Directory.Exists(home))
-            {
-                Directory.CreateDirectory(home);
-            }
-            YmXmlSerializer.SaveXml(UserConfigPath, usercg);
-            return usercg;
+            typeof(Program).GetMethod("GetUserConfig", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            return Program.Usercg;
         }
 
         private static void AssertDefaults(UserConfig cfg)
