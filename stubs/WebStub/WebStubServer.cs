@@ -72,9 +72,6 @@ namespace WebStub
 
         public void Start()
         {
-            // Hosted in the test process, the clients' requests run on a thread pool whose threads
-            // earlier tests' windows may still hold; more threads keep the requests from waiting on them.
-            ThreadPool.SetMinThreads(Math.Max(32, Environment.ProcessorCount), Math.Max(32, Environment.ProcessorCount));
             listener.Start();
             acceptThread = new Thread(AcceptLoop) { IsBackground = true, Name = "WebStub" };
             acceptThread.Start();
