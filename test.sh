@@ -7,8 +7,4 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 export MONO_IOMAP=all TEMP="${TEMP:-/tmp}"
 export HOME="$(mktemp -d)"
 dll=tests/Transmate.Tests/bin/Release/net48/Transmate.Tests.dll
-# The tests of the online services run in a process of their own: in a process where the main window has opened a
-# file, a later web request can wait until its time-out (not found yet).
-web=(-class Transmate.Tests.ServicesTests -class Transmate.Tests.DialogsTests)
-xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none "${web[@]}"
-xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -noclass Transmate.Tests.ServicesTests -noclass Transmate.Tests.DialogsTests
+xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none

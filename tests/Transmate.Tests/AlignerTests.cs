@@ -43,6 +43,11 @@ namespace Transmate.Tests
                 Assert.Equal("第一行。", two[0].TranWord);
                 Assert.Equal("Second line.", two[1].SouWord);
                 Assert.Equal("第二行。", two[1].TranWord);
+
+                // A translation file with more lines than the source is refused.
+                string longer = WriteText(dir, "long.txt", "一。", "二。", "三。");
+                System.Exception e = Assert.Throws<System.Exception>(() => new TxtHanble().GetText(sou, longer));
+                Assert.Equal("打开TXT文件失败！", e.Message);
             }
             finally
             {
@@ -57,6 +62,43 @@ namespace Transmate.Tests
             // "Smith." does.
             List<string> parts = FileConfig.SplitWord("I met Mr. Smith. He left.");
             Assert.Equal(new[] { "I met Mr. Smith. ", "He left." }, parts);
+        }
+
+        [Fact]
+        public void Aligner_edit_commands_change_the_focused_cells_and_undo_restores_rows_and_languages()
+        {
+            using (TransAlignerForm taf = new TransAlignerForm(Path.Combine(Path.GetTempPath(), "Management.xml")))
+            {
+                taf.Show();
+                taf.DataSource = new SouAndTranLst
+                {
+                    new SouAndTran { SouWord = "One.", TranWord = "一。" },
+                    new SouAndTran { SouWord = "Two.", TranWord = "二。" }
+                };
+                taf.Sou = "英语";
+                taf.Tran = "中文简体";
+                System.Func<string> rows = () => string.Join(" ## ", taf.DataSource.Select(x => x.SouWord + "|" + x.TranWord));
+
+                // The focus starts on the first row's source cell.
+                taf.MergeNextSentence();
+                Assert.Equal("One. Two.|一。 ## |二。", rows());
+                taf.Revocation();
+                Assert.Equal("One.|一。 ## Two.|二。", rows());
+                taf.Recovery();
+                Assert.Equal("One. Two.|一。 ## |二。", rows());
+                taf.Revocation();
+                taf.MoveDown();
+                Assert.Equal("Two.|一。 ## One.|二。", rows());
+                taf.ExchangeButton();
+                Assert.Equal("一。|Two. ## 二。|One.", rows());
+                Assert.Equal("中文简体", taf.Sou);
+                // Undoing the exchange of all rows gives the language pair back too.
+                taf.Revocation();
+                Assert.Equal("Two.|一。 ## One.|二。", rows());
+                Assert.Equal("英语", taf.Sou);
+                taf.DeleteRows();
+                Assert.Equal("Two.|一。", rows());
+            }
         }
 
         [Fact]

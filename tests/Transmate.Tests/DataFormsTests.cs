@@ -321,6 +321,8 @@ namespace Transmate.Tests
             Assert.Equal("kitten", new MemFileService().GetLoaclMemDate("英语", "中文简体", mem, Pwd)[0].Orig);
 
             View(form).FocusedRowHandle = 1;
+            // An editor left open on the row closes with the reload.
+            View(form).ShowEditor();
             using (ProjectDialogs d = new ProjectDialogs { Answer = DialogResult.Yes })
             {
                 form.DeleteEntery();
@@ -455,6 +457,9 @@ namespace Transmate.Tests
             Assert.Equal(2, View(form).FocusedRowHandle);
             Assert.Equal("牛", Editor(form).SelectedText);
             View(form).CloseEditor();
+            // A term without notes is stored on edit too.
+            View(form).SetRowCellValue(1, "Tran", "小狗");
+            Assert.Equal("小狗", Terms(tb)[1].Tran);
 
             View(form).FocusedRowHandle = 0;
             using (new ProjectDialogs { Answer = DialogResult.Yes })
@@ -625,8 +630,11 @@ namespace Transmate.Tests
         [Fact]
         public void Word_count_reports_exact_fuzzy_repeated_and_new_segments()
         {
+            // Two memories in use: a segment found in both counts once, a hit in the first one counts too;
+            // two hits for one segment count it once.
             string mem = Memory("a.uetm", "Hello world.", "你好，世界。", "The quick brown fox jumped.", "敏捷的狐狸跳了。",
-                "One two three four five six seven eight nine ten.", "一到十。", "Alpha beta gamma delta.", "希腊字母。");
+                "One two three four five six seven eight nine ten.", "一到十。", "One two three four five six seven eight nine ten?", "一到十？");
+            string mem2 = Memory("b.uetm", "Hello world.", "你好，世界！", "Alpha beta gamma delta.", "希腊字母。");
             string txt = InDir("doc.txt");
             File.WriteAllText(txt, string.Join("\r\n",
                 "Hello world.",                                        // 100%
@@ -638,13 +646,17 @@ namespace Transmate.Tests
                 "Another line."), new System.Text.UTF8Encoding(true)); // new
             Directory.CreateDirectory(InDir("P"));
             // As XtraWordCountOptions opens it with memory matching chosen.
-            XtraCountingWords form = new XtraCountingWords(new List<string> { txt }, new List<string> { "doc.txt" }, dir + Path.DirectorySeparatorChar, "P", new List<string> { mem }, "英语", "中文简体", true);
+            XtraCountingWords form = new XtraCountingWords(new List<string> { txt }, new List<string> { "doc.txt" }, dir + Path.DirectorySeparatorChar, "P", new List<string> { mem, mem2 }, "英语", "中文简体", true);
             List<WordCountStatistics> rows = Get<List<WordCountStatistics>>(form, "listwcs");
             Assert.Equal("文件数：1", rows[0].FileName);
             Assert.Equal(new[] { "重复", "100%", "95%-99", "85%-94", "75%-84", "50%-74", "新字", "合计" }, rows.Skip(1).Select(r => r.Type));
             Assert.Equal(new[] { "1", "1", "1", "1", "1", "1", "2", "8" }, rows.Skip(1).Select(r => r.NumberSegments));
             // Words: runs of Latin letters, digits and ASCII punctuation.
             Assert.Equal(new[] { "3", "2", "10", "5", "4", "3", "5" }, rows.Skip(1).Take(7).Select(r => r.WordCount));
+            // "显示文件详情": the file's own block gives the same figures.
+            typeof(XtraCountingWords).GetMethod("checkEdit2_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+            List<WordCountStatistics> all = (List<WordCountStatistics>)Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource;
+            Assert.Equal(new[] { "1", "1", "1", "1", "1", "1", "2", "8" }, all.Skip(9).Select(r => r.NumberSegments));
 
             string html = InDir("report.html");
             string csv = InDir("report.csv");

@@ -361,6 +361,9 @@ namespace Transmate.Tests
             new Aspose.Words.Document(docx).Save(doc);
             TransmateDataLst lst = Convert(doc);
             Assert.Equal(new[] { "Hello world.", "Bold text.", "In a cell.", "Last one." }, lst.Select(t => t.SouWordPlainText));
+            // The editor shows the .utx of a .wps as plain text, so its segments carry no HTML.
+            File.Copy(doc, Path.Combine(dir, "k.wps"));
+            Assert.Equal("Bold text.", Convert(Path.Combine(dir, "k.wps"))[1].SouWord);
 
             Translate(lst, new Dictionary<string, string> { { "Last one.", "最后一句。" } });
             var t = new Wordfile();

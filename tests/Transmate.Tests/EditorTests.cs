@@ -133,69 +133,6 @@ namespace Transmate.Tests
         }
 
         /// <summary>
-        /// Answers what the editor opens while a call runs: a message box by its first button (its text
-        /// is kept), any other form by <see cref="OnForm"/>.
-        /// </summary>
-        private sealed class Dialogs : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            public Action<Form> OnForm;
-            private readonly Timer timer = new Timer { Interval = 100 };
-
-            public Dialogs()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            Messages.Add((string)f.GetType().GetField("msgbox_text", Private).GetValue(f));
-                            f.Controls.OfType<Button>().First().PerformClick();
-                        }
-                        else if (OnForm != null && f.Modal)
-                        {
-                            OnForm(f);
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
-        }
-
-        private static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                yield return child;
-                foreach (Control grand in AllControls(child))
-                {
-                    yield return grand;
-                }
-            }
-        }
-
-        /// <summary>The save dialog answered with <paramref name="path"/>, as a user types it and saves.</summary>
-        private static Action<Form> SaveAs(string path)
-        {
-            bool done = false;
-            return f =>
-            {
-                if (done || f.GetType().Name != "DialogForm") return;
-                done = true;
-                ComboBox name = AllControls(f).OfType<ComboBox>().First(c => c.Text.Contains("_"));
-                name.Text = path;
-                f.BeginInvoke(new Action(() => AllControls(f).OfType<Button>().First(b => b.Text == "Save").PerformClick()));
-            };
-        }
-
-        /// <summary>
         /// The project window's memory and term-base choices as FileManagement.QueryStatus reads them:
         /// the registry lists the memory, the project file marks it (and the term base) used and updated.
         /// MainForm keeps that window in MainForm.fm.
@@ -395,7 +332,7 @@ namespace Transmate.Tests
             // The text converter splits the first line into two sentences of one paragraph.
             Assert.Equal(3, form.DataSource.Count);
             form.MainTranView.FocusedRowHandle = 1;
-            using (var dialogs = new Dialogs())
+            using (var dialogs = new ProjectDialogs())
             {
                 // Two and Three are in different paragraphs: refused.
                 Click("合并下一句ToolStripMenuItem");
@@ -518,7 +455,7 @@ namespace Transmate.Tests
                 {
                     Open(TxtUtx("Hello world.", "Two."));
                     EditTarget(0);
-                    using (var dialogs = new Dialogs())
+                    using (var dialogs = new ProjectDialogs())
                     {
                         form.BaiduTranslator();
                         Assert.Empty(dialogs.Messages);
@@ -530,7 +467,7 @@ namespace Transmate.Tests
                     Assert.Equal("草稿", status.TranStatus);
 
                     // Without an account the engine is not called.
-                    using (var dialogs = new Dialogs())
+                    using (var dialogs = new ProjectDialogs())
                     {
                         form.MainTranView.FocusedRowHandle = 1;
                         form.BingTranslators();
@@ -555,15 +492,8 @@ namespace Transmate.Tests
             string utx = TxtUtx("Hello world.", "Unknown line.");
             Open(utx);
             form.DataSource.Litepath = memory;
-            using (var dialogs = new Dialogs())
+            using (var dialogs = new ProjectDialogs(f => ((SimpleButton)typeof(XtraPretranslation).GetField("simpleButton1", Private).GetValue(f)).PerformClick()))
             {
-                dialogs.OnForm = f =>
-                {
-                    var dialog = f as XtraPretranslation;
-                    if (dialog == null || dialog.Redi == 1) return;
-                    var start = (SimpleButton)typeof(XtraPretranslation).GetField("simpleButton1", Private).GetValue(dialog);
-                    dialog.BeginInvoke(new Action(start.PerformClick));
-                };
                 Assert.True(form.Pretranslation("", Pwd, false, "英语", "中文简体", ""));
                 Assert.Contains("预翻译完成，共翻译1句。", dialogs.Messages);
             }
@@ -579,7 +509,7 @@ namespace Transmate.Tests
             Open(TxtUtx("Hello world.", "Two."));
             form.DataSource[0].TranWord = "你好，世界。";
             string target = Path.Combine(dir, "out_译文.txt");
-            using (var dialogs = new Dialogs { OnForm = SaveAs(target) })
+            using (var dialogs = new ProjectDialogs(f => ProjectDialogs.ChooseFile(f, target)))
             {
                 form.Daochu(false);
                 Assert.Contains("导出成功！", dialogs.Messages);
@@ -587,20 +517,10 @@ namespace Transmate.Tests
             Assert.Contains("你好，世界。", File.ReadAllText(target));
 
             string both = Path.Combine(dir, "out_双语对照.txt");
-            using (var dialogs = new Dialogs())
+            using (var dialogs = new ProjectDialogs(
+                table => ((SimpleButton)typeof(XtrSelectTable).GetField("simpleButton1", Private).GetValue(table)).PerformClick(),
+                save => ProjectDialogs.ChooseFile(save, both)))
             {
-                bool tableDone = false;
-                Action<Form> save = SaveAs(both);
-                dialogs.OnForm = f =>
-                {
-                    if (f is XtrSelectTable && !tableDone)
-                    {
-                        tableDone = true;
-                        var ok = AllControls(f).OfType<SimpleButton>().First(b => b.Text == "确定");
-                        f.BeginInvoke(new Action(ok.PerformClick));
-                    }
-                    save(f);
-                };
                 form.Daochu(true);
                 Assert.Contains("导出成功！", dialogs.Messages);
             }
@@ -667,7 +587,7 @@ namespace Transmate.Tests
             }
         }
 
-        [Fact(Skip = "Fails in the full run only (the in-place editor is not open after ShowEditor when another test ran first): to be found")]
+        [Fact]
         public void ChiFormFindsAndReplacesForTheFindDialog()
         {
             var results = new List<MemAndTremEvent>();
@@ -701,16 +621,12 @@ namespace Transmate.Tests
                     typeof(MainForm).GetMethod(button, Private).Invoke(main, new object[] { null, null });
                 }
                 target.Document.Selection = target.Document.CreateRange(2, 2);
-                using (var dialogs = new Dialogs())
+                using (new ProjectDialogs(font =>
                 {
-                    dialogs.OnForm = f =>
-                    {
-                        var font = f as XtraFontDialog;
-                        if (font == null || font.DialogResult == DialogResult.OK) return;
-                        ((CheckEdit)typeof(XtraFontDialog).GetField("checkEdit4", Private).GetValue(font)).Checked = true;
-                        var ok = (SimpleButton)typeof(XtraFontDialog).GetField("simpleButton1", Private).GetValue(font);
-                        font.BeginInvoke(new Action(ok.PerformClick));
-                    };
+                    ((CheckEdit)typeof(XtraFontDialog).GetField("checkEdit4", Private).GetValue(font)).Checked = true;
+                    ((SimpleButton)typeof(XtraFontDialog).GetField("simpleButton1", Private).GetValue(font)).PerformClick();
+                }))
+                {
                     typeof(MainForm).GetMethod("ifont_ItemClick", Private).Invoke(main, new object[] { null, null });
                 }
                 form.MainTranView.CloseEditor();

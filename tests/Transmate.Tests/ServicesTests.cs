@@ -51,23 +51,13 @@ namespace Transmate.Tests
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
         }
 
-        // MainForm.update can't compile until MainForm does, so this repeats its decision call for call
-        // (YmWebInfo on ConnectionString.HttpPath/UpdateXmlFile, //TransmateSingle/@Version against the
-        // program's version). Once MainForm compiles, the test should go through MainForm's own.
-        private static string UpdateDecision(string programVersion)
+        /// <summary>MainForm's own update check (update(isButton)); returns the messages it showed, answered No.</summary>
+        private static System.Collections.Generic.List<string> RunUpdate(MainForm form, bool isButton)
         {
-            using (YmWebInfo webInfo = new YmWebInfo(Transmate.FromEvent.ConnectionString.HttpPath))
+            using (ProjectDialogs dialogs = new ProjectDialogs { Answer = DialogResult.No })
             {
-                XmlDocument doc = new XmlDocument();
-                doc.XmlResolver = null;
-                Stream updateStream = webInfo.GetStream(Transmate.FromEvent.ConnectionString.UpdateXmlFile);
-                if (updateStream == null)
-                {
-                    return "unreachable";
-                }
-                doc.Load(updateStream);
-                string strVersion = doc.SelectSingleNode("//TransmateSingle").Attributes["Version"].Value;
-                return strVersion.Equals(programVersion) ? "same" : "newer";
+                typeof(MainForm).GetMethod("update", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { isButton });
+                return dialogs.Messages;
             }
         }
 
@@ -84,21 +74,27 @@ namespace Transmate.Tests
         [Fact]
         public void UpdateCheck_NewerSameUnreachable()
         {
-            // The program's ProductVersion is its informational version, kept free of a "+commit" suffix.
-            string programVersion = typeof(YmWebInfo).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
-            Assert.Equal("1.0.0", programVersion);
+            Program.UserConfigPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Transmate", "UserConfig.xml");
+            Program.CreateUserConfig();
+            using (MainForm form = new MainForm())
+            {
+                // A handle for update's Invoke, without the load handler's own check at start.
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                // update compares with Application.ProductVersion, the program's informational version.
+                string version = typeof(MainForm).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
+                ServeVersion(version + ".1");
+                Assert.Equal(new[] { "发现新版本" }, RunUpdate(form, false));
 
-            ServeVersion("1.0.1");
-            Assert.Equal("newer", UpdateDecision(programVersion));
+                ServeVersion(version);
+                Assert.Empty(RunUpdate(form, false));
+                Assert.Equal(new[] { "您使用的是最新版本！" }, RunUpdate(form, true));
 
-            ServeVersion(programVersion);
-            Assert.Equal("same", UpdateDecision(programVersion));
-
-            // No version file on the server and no server at all both give no stream: no dialog.
-            server.UpdateFolder = Path.Combine(Path.GetTempPath(), "no-such-folder-" + Guid.NewGuid().ToString("N"));
-            Assert.Equal("unreachable", UpdateDecision(programVersion));
-            UseUnreachableProxy();
-            Assert.Equal("unreachable", UpdateDecision(programVersion));
+                // No version file on the server and no server at all both end without a message.
+                server.UpdateFolder = Path.Combine(Path.GetTempPath(), "no-such-folder-" + Guid.NewGuid().ToString("N"));
+                Assert.Empty(RunUpdate(form, true));
+                UseUnreachableProxy();
+                Assert.Empty(RunUpdate(form, true));
+            }
         }
 
         [Fact]

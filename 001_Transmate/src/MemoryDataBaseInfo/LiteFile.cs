@@ -153,7 +153,8 @@ namespace MemoryDataBaseInfo
                 Id = Convert.ToInt32(reader["Id"]),
                 Orig = reader["Orig"] as string,
                 Tran = reader["Tran"] as string,
-                Notes = reader["Notes"] as string,
+                // 没有备注时为空串:编辑窗口对备注单元格调用ToString
+                Notes = reader["Notes"] as string ?? "",
                 Number = reader.IsDBNull(reader.GetOrdinal("Number")) ? 0 : Convert.ToInt32(reader["Number"]),
                 Exa = !reader.IsDBNull(reader.GetOrdinal("Exa")) && Convert.ToInt32(reader["Exa"]) != 0
             };

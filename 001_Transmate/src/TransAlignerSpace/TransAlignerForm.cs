@@ -321,7 +321,7 @@ namespace TransAlignerSpace
         /// </summary>
         public void Revocation()
         {
-            EditCell((i, c) => { DataSource.Undo(); return i; });
+            EditCell((i, c) => { List<SouAndTran> before = DataSource.Select(x => x.Clone()).ToList(); DataSource.Undo(); ExchangeLanguage(before); return i; });
         }
 
         /// <summary>
@@ -329,7 +329,21 @@ namespace TransAlignerSpace
         /// </summary>
         public void Recovery()
         {
-            EditCell((i, c) => { DataSource.Redo(); return i; });
+            EditCell((i, c) => { List<SouAndTran> before = DataSource.Select(x => x.Clone()).ToList(); DataSource.Redo(); ExchangeLanguage(before); return i; });
+        }
+
+        /// <summary>
+        /// 撤销或恢复的是所有原/译文交换时，语言对也随之交换
+        /// </summary>
+        private void ExchangeLanguage(List<SouAndTran> before)
+        {
+            if (before.Count == DataSource.Count && before.Any(x => x.SouWord != x.TranWord)
+                && before.Select((x, k) => x.SouWord == DataSource[k].TranWord && x.TranWord == DataSource[k].SouWord).All(x => x))
+            {
+                string lang = Sou;
+                Sou = Tran;
+                Tran = lang;
+            }
         }
 
         /// <summary>

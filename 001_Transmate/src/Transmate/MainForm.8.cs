@@ -268,9 +268,16 @@ namespace Transmate
                 return;
             }
             fm.QueryStatus();
+            string litePath = ChildForm.DataSource.Litepath;
             ChildForm.DataSource.Litepath = string.Join("|", fm.MemoryUse);
             string terlist = string.Join("|", fm.TerminologyUsed);
-            ChildForm.Pretranslation(Transmate.FromEvent.ConnectionString.DataProcedureStr, Transmate.FromEvent.ConnectionString.SqlitePwd, false, ChildForm.DataSource.SouLang, ChildForm.DataSource.TranLang, terlist);
+            bool saved = ChildForm.Pretranslation(Transmate.FromEvent.ConnectionString.DataProcedureStr, Transmate.FromEvent.ConnectionString.SqlitePwd, false, ChildForm.DataSource.SouLang, ChildForm.DataSource.TranLang, terlist);
+            // Litepath carried the memories only for the pretranslation: the utx keeps pointing at the project file.
+            ChildForm.DataSource.Litepath = litePath;
+            if (saved)
+            {
+                ChildForm.Save();
+            }
         }
         #endregion
 

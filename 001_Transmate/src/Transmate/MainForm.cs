@@ -368,6 +368,7 @@ namespace Transmate
 						// On failure the message is shown and the method returns, so the font step
 						// below is skipped for this file.
 						XtraMessageBox.Show(ex.Message, "Transmate");
+						ClearPoolThreadContext();
 						return;
 					}
 					MethodInvoker openForm = new MethodInvoker(FDelegate);
@@ -395,6 +396,21 @@ namespace Transmate
 			if (ChiAllFont != null && ChildForm != null)
 			{
 				ChildForm.SetFont = ChiAllFont;
+			}
+			ClearPoolThreadContext();
+		}
+
+		/// <summary>
+		/// CreateForm runs on a pool thread (BeginInvoke), where making the editor or a message box puts the
+		/// WinForms context on the thread. Mono keeps it there after the call, and a later task on that thread
+		/// (a web request's continuation) is then posted to a message loop that never runs and waits until its
+		/// time-out: the thread gives the context back.
+		/// </summary>
+		private void ClearPoolThreadContext()
+		{
+			if (System.Threading.Thread.CurrentThread.IsThreadPoolThread)
+			{
+				System.Threading.SynchronizationContext.SetSynchronizationContext(null);
 			}
 		}
 

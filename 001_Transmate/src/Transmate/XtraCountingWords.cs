@@ -152,20 +152,20 @@ namespace Transmate
             NumberSegments = 0;
             List<SentenceResult> listSubNew = new List<SentenceResult>();//存储每次查询完剩下的句段
             MemFileService mfs = new MemFileService();
-            List<string> list2 = new List<string>();
+            List<string> list2 = fileList;
             // list2 and NumberSegments go by ref to every memory in turn. The remaining-segment
             // list left after the last memory is where the fuzzy bands start.
             foreach (string memory in Memorystr)
             {
                 //每次带入记忆库查询后剩下的值存储下来，供模糊匹配使用
-                mfs.ExacmatchMemByList(fileList, Sou, Tran, memory, FromEvent.ConnectionString.SqlitePwd, ref list2, ref NumberSegments);
-                // 完全匹配的句段(不在剩下的句段中)的字数,与句段数一样逐库累加
-                foreach (string segment in fileList)
+                mfs.ExacmatchMemByList(list2, Sou, Tran, memory, FromEvent.ConnectionString.SqlitePwd, ref list2, ref NumberSegments);
+            }
+            // 完全匹配的句段(不在剩下的句段中)的字数
+            foreach (string segment in fileList)
+            {
+                if (segment != null && !list2.Contains(segment))
                 {
-                    if (segment != null && !list2.Contains(segment))
-                    {
-                        Length += System.Text.RegularExpressions.Regex.Matches(segment, @"[\d\.\~a-zA-Z`!@#$%\^\&\*\(\)\{\}\:\\/\'\<\>,_\+\-\=\x22;]+|[\u4e00-\u9fa5，。；？~！：、‘“”’……《》【】（）]").Count;
-                    }
+                    Length += System.Text.RegularExpressions.Regex.Matches(segment, @"[\d\.\~a-zA-Z`!@#$%\^\&\*\(\)\{\}\:\\/\'\<\>,_\+\-\=\x22;]+|[\u4e00-\u9fa5，。；？~！：、‘“”’……《》【】（）]").Count;
                 }
             }
             //以上为筛选出100%的
@@ -292,9 +292,10 @@ namespace Transmate
             for (int i = list.Count - 1; i >= 0; i--)
             {
                 int s = start;
+                listSubNew = new List<SentenceResult>();
                 foreach (string memory in Memorystr)
                 {
-                    listSubNew = mfs.FuzzyMemBy_sqliet(list[i], Sou, Tran, memory, s, FromEvent.ConnectionString.SqlitePwd);
+                    listSubNew.AddRange(mfs.FuzzyMemBy_sqliet(list[i], Sou, Tran, memory, s, FromEvent.ConnectionString.SqlitePwd));
                 }
                 if (listSubNew.Count > 0)
                 {
@@ -554,13 +555,16 @@ namespace Transmate
                     for (int j = list2.Count - 1; j >= 0; j--)
                     {
                         int start = 95;
+                        listSubNew = new List<SentenceResult>();
                         for (int k = 0; k < Memorystr.Count; k++)
                         {
-                            listSubNew = mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd);
+                            listSubNew.AddRange(mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
                         }
                         if (listSubNew != null && listSubNew.Count > 0)
                         {
-                            foreach (SentenceResult result in listSubNew)
+                            // Hits come from every memory; the segment is counted and removed once,
+                            // since a second RemoveAt(j) would drop a different segment.
+                            foreach (SentenceResult result in listSubNew.Take(1))
                             {
                                 foreach (ResultTranWord word in result.TranWordLst)
                                 {
@@ -600,13 +604,14 @@ namespace Transmate
                     for (int j = list2.Count - 1; j >= 0; j--)
                     {
                         int start = 85;
+                        listSubNew = new List<SentenceResult>();
                         for (int k = 0; k < Memorystr.Count; k++)
                         {
-                            listSubNew = mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd);
+                            listSubNew.AddRange(mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
                         }
                         if (listSubNew != null && listSubNew.Count > 0)
                         {
-                            foreach (SentenceResult result in listSubNew)
+                            foreach (SentenceResult result in listSubNew.Take(1))
                             {
                                 foreach (ResultTranWord word in result.TranWordLst)
                                 {
@@ -642,13 +647,14 @@ namespace Transmate
                     for (int j = list2.Count - 1; j >= 0; j--)
                     {
                         int start = 75;
+                        listSubNew = new List<SentenceResult>();
                         for (int k = 0; k < Memorystr.Count; k++)
                         {
-                            listSubNew = mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd);
+                            listSubNew.AddRange(mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
                         }
                         if (listSubNew != null && listSubNew.Count > 0)
                         {
-                            foreach (SentenceResult result in listSubNew)
+                            foreach (SentenceResult result in listSubNew.Take(1))
                             {
                                 foreach (ResultTranWord word in result.TranWordLst)
                                 {
@@ -685,13 +691,14 @@ namespace Transmate
                     for (int j = list2.Count - 1; j >= 0; j--)
                     {
                         int start = 50;
+                        listSubNew = new List<SentenceResult>();
                         for (int k = 0; k < Memorystr.Count; k++)
                         {
-                            listSubNew = mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd);
+                            listSubNew.AddRange(mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
                         }
                         if (listSubNew != null && listSubNew.Count > 0)
                         {
-                            foreach (SentenceResult result in listSubNew)
+                            foreach (SentenceResult result in listSubNew.Take(1))
                             {
                                 foreach (ResultTranWord word in result.TranWordLst)
                                 {

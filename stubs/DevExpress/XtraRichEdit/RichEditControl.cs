@@ -221,9 +221,15 @@ namespace DevExpress.XtraRichEdit
             }
         }
 
-        /// <summary>Formats set before the window existed are not kept by Mono's box, so draw again.</summary>
+        /// <summary>Formats set before the window existed are not kept by Mono's box, so draw again. The box is
+        /// emptied first: Mono lays out the text drawn without a window once more when the window comes, and a line
+        /// of several fonts there can register a font twice in its kerning table (ArgumentException, which ends
+        /// the message loop).</summary>
         protected override void OnHandleCreated(EventArgs e)
         {
+            rendering++;
+            try { base.Text = ""; }
+            finally { rendering--; }
             base.OnHandleCreated(e);
             Render();
         }

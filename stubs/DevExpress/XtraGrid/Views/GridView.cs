@@ -254,6 +254,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Takes the GridControl's DataSource: a list, a list source (DataTable) or nothing.</summary>
         internal override void OnDataSourceChanged()
         {
+            // An open editor belongs to a row of the old list: it is closed before that list is let go.
+            CloseEditor();
             if (boundList != null) boundList.ListChanged -= OnListChanged;
             object source = GridControl == null ? null : GridControl.DataSource;
             list = source is string ? null : ListBindingHelper.GetList(source) as IList;
@@ -266,7 +268,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 int i = 0;
                 foreach (PropertyDescriptor pd in props) if (pd.IsBrowsable) Columns.AddField(pd.Name, i++);
             }
-            CloseEditor();
             if (grid != null && grid.ColumnCount > 0 && grid.RowCount > 0) grid.ClearSelection();
             SyncLayout(true);
         }
@@ -783,7 +784,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (DataGridViewColumn c in grid.Columns)
                 {
                     GridColumn col = (GridColumn)c.Tag;
-                    if (col.ColumnEdit is RepositoryItemCheckEdit || col.ColumnEdit is RepositoryItemHyperLinkEdit) continue;
+                    if (col.ColumnEdit is RepositoryItemCheckEdit || col.ColumnEdit is RepositoryItemHyperLinkEdit || col.ColumnEdit is RepositoryItemPictureEdit) continue;
                     string text = GetRowCellDisplayText(rowHandle, col);
                     if (text.Length == 0) continue;
                     int width = Math.Max(10, c.Width - 6);
@@ -1002,6 +1003,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 Rectangle box = new Rectangle(bounds.X + (bounds.Width - 13) / 2, bounds.Y + (bounds.Height - 13) / 2, 13, 13);
                 ControlPaint.DrawCheckBox(g, box, ButtonState.Flat | (value is bool && (bool)value ? ButtonState.Checked : ButtonState.Normal));
+                return;
+            }
+            if (item is RepositoryItemPictureEdit)
+            {
+                // The picture, shrunk to fit the cell and centred; no text.
+                Image image = value as Image;
+                if (image == null) return;
+                float scale = Math.Min(1f, Math.Min((float)r.Width / image.Width, (float)r.Height / image.Height));
+                g.DrawImage(image, r.X + (r.Width - image.Width * scale) / 2, r.Y + (r.Height - image.Height * scale) / 2, image.Width * scale, image.Height * scale);
                 return;
             }
             if (item is RepositoryItemHyperLinkEdit)
