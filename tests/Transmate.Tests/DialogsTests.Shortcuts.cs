@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using YmGeneralLib.Generic;
 using Xunit;
@@ -20,39 +21,43 @@ namespace Transmate.Tests
         }
 
         [Fact]
-        public void Shortcut_set_in_the_dialog_holds_after_a_restart()
+        public void Shortcut_set_in_the_dialog_holds_after_a_restart_and_is_put_on_its_command()
         {
-            UseProgramConfig();
-            XtraCustomShortcuts frm = new XtraCustomShortcuts();
+            NewUserConfig();
             string shownCopy = null, shownRelated = null;
-            DialogResult result = ShowAndDo(frm, () =>
+            using (MainForm form = OpenMainForm())
             {
-                // Commands never set show the shortcut their ribbon item has.
-                shownCopy = Find<TextEdit>(frm, "CopySouWordTextEdit").Text;
-                shownRelated = Find<TextEdit>(frm, "RelatedSearchTextEdit").Text;
-                Find<TextEdit>(frm, "YouDaoTranslationTextEdit").EditValue = XtraCustomShortcuts.ShortcutText(Keys.Control | Keys.Alt | Keys.Y);
-                Find<ComboBoxEdit>(frm, "GetMemByNumComboBoxEdit").EditValue = "Alt";
-                Find<SimpleButton>(frm, "OKsimpleButton").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, result);
+                WhenOpen<XtraCustomShortcuts>(frm =>
+                {
+                    // Commands never set show the shortcut their ribbon item has.
+                    shownCopy = Find<TextEdit>(frm, "CopySouWordTextEdit").Text;
+                    shownRelated = Find<TextEdit>(frm, "RelatedSearchTextEdit").Text;
+                    Find<TextEdit>(frm, "YouDaoTranslationTextEdit").EditValue = XtraCustomShortcuts.ShortcutText(Keys.Control | Keys.Alt | Keys.Y);
+                    Find<ComboBoxEdit>(frm, "GetMemByNumComboBoxEdit").EditValue = "Alt";
+                    Find<SimpleButton>(frm, "OKsimpleButton").PerformClick();
+                });
+                Click(form, "barButtonItem6_ItemClick");
+                form.Close();
+            }
             Assert.Equal("Ctrl+Shift+C", shownCopy);
             Assert.Equal("F3", shownRelated);
 
-            // Restart: Program.GetUserConfig reads the file again.
-            Program.Usercg = YmXmlSerializer.openxml(UserConfigPath, typeof(UserConfig)) as UserConfig;
-            LangConfig lc = Program.Usercg.LstLangConfigs.LangConfig[0];
-            Assert.Equal("Ctrl+Alt+Y", lc.YouDaoTranslation);
-            Assert.Equal("Alt", lc.GetMemByNum);
-            Assert.Equal("Ctrl+Shift+S", lc.ExporFile);
-
-            XtraCustomShortcuts again = new XtraCustomShortcuts();
+            // Restart: MainForm_Load puts the saved shortcuts on the ribbon items.
             string shown = null;
-            ShowAndDo(again, () =>
+            using (MainForm form = OpenMainForm())
             {
-                shown = Find<TextEdit>(again, "YouDaoTranslationTextEdit").Text;
-                again.Close();
-            });
+                Assert.Equal(Keys.Control | Keys.Alt | Keys.Y, ((BarItem)Field(form, "YouDaoButton")).ItemShortcut.Key);
+                Assert.Equal("Alt", QuaraTia.TranslationForm.ShortcutsDic["GetMemByNum"]);
+                WhenOpen<XtraCustomShortcuts>(again =>
+                {
+                    shown = Find<TextEdit>(again, "YouDaoTranslationTextEdit").Text;
+                    again.Close();
+                });
+                Click(form, "barButtonItem6_ItemClick");
+                form.Close();
+            }
             Assert.Equal("Ctrl+Alt+Y", shown);
+            Assert.Equal("Ctrl+Shift+S", Program.Usercg.LstLangConfigs.LangConfig[0].ExporFile);
         }
 
         [Fact]

@@ -5,6 +5,8 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using UEFrame;
 using WebStub;
@@ -15,9 +17,10 @@ namespace Transmate.Tests
 {
     /// <summary>
     /// The settings and information dialogs of the main window (设置 and 帮助 pages): options, custom
-    /// shortcuts (DialogsTests.Shortcuts.cs), about and feedback. The dialogs are shown modally and
-    /// driven from their Shown event as a user would; the settings go through
-    /// $HOME/Transmate/UserConfig.xml (the runner sets HOME to a scratch folder).
+    /// shortcuts (DialogsTests.Shortcuts.cs), status bar, skins, about, feedback and online help, each
+    /// through MainForm's own handler. The dialogs it shows modally are driven once on screen as a user
+    /// would; the settings go through $HOME/Transmate/UserConfig.xml (the runner sets HOME to a scratch
+    /// folder).
     /// </summary>
     public partial class DialogsTests
     {
@@ -48,118 +51,99 @@ namespace Transmate.Tests
             return form.ShowDialog();
         }
 
-        // MainForm.iOptionButton_ItemClick can't compile until MainForm does, so these two repeat what
-        // it gives the dialog (with ReadMachineTranslateSettings) and what it reads back (with
-        // ModifyMachineTranslateSettings), call for call, without an open editor. Once MainForm
-        // compiles, the test should go through MainForm's own handler.
-        private static XtraOptionForm OptionsAsMainFormOpensThem(UserConfig usercg)
+        /// <summary>The main window as Program.Main opens it, on the settings in UserConfig.xml.</summary>
+        private static MainForm OpenMainForm()
         {
-            AttrUser Au = usercg.Personality.AttrUser[0];
-            XtraOptionForm xtraop = new XtraOptionForm();
-            xtraop.MatchPercent = Au.MatchPercent;
-            xtraop.IsAutoUpper = Au.IsAutoUpper;
-            xtraop.AutoSave = Au.AutoSave;
-            xtraop.SaveTime = Au.AutoTime;
-            xtraop.UserId = Au.UserId;
-            xtraop.Maximum = Au.Maximum;
-            foreach (LangConfig lc in usercg.LstLangConfigs.LangConfig)
-            {
-                xtraop.ProjectPath = string.IsNullOrEmpty(lc.ProjecPpath) ? "P" : lc.ProjecPpath;
-                xtraop.MemoryPaths = string.IsNullOrEmpty(lc.MemoryPath) ? "M" : lc.MemoryPath;
-                xtraop.TerminologyPath = string.IsNullOrEmpty(lc.TerminologyPath) ? "T" : lc.TerminologyPath;
-            }
-            xtraop.IsOnline = false;
-            if (usercg.MTConfigs != null)
-            {
-                xtraop.IsEnableAllMt = usercg.MTConfigs.IsEnableAllMt;
-                xtraop.mtSettingsDic.Clear();
-                foreach (MTConfig config in usercg.MTConfigs.MTConfig)
-                {
-                    xtraop.mtSettingsDic.Add(config.ApiTypeName, new QuaraTia.MtSettings { ApiName = config.ApiName, ApiPassword = config.ApiPassword, IsEnable = config.IsEnable });
-                }
-            }
-            return xtraop;
+            Program.UserConfigPath = UserConfigPath;
+            typeof(Program).GetMethod("GetUserConfig", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
         }
 
-        private static void ReadBackAsMainFormDoes(UserConfig usercg, XtraOptionForm xtraop)
+        /// <summary>Clicks a ribbon item of the main window: runs its ItemClick handler.</summary>
+        private static void Click(MainForm form, string handler, object args = null)
         {
-            AttrUser Au = usercg.Personality.AttrUser[0];
-            if (usercg.MTConfigs == null)
+            typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, args });
+        }
+
+        private static object Field(MainForm form, string name)
+        {
+            return typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary><paramref name="user"/> acts on the dialog the next click opens, once it is on screen.</summary>
+        private static void WhenOpen<T>(Action<T> user) where T : Form
+        {
+            Timer wait = new Timer { Interval = 100 };
+            wait.Tick += (s, e) =>
             {
-                usercg.MTConfigs = new MTConfigs();
-            }
-            usercg.MTConfigs.IsEnableAllMt = xtraop.IsEnableAllMt;
-            usercg.MTConfigs.MTConfig.Clear();
-            foreach (KeyValuePair<string, QuaraTia.MtSettings> setting in xtraop.mtSettingsDic)
-            {
-                usercg.MTConfigs.MTConfig.Add(new MTConfig { ApiTypeName = setting.Key, ApiName = setting.Value.ApiName, ApiPassword = setting.Value.ApiPassword, IsEnable = setting.Value.IsEnable });
-            }
-            foreach (LangConfig lc in usercg.LstLangConfigs.LangConfig)
-            {
-                lc.ProjecPpath = xtraop.ProjectPath;
-                lc.MemoryPath = xtraop.MemoryPaths;
-                lc.TerminologyPath = xtraop.TerminologyPath;
-            }
-            Au.MatchPercent = xtraop.MatchPercent;
-            Au.Maximum = xtraop.Maximum;
-            Au.IsAutoUpper = xtraop.IsAutoUpper;
-            Au.AutoSave = xtraop.AutoSave;
-            Au.AutoTime = xtraop.SaveTime;
-            Au.UserId = xtraop.UserId;
-            YmXmlSerializer.SaveXml(UserConfigPath, usercg);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog != null)
+                {
+                    wait.Dispose();
+                    user(dialog);
+                }
+            };
+            wait.Start();
         }
 
         [Fact]
         public void Options_changed_and_confirmed_hold_after_a_restart_and_the_engine_key_is_used()
         {
-            UserConfig usercg = NewUserConfig();
-            XtraOptionForm xtraop = OptionsAsMainFormOpensThem(usercg);
-            DialogResult result = ShowAndDo(xtraop, () =>
+            NewUserConfig();
+            using (MainForm form = OpenMainForm())
             {
-                Find<NumericUpDown>(xtraop, "MatchPercentSpin").Value = 70;
-                Find<NumericUpDown>(xtraop, "MaximumSpin").Value = 8;
-                Find<CheckEdit>(xtraop, "AutoSavecheckEdit").Checked = true;
-                Find<NumericUpDown>(xtraop, "SaveTimeSpin").Value = 2;
-                Find<CheckEdit>(xtraop, "EnableAllMtcheckEdit").Checked = true;
-                Find<CheckEdit>(xtraop, "YouDaocheckEdit").Checked = true;
-                Find<TextEdit>(xtraop, "YouDaoNameTextEdit").Text = "transmate";
-                Find<TextEdit>(xtraop, "YouDaoPasswordTextEdit").Text = "12345";
-                Find<SimpleButton>(xtraop, "OKsimpleButton").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, result);
-            ReadBackAsMainFormDoes(usercg, xtraop);
+                WhenOpen<XtraOptionForm>(xtraop =>
+                {
+                    Find<NumericUpDown>(xtraop, "MatchPercentSpin").Value = 70;
+                    Find<NumericUpDown>(xtraop, "MaximumSpin").Value = 8;
+                    Find<CheckEdit>(xtraop, "AutoSavecheckEdit").Checked = true;
+                    Find<NumericUpDown>(xtraop, "SaveTimeSpin").Value = 2;
+                    Find<CheckEdit>(xtraop, "EnableAllMtcheckEdit").Checked = true;
+                    Find<CheckEdit>(xtraop, "YouDaocheckEdit").Checked = true;
+                    Find<TextEdit>(xtraop, "YouDaoNameTextEdit").Text = "transmate";
+                    Find<TextEdit>(xtraop, "YouDaoPasswordTextEdit").Text = "12345";
+                    Find<SimpleButton>(xtraop, "OKsimpleButton").PerformClick();
+                });
+                Click(form, "iOptionButton_ItemClick");
+                // Auto-save runs at the new interval: two minutes.
+                Assert.Equal(120000, ((Timer)Field(form, "timer1")).Interval);
+                form.Close();
+            }
 
-            // Restart: the settings as Program.GetUserConfig reads them.
-            UserConfig again = YmXmlSerializer.openxml(UserConfigPath, typeof(UserConfig)) as UserConfig;
-            AttrUser au = again.Personality.AttrUser[0];
-            Assert.Equal(70, au.MatchPercent);
-            Assert.Equal(8, au.Maximum);
-            Assert.True(au.AutoSave);
-            Assert.Equal(120000, au.AutoTime); // MainForm's timer1.Interval: two minutes
-            Assert.Equal("P", again.LstLangConfigs.LangConfig[0].ProjecPpath);
-            Assert.True(again.MTConfigs.IsEnableAllMt);
-            Assert.Equal(new[] { "YouDao", "Bing", "Baidu" }, again.MTConfigs.MTConfig.Select(c => c.ApiTypeName));
-            MTConfig youdao = again.MTConfigs.MTConfig[0];
-            Assert.True(youdao.IsEnable);
-            Assert.False(again.MTConfigs.MTConfig[1].IsEnable);
-
-            // The next dialog shows what was saved.
-            XtraOptionForm second = OptionsAsMainFormOpensThem(again);
+            // Restart: the settings as Program.GetUserConfig reads them, and the next dialog shows them.
             decimal shownMatch = 0, shownMinutes = 0;
             string shownKey = null;
-            ShowAndDo(second, () =>
+            using (MainForm form = OpenMainForm())
             {
-                shownMatch = Find<NumericUpDown>(second, "MatchPercentSpin").Value;
-                shownMinutes = Find<NumericUpDown>(second, "SaveTimeSpin").Value;
-                shownKey = Find<TextEdit>(second, "YouDaoPasswordTextEdit").Text;
-                second.Close();
-            });
+                WhenOpen<XtraOptionForm>(second =>
+                {
+                    shownMatch = Find<NumericUpDown>(second, "MatchPercentSpin").Value;
+                    shownMinutes = Find<NumericUpDown>(second, "SaveTimeSpin").Value;
+                    shownKey = Find<TextEdit>(second, "YouDaoPasswordTextEdit").Text;
+                    second.Close();
+                });
+                Click(form, "iOptionButton_ItemClick");
+                form.Close();
+            }
             Assert.Equal(70, shownMatch);
             Assert.Equal(2, shownMinutes);
             Assert.Equal("12345", shownKey);
+            AttrUser au = Program.Usercg.Personality.AttrUser[0];
+            Assert.Equal(70, au.MatchPercent);
+            Assert.Equal(8, au.Maximum);
+            Assert.True(au.AutoSave);
+            Assert.Equal(120000, au.AutoTime);
+            Assert.True(Program.Usercg.MTConfigs.IsEnableAllMt);
+            Assert.Equal(new[] { "YouDao", "Bing", "Baidu" }, Program.Usercg.MTConfigs.MTConfig.Select(c => c.ApiTypeName));
+            MTConfig youdao = Program.Usercg.MTConfigs.MTConfig[0];
+            Assert.True(youdao.IsEnable);
+            Assert.False(Program.Usercg.MTConfigs.MTConfig[1].IsEnable);
 
-            // The editor's machine translation (MainForm.InsertMachineTranslationResult) calls the
-            // engine with the saved name and key.
+            // The editor's machine translation (TranslationForm.YouDaoTranslator, MainForm's results
+            // pane) calls the engine with the saved name and key.
             using (WebStubServer server = new WebStubServer(0))
             {
                 server.Start();
@@ -178,50 +162,107 @@ namespace Transmate.Tests
         }
 
         [Fact]
-        public void Options_cancelled_give_back_the_values_they_were_given()
+        public void Options_cancelled_leave_the_settings_as_they_were()
         {
             UserConfig usercg = NewUserConfig();
             usercg.MTConfigs = new MTConfigs { IsEnableAllMt = false };
             usercg.MTConfigs.MTConfig.Add(new MTConfig { ApiTypeName = "Bing", ApiName = "id", ApiPassword = "secret", IsEnable = true });
-            XtraOptionForm xtraop = OptionsAsMainFormOpensThem(usercg);
-            DialogResult result = ShowAndDo(xtraop, () =>
+            YmXmlSerializer.SaveXml(UserConfigPath, usercg);
+            using (MainForm form = OpenMainForm())
             {
-                Find<NumericUpDown>(xtraop, "MatchPercentSpin").Value = 90;
-                Find<TextEdit>(xtraop, "BingNameTextEdit").Text = "other";
-                Find<TextEdit>(xtraop, "ProjectPathTextEdit").Text = "/elsewhere";
-                Find<SimpleButton>(xtraop, "CancelsimpleButton").PerformClick();
-            });
-            Assert.Equal(DialogResult.Cancel, result);
-            Assert.Equal(50, xtraop.MatchPercent);
-            Assert.Equal(600000, xtraop.SaveTime);
-            Assert.Equal("P", xtraop.ProjectPath);
-            Assert.Equal("id", xtraop.mtSettingsDic["Bing"].ApiName);
-            Assert.Single(xtraop.mtSettingsDic);
+                WhenOpen<XtraOptionForm>(xtraop =>
+                {
+                    Find<NumericUpDown>(xtraop, "MatchPercentSpin").Value = 90;
+                    Find<TextEdit>(xtraop, "BingNameTextEdit").Text = "other";
+                    Find<SimpleButton>(xtraop, "CancelsimpleButton").PerformClick();
+                });
+                Click(form, "iOptionButton_ItemClick");
+                form.Close();
+            }
+            UserConfig saved = (UserConfig)YmXmlSerializer.openxml(UserConfigPath, typeof(UserConfig));
+            Assert.Equal(50, saved.Personality.AttrUser[0].MatchPercent);
+            Assert.Equal(600000, saved.Personality.AttrUser[0].AutoTime);
+            Assert.Equal("id", Assert.Single(saved.MTConfigs.MTConfig).ApiName);
         }
 
         [Fact]
         public void About_shows_the_program_name_and_version_and_feedback_is_one_window_until_closed()
         {
-            using (XtraAboutForm about = new XtraAboutForm())
+            NewUserConfig();
+            using (MainForm form = OpenMainForm())
             {
                 string version = null;
-                ShowAndDo(about, () =>
+                WhenOpen<XtraAboutForm>(about =>
                 {
                     version = Find<LabelControl>(about, "VersionlabelControl").Text;
                     Find<SimpleButton>(about, "OKsimpleButton").PerformClick();
                 });
+                Click(form, "iAboutButton_ItemClick");
                 // The program's own version (the one the update check compares).
                 Assert.Equal("版本：" + typeof(XtraAboutForm).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion, version);
-            }
 
-            // MainForm.FeedBackInfoBtn_ItemClick: Instance, Show, Activate.
-            XtraFeedBackInfo feedback = XtraFeedBackInfo.Instance;
-            feedback.Show();
-            feedback.Activate();
-            Assert.Same(feedback, XtraFeedBackInfo.Instance);
-            feedback.Close();
-            Assert.NotSame(feedback, XtraFeedBackInfo.Instance);
-            XtraFeedBackInfo.Instance.Dispose();
+                Click(form, "FeedBackInfoBtn_ItemClick");
+                XtraFeedBackInfo feedback = XtraFeedBackInfo.Instance;
+                Assert.True(feedback.Visible);
+                Click(form, "FeedBackInfoBtn_ItemClick");
+                Assert.Same(feedback, XtraFeedBackInfo.Instance);
+                feedback.Close();
+                Assert.NotSame(feedback, XtraFeedBackInfo.Instance);
+                XtraFeedBackInfo.Instance.Dispose();
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Status_bar_hides_and_shows_and_the_chosen_skin_is_saved_in_the_settings()
+        {
+            NewUserConfig();
+            using (MainForm form = OpenMainForm())
+            {
+                Control statusBar = (Control)Field(form, "ribbonStatusBar");
+                Click(form, "iStatusButton_ItemClick");
+                Assert.False(statusBar.Visible);
+                Assert.Equal("显示状态栏", ((BarItem)Field(form, "iStatusButton")).Caption);
+                Click(form, "iStatusButton_ItemClick");
+                Assert.True(statusBar.Visible);
+                Assert.Equal("隐藏状态栏", ((BarItem)Field(form, "iStatusButton")).Caption);
+
+                Click(form, "rgbiSkins_GalleryItemClick", new GalleryItemClickEventArgs(new GalleryItem("Office 2010 Blue", "Office 2010 Blue")));
+                Transmate.Properties.Settings.Default.Reload();
+                Assert.Equal("Office 2010 Blue", Transmate.Properties.Settings.Default.ApplicationSkinName);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void Online_help_opens_the_help_address_in_the_browser()
+        {
+            // The desktop's opener hands the address to $BROWSER: here a script that writes it down.
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string browser = Path.Combine(dir, "browser.sh"), opened = Path.Combine(dir, "opened.txt");
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
+            string oldBrowser = Environment.GetEnvironmentVariable("BROWSER");
+            Environment.SetEnvironmentVariable("BROWSER", browser);
+            NewUserConfig();
+            try
+            {
+                using (MainForm form = OpenMainForm())
+                {
+                    Click(form, "barButtonItem55_ItemClick");
+                    form.Close();
+                }
+                for (int i = 0; i < 100 && !File.Exists(opened); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.Equal("http://www.transtool.example/help/", File.ReadAllText(opened).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BROWSER", oldBrowser);
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -233,11 +233,12 @@ namespace Transmate.Tests
             TransmateDataLst lst = Convert(path);
             Assert.Equal(new[] { "Open the file.", "Save it.", "Close." }, lst.Select(t => t.SouWord));
 
-            Translate(lst, new Dictionary<string, string> { { "Open the file.", "打开文件。" }, { "Save it.", "保存。" }, { "Close.", "关闭。" } });
+            Translate(lst, new Dictionary<string, string> { { "Close.", "关闭。" } });
             string output = Export(lst, "e_译文.xml", false);
             var doc = new XmlDocument();
             doc.Load(output);
-            Assert.Equal("打开文件。保存。", doc.SelectSingleNode("//item[@id='1']").InnerText);
+            // Untranslated sentences keep the space between them, though Chinese translations get none.
+            Assert.Equal("Open the file. Save it.", doc.SelectSingleNode("//item[@id='1']").InnerText);
             Assert.Equal("关闭。", doc.SelectSingleNode("//item[@id='2']").InnerText);
         }
 

@@ -588,6 +588,30 @@ namespace Transmate.Tests
         }
 
         [Fact]
+        public void TermHitIsDeletedFromTheMainWindowsResultGrid()
+        {
+            string termbase = Path.Combine(dir, "t.uetb");
+            new TermFileSwrvice().InsertTerm(new List<MemoryFields> { new MemoryFields { Orig = "world", Tran = "世界" } }, "英语", "中文简体", termbase);
+            using (MainForm main = OpenInMainWindow(TxtUtx("Hello world.")))
+            {
+                // The project marks the term base for update.
+                ProjectWith(Path.Combine(dir, "m.uetm"), termbase);
+                string ueprj = Path.Combine(dir, "FileInformation.ueprj");
+                File.WriteAllText(ueprj, File.ReadAllText(ueprj).Replace("<UpdateStatus>False</UpdateStatus>", "<UpdateStatus>True</UpdateStatus>"));
+                EditTarget(0);
+                DevExpress.XtraGrid.Views.Grid.GridView hits = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gridView1", Private).GetValue(main);
+                WaitUntil(() => hits.RowCount > 0);
+                hits.FocusedRowHandle = Enumerable.Range(0, hits.RowCount).First(r => (string)hits.GetRowCellValue(r, "Category") == "术语库");
+                using (ProjectDialogs d = new ProjectDialogs { Answer = DialogResult.Yes })
+                {
+                    typeof(MainForm).GetMethod("删除这一条ToolStripMenuItem_Click", Private).Invoke(main, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(new[] { "是否删除所选中数据?", "删除成功" }, d.Messages);
+                }
+                Assert.Empty(new TermFileSwrvice().QueryTerm("英语", "中文简体", termbase));
+            }
+        }
+
+        [Fact]
         public void ChiFormFindsAndReplacesForTheFindDialog()
         {
             var results = new List<MemAndTremEvent>();

@@ -16,7 +16,7 @@ namespace Transmate.Tests
     /// then MainForm() (no file) or MainForm(path) (a file given on the command line). The runner sets
     /// HOME to a scratch folder and TEMP (MainForm reads it).
     /// </summary>
-    public class MainFormTests : IDisposable
+    public partial class MainFormTests : IDisposable
     {
         private readonly string dir;
 
@@ -39,9 +39,9 @@ namespace Transmate.Tests
         }
 
         /// <summary>A .utx made from a text file the way a project makes it (converter, source copy, saveutx).</summary>
-        private string MakeUtx()
+        private string MakeUtx(string name = "a.txt")
         {
-            string source = Path.Combine(dir, "a.txt");
+            string source = Path.Combine(dir, name);
             File.WriteAllText(source, "第一句。第二句。\r\n第三句。", Encoding.GetEncoding("GB2312"));
             ABSFile converter = (ABSFile)Activator.CreateInstance(fileconfig.GetFileStyle(".txt"));
             converter.ProjectPath = Directory.CreateDirectory(Path.Combine(dir, "P1")).FullName;
@@ -113,6 +113,25 @@ namespace Transmate.Tests
                 Assert.Equal(3, editor.DataSource.Count);
                 Assert.Same(editor, form.ActiveMdiChild);
                 Assert.Contains("翻译", VisiblePages(form));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void A_file_opened_on_a_pool_thread_leaves_that_thread_without_the_window_context()
+        {
+            using (MainForm form = new MainForm(MakeUtx()))
+            {
+                form.Show();
+                WaitFor(() => form.MdiChildren.OfType<ChiForm>().FirstOrDefault());
+                Pump();
+                // A second file, opened as the project window opens it: CreateForm through BeginInvoke.
+                // A context left on the pool thread made later web requests wait for their time-out.
+                object context = "not run";
+                new MainForm.OpenFileCreateForm(form.CreateForm).BeginInvoke(MakeUtx("b.txt"), null, null, ar => context = System.Threading.SynchronizationContext.Current, null);
+                WaitFor(() => form.MdiChildren.OfType<ChiForm>().Skip(1).FirstOrDefault());
+                Pump();
+                Assert.Null(context);
                 form.Close();
             }
         }

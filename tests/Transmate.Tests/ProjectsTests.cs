@@ -739,8 +739,8 @@ namespace Transmate.Tests
             ProjectDialogs import = new ProjectDialogs(open => ProjectDialogs.ChooseFile(open, review));
             using (import) f.导入word表格ToolStripMenuItem_Click(null, EventArgs.Empty);
 
-            // One segment in the file, one taken from the table.
-            Assert.Equal(new[] { "共1条,成功导入1条" }, import.Messages);
+            // Every segment of the file taken from the table.
+            Assert.Equal(new[] { "导入外部审校成功" }, import.Messages);
             XmlNode file = Load(Ueprj("Alpha")).SelectSingleNode("//File[FileName='a.txt']");
             Assert.True(int.Parse(file.SelectSingleNode("Translatedcount").InnerText) > 0);
             Assert.Contains("早上好。", File.ReadAllText(file.SelectSingleNode("UtxPath").InnerText));

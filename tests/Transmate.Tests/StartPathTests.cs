@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Xml;
@@ -97,6 +98,41 @@ namespace Transmate.Tests
 
             AssertDefaults(cfg);
             AssertDefaults((UserConfig)YmXmlSerializer.openxml(UserConfigPath, typeof(UserConfig)));
+        }
+
+        [Fact]
+        public void A_second_start_while_the_first_runs_exits_at_once()
+        {
+            string home = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Func<Process> start = () =>
+            {
+                ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + typeof(Program).Assembly.Location + "\"") { UseShellExecute = false };
+                psi.EnvironmentVariables["HOME"] = home;
+                psi.EnvironmentVariables["TMPDIR"] = home;
+                return Process.Start(psi);
+            };
+            using (Process first = start())
+            {
+                try
+                {
+                    // The first start writes its settings once it holds the single-instance lock.
+                    for (int i = 0; i < 600 && !File.Exists(Path.Combine(home, "Transmate", "UserConfig.xml")); i++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
+                    using (Process second = start())
+                    {
+                        Assert.True(second.WaitForExit(20000));
+                    }
+                    Assert.False(first.HasExited);
+                }
+                finally
+                {
+                    first.Kill();
+                    first.WaitForExit();
+                    Directory.Delete(home, true);
+                }
+            }
         }
     }
 }

@@ -264,7 +264,7 @@ namespace Transmate
 
                     // When every segment was imported a plain success message is shown, otherwise
                     // the imported and total numbers, e.g. "共120条,成功导入95条" when count is 96.
-                    if (Tf.DataSource.Count == Tf.count)
+                    if (Tf.DataSource.Count == Tf.count - 1)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("导入外部审校成功", "Transmate", MessageBoxButtons.OK,
                             MessageBoxIcon.Information);

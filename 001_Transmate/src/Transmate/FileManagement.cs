@@ -555,7 +555,7 @@ namespace Transmate
                                 // writing into a folder that is gone.
                                 foreach (Form form in base.MdiParent.MdiChildren)
                                 {
-                                    if (form.Text == filepaths.Substring(filepaths.LastIndexOf("\\") + 1)
+                                    if (form.Text == filepaths.Substring(filepaths.LastIndexOfAny(new[] { '\\', '/' }) + 1)
                                         && ((ChiForm)form).SideFile == (utxpaths + "\\" + form.Text))
                                     {
                                         form.Close();

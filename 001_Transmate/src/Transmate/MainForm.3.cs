@@ -332,7 +332,7 @@ namespace Transmate
                 // entry to get its folder. For example C:\p\g.db gives C:\p\. If the file name has
                 // upper-case letters, the lowercase form is not found, so the full path is kept
                 // and the match fails.
-                string _prjstring = listupdated[0].Replace(listupdated[0].Substring(listupdated[0].LastIndexOf(@"\") + 1).ToLower(), "");
+                string _prjstring = listupdated[0].Replace(listupdated[0].Substring(listupdated[0].LastIndexOf(Path.DirectorySeparatorChar) + 1).ToLower(), "");
                 oldTermDatabaseName = _prjstring + oldTermDatabaseName;
                 if (listupdated.Contains(oldTermDatabaseName))
                 {
@@ -446,7 +446,7 @@ namespace Transmate
             listupdated = fm.GlossaryUpdated;
             if (listupdated.Count > 0)
             {
-                string _prjstring = listupdated[0].Replace(listupdated[0].Substring(listupdated[0].LastIndexOf(@"\") + 1).ToLower(), "");
+                string _prjstring = listupdated[0].Replace(listupdated[0].Substring(listupdated[0].LastIndexOf(Path.DirectorySeparatorChar) + 1).ToLower(), "");
                 TermDatabaseName = _prjstring + TermDatabaseName;
                 if (listupdated.Contains(TermDatabaseName))
                 {

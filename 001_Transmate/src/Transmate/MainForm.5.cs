@@ -112,7 +112,7 @@ namespace Transmate
                 {
                     // Only config entries whose username equals userName are updated. The whole
                     // user configuration is then written back to disk on every font change.
-                    config.FName = Fname.EditValue.ToString();
+                    config.FName = Convert.ToString(Fname.EditValue);
                     if (Fsize.EditValue != null)
                     {
                         config.FSize = Fsize.EditValue.ToString();
@@ -321,7 +321,8 @@ namespace Transmate
             if (active != null && active.GetType() == typeof(ChiForm))
             {
                 // The default layout overwrites the current layout file first, so the restore and
-                // any later load both see the default.
+                // any later load both see the default. Its folder is made on a first reset.
+                Directory.CreateDirectory(Path.GetDirectoryName(CurrentDockingLayoutFile));
                 File.Copy(DefaultDockingLayoutFile, CurrentDockingLayoutFile, true);
                 dockManager1.RestoreLayoutFromXml(CurrentDockingLayoutFile);
                 // The child is reactivated after the restore so that it keeps focus.

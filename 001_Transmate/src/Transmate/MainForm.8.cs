@@ -69,6 +69,8 @@ namespace Transmate
         private void FDelegate()
         {
             ChildForm.Au = Au;
+            // The tab shows the source file's name (FileManagement.ListDeleted finds the editor by it).
+            if (!string.IsNullOrEmpty(ChildForm.SideFile)) ChildForm.Text = ChildForm.SideFile.Substring(ChildForm.SideFile.LastIndexOfAny(new[] { '\\', '/' }) + 1);
             ChildForm.MdiParent = this;
             ChildForm.ButtonChanged -= childForm_ButtonChanged;
             ChildForm.ButtonChanged += childForm_ButtonChanged;

@@ -25,8 +25,8 @@ namespace Transmate
 	/// </summary>
 	public partial class MainForm : RibbonForm
 	{
-		private string DefaultDockingLayoutFile = AppDomain.CurrentDomain.BaseDirectory + @"DockLayout\" + "DefaultDockingLayoutFile.xml";
-		private string CurrentDockingLayoutFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), @"Transmate\" + @"DockLayout\" + "CurrentDockingLayoutFile.xml");
+		private string DefaultDockingLayoutFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DockLayout", "DefaultDockingLayoutFile.xml");
+		private string CurrentDockingLayoutFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Transmate", "DockLayout", "CurrentDockingLayoutFile.xml");
         /// <summary>
         /// 项目目录地址
         /// </summary>
@@ -106,8 +106,9 @@ namespace Transmate
 				this.Close();
 			}
 			// No project window opens here, so the editor's memory and term look-ups use a project
-			// view of their own, pointed at the file's project when the editor becomes active.
-			fm = new FileManagement();
+			// view of their own over the projects' registry, pointed at the file's project when the
+			// editor becomes active.
+			fm = new FileManagement { UserProPath = ProPath };
 			// The file opens through an asynchronous delegate call, so CreateForm runs off the UI
 			// thread; this is why it reaches controls only through Invoke, which needs the window
 			// handle at once.

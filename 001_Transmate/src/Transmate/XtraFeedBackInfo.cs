@@ -35,7 +35,12 @@ namespace Transmate
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start(linkLabel1.Text);
+            // Mono's shell start cannot open a web address on Linux, so there the desktop's opener
+            // gets it.
+            if (Type.GetType("Mono.Runtime") != null)
+                Process.Start("xdg-open", linkLabel1.Text);
+            else
+                Process.Start(linkLabel1.Text);
         }
 
         private void CloseSimpleButton_Click(object sender, EventArgs e)

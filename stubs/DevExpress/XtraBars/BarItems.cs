@@ -281,7 +281,23 @@ namespace DevExpress.XtraBars
         private int width = 100;
         private bool settingValue;
 
-        public RepositoryItem Edit { get { return edit; } set { edit = value; RefreshViews(); } }
+        public RepositoryItem Edit
+        {
+            get { return edit; }
+            set
+            {
+                if (edit != null) edit.SettingsChanged -= OnEditSettingsChanged;
+                edit = value;
+                if (edit != null) edit.SettingsChanged += OnEditSettingsChanged;
+                RefreshViews();
+            }
+        }
+
+        /// <summary>Settings given to the item after its editor was made (the combo box's items) reach the editor.</summary>
+        private void OnEditSettingsChanged(object sender, EventArgs e)
+        {
+            RefreshViews();
+        }
         public int Width { get { return width; } set { width = value; RefreshViews(); } }
 
         public object EditValue
@@ -326,6 +342,10 @@ namespace DevExpress.XtraBars
                     host.Controls.Add(host.Editor);
                 }
             }
+            else if (host.Editor != null)
+            {
+                host.Editor.Properties.Assign(Edit);
+            }
             if (host.Editor != null && !Equals(host.Editor.EditValue, EditValue))
             {
                 settingValue = true;
@@ -361,6 +381,12 @@ namespace DevExpress.XtraBars
                 }
                 if (Editor != null) Editor.SetBounds(x, 0, editorWidth, height);
                 Size = new Size(x + (Editor != null ? editorWidth : 0), height);
+            }
+
+            /// <summary>The tool strip lays its items out at their preferred size: the arranged one.</summary>
+            public override Size GetPreferredSize(Size proposedSize)
+            {
+                return new Size(Editor != null ? Editor.Right : (Caption.Visible ? Caption.PreferredWidth + 2 : 0), Editor != null ? Math.Max(Editor.Height, 20) : 20);
             }
         }
     }

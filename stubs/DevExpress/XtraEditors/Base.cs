@@ -100,9 +100,13 @@ namespace DevExpress.XtraEditors.Repository
             return editor;
         }
 
+        /// <summary>Raised when a setting changes; a bar edit item shows its item's settings as they change.</summary>
+        internal event EventHandler SettingsChanged;
+
         /// <summary>Tells the editor that owns these settings to show them.</summary>
         protected void OnPropertiesChanged()
         {
+            SettingsChanged?.Invoke(this, EventArgs.Empty);
             if (OwnerEdit == null) return;
             OwnerEdit.ApplyContextMenuStrip();
             OwnerEdit.OnPropertiesChanged();

@@ -183,9 +183,9 @@ namespace UEFrame.FileStyle
                     var newRuns = new List<Run>();
                     for (int j = 0; j < items.Count; j++)
                     {
-                        if (j > 0 && Separator(data).Length > 0)
+                        if (j > 0 && Separator(data, items[j - 1], items[j]).Length > 0)
                         {
-                            newRuns.AddRange(HtmlToWordRuns(Separator(data), baseProps));
+                            newRuns.AddRange(HtmlToWordRuns(" ", baseProps));
                         }
                         newRuns.AddRange(HtmlToWordRuns(TranslationOf(items[j]), baseProps));
                     }

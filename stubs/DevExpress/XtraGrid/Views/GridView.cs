@@ -411,6 +411,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 // The DataGridView refuses to move its current cell from inside its own cell events
                 // (a FocusedRowChanged handler that sets FocusedRowHandle); the view's focus is already set.
             }
+            catch (ArgumentOutOfRangeException)
+            {
+                // Mono's DataGridView fails to scroll to the new current cell when no row fits wholly in
+                // the view (tall rich-text rows): the current cell is already moved.
+            }
             finally { syncing = false; }
             grid.InvalidateRow(r);
         }
@@ -735,6 +740,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             syncing = true;
             try
             {
+                // Mono's DataGridView fails to move the current cell off a row it removes here
+                // (ArgumentOutOfRangeException); FocusRow below sets the current cell again.
+                if (grid.CurrentCell != null && grid.CurrentCell.RowIndex >= rows.Count + Offset) grid.CurrentCell = null;
                 grid.RowCount = grid.ColumnCount == 0 ? 0 : rows.Count + Offset;
                 if (Offset == 1 && grid.RowCount > 0) grid.Rows[0].Frozen = true;
                 UpdateRowHeightsNow();
