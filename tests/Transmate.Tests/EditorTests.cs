@@ -172,10 +172,11 @@ namespace Transmate.Tests
         /// MainForm.CreateForm on the file, with MainForm.fm the project window's look-up lists (here
         /// none). Disposing the returned window closes the editor.
         /// </summary>
-        private MainForm OpenInMainWindow(string utx)
+        private MainForm OpenInMainWindow(string utx, Action<AttrUser> settings = null)
         {
             Program.UserConfigPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Transmate", "UserConfig.xml");
             Program.CreateUserConfig();
+            settings?.Invoke(Program.Usercg.Personality.AttrUser.First(p => p.Uname == ""));
             MainForm main = new MainForm();
             main.Disposed += (s, e) => MainForm.fm = null;
             main.Show();
@@ -674,6 +675,39 @@ namespace Transmate.Tests
                 form.MainTranView.CloseEditor();
                 Assert.Equal("Copy me.", form.DataSource[0].TranWord);
             }
+        }
+
+        [Fact]
+        public void AutoSaveWritesTheEditAfterTheSetTime()
+        {
+            string utx = TxtUtx("Save me.", "Two.");
+            // Saving counts the words into the project file, which this file has not: that is told at every save.
+            using (new ProjectDialogs())
+            using (MainForm main = OpenInMainWindow(utx, au => { au.AutoSave = true; au.AutoTime = 300; }))
+            {
+                Type(EditTarget(0), "存我");
+                form.MainTranView.CloseEditor();
+                WaitUntil(() => new TranslationForm().OpenFile(utx)[0].TranWord == "存我");
+            }
+        }
+
+        [Fact]
+        public void ExportTmxButtonOfTheMainWindowWritesTheSegmentPairs()
+        {
+            string utx = TxtUtx("Hello world.", "Two.");
+            string tmx = Path.Combine(dir, "out.tmx");
+            using (MainForm main = OpenInMainWindow(utx))
+            {
+                form.DataSource[0].TranWord = "你好，世界。";
+                using (var dialogs = new ProjectDialogs(save => ProjectDialogs.ChooseFile(save, tmx)))
+                {
+                    typeof(MainForm).GetMethod("TransTabExportTMX_ItemClick", Private).Invoke(main, new object[] { null, null });
+                    Assert.Contains("导出TMX成功！", dialogs.Messages);
+                }
+            }
+            string text = File.ReadAllText(tmx);
+            Assert.Contains("<seg>Hello world.</seg>", text);
+            Assert.Contains("<seg>你好，世界。</seg>", text);
         }
     }
 }

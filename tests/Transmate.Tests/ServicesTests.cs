@@ -4,9 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using DevExpress.XtraTab;
-using Plugin;
 using QuaraTia;
 using QuaraTia.Generic;
 using TmxMall;
@@ -183,17 +181,20 @@ namespace Transmate.Tests
         }
 
         [Fact]
-        public void Plugin_TmxmallCommandLoadsFromProgramFolder()
+        public void Plugin_TmxmallCommandIsAddedToTheSettingsGroup()
         {
-            // As MainForm.LoadDlls/LoadAddin: Tmxmall.dll beside the program, every direct subclass of AbstractCommand.
-            string folder = Path.GetDirectoryName(typeof(YmWebInfo).Assembly.Location);
-            string[] files = Directory.GetFiles(folder, "Tmxmall.dll");
-            Assembly aby = Assembly.LoadFrom(Assert.Single(files));
-            Type type = Assert.Single(aby.GetTypes(), t => t.BaseType == typeof(AbstractCommand));
-            AbstractCommand info = (AbstractCommand)aby.CreateInstance(type.ToString());
-            myBarButtonItem btn = new myBarButtonItem(info);
-            Assert.Equal("Tmxmall设置", btn.Caption);
-            Assert.NotNull(info.LargeIcon);
+            // MainForm.LoadAddin on the Tmxmall.dll beside the program (LoadDlls looks in the folder of the
+            // running exe, here the test runner's).
+            Program.UserConfigPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Transmate", "UserConfig.xml");
+            Program.CreateUserConfig();
+            using (MainForm form = new MainForm())
+            {
+                string dll = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "Tmxmall.dll");
+                typeof(MainForm).GetMethod("LoadAddin", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { dll });
+                var group = (DevExpress.XtraBars.Ribbon.RibbonPageGroup)typeof(MainForm).GetField("ribbonPageGroup13", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                myBarButtonItem btn = Assert.IsType<myBarButtonItem>(group.ItemLinks.Select(l => l.Item).Single(i => i.Caption == "Tmxmall设置"));
+                Assert.NotNull(btn.LargeGlyph);
+            }
         }
     }
 }
