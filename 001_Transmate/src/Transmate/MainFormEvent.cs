@@ -827,7 +827,12 @@ namespace Transmate
                             if (Uri.TryCreate(showURL, UriKind.Absolute, out updateUri)
                                 && (updateUri.Scheme == Uri.UriSchemeHttp || updateUri.Scheme == Uri.UriSchemeHttps))
                             {
-                                Process.Start(updateUri.AbsoluteUri);
+                                // Mono's shell start cannot open a web address on Linux, so there the desktop's
+                                // opener gets it.
+                                if (Type.GetType("Mono.Runtime") != null)
+                                    Process.Start("xdg-open", updateUri.AbsoluteUri);
+                                else
+                                    Process.Start(updateUri.AbsoluteUri);
                             }
                         }
                     }));

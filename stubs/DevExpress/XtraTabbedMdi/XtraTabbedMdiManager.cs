@@ -3,6 +3,7 @@
 // clicking a tab activates its child. It raises PageAdded for each new child and SelectedPageChanged when
 // the active child changes.
 using System;
+using System.Reflection;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -178,8 +179,24 @@ namespace DevExpress.XtraTabbedMdi
             // that its keys (the ribbon's shortcuts) keep working.
             else if (!mdiParent.ContainsFocus && mdiParent.Visible) mdiParent.Focus();
             if (child == notifiedChild) return;
+            Form left = notifiedChild;
             notifiedChild = child;
             SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+            // Mono raises no Enter/Leave on MDI children as they take turns; the documents' Enter/Leave
+            // handlers set the ribbon, so they are raised here, once the parent's MdiChildActivate is over.
+            RaiseLater(left, "OnLeave");
+            RaiseLater(child, "OnEnter");
+        }
+
+        private void RaiseLater(Form child, string method)
+        {
+            if (child == null) return;
+            MethodInvoker raise = () =>
+            {
+                if (!child.IsDisposed) typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(child, new object[] { EventArgs.Empty });
+            };
+            if (mdiParent.IsHandleCreated) mdiParent.BeginInvoke(raise);
+            else raise();
         }
 
         private void OnTabSelected(object sender, EventArgs e)
