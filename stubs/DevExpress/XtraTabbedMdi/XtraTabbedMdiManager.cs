@@ -181,10 +181,12 @@ namespace DevExpress.XtraTabbedMdi
             if (child == notifiedChild) return;
             Form left = notifiedChild;
             notifiedChild = child;
-            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             // Mono raises no Enter/Leave on MDI children as they take turns; the documents' Enter/Leave
-            // handlers set the ribbon, so they are raised here, once the parent's MdiChildActivate is over.
-            RaiseLater(left, "OnLeave");
+            // handlers set the ribbon, so they are raised here. As on Windows, the child that loses the focus
+            // leaves before the change is reported (its handler must not undo what is set for the new child);
+            // the new one enters once the parent's MdiChildActivate is over.
+            if (left != null && !left.IsDisposed) typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(left, new object[] { EventArgs.Empty });
+            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             RaiseLater(child, "OnEnter");
         }
 
