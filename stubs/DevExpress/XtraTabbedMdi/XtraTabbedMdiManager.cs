@@ -140,6 +140,9 @@ namespace DevExpress.XtraTabbedMdi
 
         private void RemovePage(XtraMdiTabPage page)
         {
+            // A closed document leaves as it goes: it is disposed before the next child is reported.
+            if (page.MdiChild == notifiedChild)
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page.MdiChild, new object[] { EventArgs.Empty });
             pages.Remove(page);
             selecting = true;
             try { strip.Tabs.TabPages.Remove(page.Tab); }
