@@ -652,12 +652,7 @@ namespace Transmate
         #region 使用手册
         private void barButtonItem55_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // Mono's shell start cannot open a web address on Linux, so there the desktop's opener
-            // gets it.
-            if (Type.GetType("Mono.Runtime") != null)
-                System.Diagnostics.Process.Start("xdg-open", "http://www.transtool.example/help/");
-            else
-                System.Diagnostics.Process.Start("http://www.transtool.example/help/");
+            YmGeneralLib.Generic.GenericClass.ShellOpen("http://www.transtool.example/help/");
         }
         #endregion
 

@@ -827,12 +827,7 @@ namespace Transmate
                             if (Uri.TryCreate(showURL, UriKind.Absolute, out updateUri)
                                 && (updateUri.Scheme == Uri.UriSchemeHttp || updateUri.Scheme == Uri.UriSchemeHttps))
                             {
-                                // Mono's shell start cannot open a web address on Linux, so there the desktop's
-                                // opener gets it.
-                                if (Type.GetType("Mono.Runtime") != null)
-                                    Process.Start("xdg-open", updateUri.AbsoluteUri);
-                                else
-                                    Process.Start(updateUri.AbsoluteUri);
+                                YmGeneralLib.Generic.GenericClass.ShellOpen(updateUri.AbsoluteUri);
                             }
                         }
                     }));

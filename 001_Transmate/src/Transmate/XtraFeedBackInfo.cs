@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -35,12 +34,7 @@ namespace Transmate
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Mono's shell start cannot open a web address on Linux, so there the desktop's opener
-            // gets it.
-            if (Type.GetType("Mono.Runtime") != null)
-                Process.Start("xdg-open", linkLabel1.Text);
-            else
-                Process.Start(linkLabel1.Text);
+            YmGeneralLib.Generic.GenericClass.ShellOpen(linkLabel1.Text);
         }
 
         private void CloseSimpleButton_Click(object sender, EventArgs e)

@@ -613,12 +613,8 @@ namespace Transmate
             //获取项目路径
             string filePath = gridView1.GetRowCellValue(rowHandle, gridView1.Columns[2]).ToString().Trim();
             // Process.Start on a folder path opens it in the shell. A folder that no longer exists
-            // throws. Mono's shell start cannot open a folder on Linux, so there the desktop's
-            // opener gets the folder, its "\" turned to "/" as MONO_IOMAP maps it.
-            if (Type.GetType("Mono.Runtime") != null)
-                Process.Start("xdg-open", "\"" + filePath.Replace('\\', '/') + "\"");
-            else
-                Process.Start(filePath);
+            // throws.
+            YmGeneralLib.Generic.GenericClass.ShellOpen(filePath);
         }
         #endregion
 

@@ -141,8 +141,7 @@ namespace DevExpress.XtraTabbedMdi
         private void RemovePage(XtraMdiTabPage page)
         {
             // A closed document leaves as it goes: it is disposed before the next child is reported.
-            if (page.MdiChild == notifiedChild)
-                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page.MdiChild, new object[] { EventArgs.Empty });
+            if (page.MdiChild == notifiedChild) Raise(page.MdiChild, "OnLeave");
             pages.Remove(page);
             selecting = true;
             try { strip.Tabs.TabPages.Remove(page.Tab); }
@@ -188,7 +187,7 @@ namespace DevExpress.XtraTabbedMdi
             // handlers set the ribbon, so they are raised here. As on Windows, the child that loses the focus
             // leaves before the change is reported (its handler must not undo what is set for the new child);
             // the new one enters once the parent's MdiChildActivate is over.
-            if (left != null && !left.IsDisposed) typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(left, new object[] { EventArgs.Empty });
+            if (left != null && !left.IsDisposed) Raise(left, "OnLeave");
             SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             RaiseLater(child, "OnEnter");
         }
@@ -196,12 +195,15 @@ namespace DevExpress.XtraTabbedMdi
         private void RaiseLater(Form child, string method)
         {
             if (child == null) return;
-            MethodInvoker raise = () =>
-            {
-                if (!child.IsDisposed) typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(child, new object[] { EventArgs.Empty });
-            };
+            MethodInvoker raise = () => { if (!child.IsDisposed) Raise(child, method); };
             if (mdiParent.IsHandleCreated) mdiParent.BeginInvoke(raise);
             else raise();
+        }
+
+        /// <summary>Raises a child's Enter or Leave (the protected OnEnter/OnLeave).</summary>
+        private static void Raise(Form child, string method)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(child, new object[] { EventArgs.Empty });
         }
 
         private void OnTabSelected(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Globalization;
 using System.Text.RegularExpressions;
 
@@ -23,6 +24,18 @@ namespace YmGeneralLib.Generic
         public static string SpeciaCalc(string str)
         {
             return Regex.Escape(str);
+        }
+
+        /// <summary>
+        /// 用系统默认程序打开文件夹或网址。Mono 的 shell 启动在 Linux 上打不开它们，
+        /// 这时交给桌面的 xdg-open，路径中的"\"按 MONO_IOMAP 的方式换成"/"
+        /// </summary>
+        public static void ShellOpen(string target)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+                Process.Start("xdg-open", "\"" + target.Replace('\\', '/') + "\"");
+            else
+                Process.Start(target);
         }
     }
 }
