@@ -907,19 +907,21 @@ namespace QuaraTia
             //按键值是否为数字键
             if (isModDown)
             {
+                // The key code without the modifiers: Mono's KeyValue carries them too.
+                int keyValue = (int)e.KeyCode;
                 // Main-row digits 1 to 9 (key values 49 to 57) map to indexes 0 to 8. For example
                 // Ctrl+3 gives 51 - 49 = 2.
-                if (e.KeyValue >= 49 && e.KeyValue <= 57)
+                if (keyValue >= 49 && keyValue <= 57)
                 {
                     e.Handled = true;
-                    onGet?.Invoke(e.KeyValue - 49);
+                    onGet?.Invoke(keyValue - 49);
                 }
-                else if (e.KeyValue >= 97 && e.KeyValue <= 105)
+                else if (keyValue >= 97 && keyValue <= 105)
                 {
                     e.Handled = true;
-                    onGet?.Invoke(e.KeyValue - 97);
+                    onGet?.Invoke(keyValue - 97);
                 }
-                else if (e.KeyValue == 96 || e.KeyValue == 48)
+                else if (keyValue == 96 || keyValue == 48)
                 {
                     e.Handled = true;
                     onGet?.Invoke(9);

@@ -384,6 +384,10 @@ namespace QuaraTia
             // finished with no message.
             try
             {
+                // As the Ctrl+Enter key does: the open editor posts the typed text and closes as confirmed.
+                IsPressCtlAndEnter = true;
+                MainTranView.CloseEditor();
+                IsPressCtlAndEnter = false;
                 int[] rows = MainTranView.GetSelectedRows(); //获取选中行的行号(数组)
                 if (rows.Count() > 0) //判断是否全选
                 {

@@ -44,10 +44,11 @@ namespace Transmate.Tests
                 Assert.Equal("Second line.", two[1].SouWord);
                 Assert.Equal("第二行。", two[1].TranWord);
 
-                // A translation file with more lines than the source is refused.
+                // A translation file with more lines than the source: each extra line is a row with an empty source.
                 string longer = WriteText(dir, "long.txt", "一。", "二。", "三。");
-                System.Exception e = Assert.Throws<System.Exception>(() => new TxtHanble().GetText(sou, longer));
-                Assert.Equal("打开TXT文件失败！", e.Message);
+                SouAndTranLst three = new TxtHanble().GetText(sou, longer);
+                Assert.Equal(new[] { "First line.|一。", "Second line.|二。", "|三。" }, three.Select(x => x.SouWord + "|" + x.TranWord));
+                Assert.Equal(3, three[2].ParagraphIndex);
             }
             finally
             {

@@ -449,14 +449,23 @@ namespace Transmate.Tests
             {
                 Get<TextEdit>(find, "textEdit1").Text = "牛";
                 Click(find, "simpleButton1");
+                Assert.Equal(2, View(form).FocusedRowHandle);
+                Assert.Equal("牛", Editor(form).SelectedText);
+                // Replace all while Find's editor is open on the row, then a click elsewhere: the replaced text stays.
+                Get<TextEdit>(find, "textEdit2").Text = "牛";
+                Get<TextEdit>(find, "textEdit3").Text = "黄牛";
+                using (new ProjectDialogs())
+                {
+                    Click(find, "ReplaceAllButton");
+                }
             }
             finally
             {
                 find.Close();
             }
-            Assert.Equal(2, View(form).FocusedRowHandle);
-            Assert.Equal("牛", Editor(form).SelectedText);
-            View(form).CloseEditor();
+            View(form).FocusedRowHandle = 0;
+            Assert.Equal("黄牛", Column(form, "Tran")[2]);
+            Assert.Equal("黄牛", Terms(tb)[2].Tran);
             // A term without notes is stored on edit too.
             View(form).SetRowCellValue(1, "Tran", "小狗");
             Assert.Equal("小狗", Terms(tb)[1].Tran);

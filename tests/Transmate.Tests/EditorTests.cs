@@ -359,15 +359,28 @@ namespace Transmate.Tests
         }
 
         [Fact]
-        public void CtrlDigitWithNoGetMemByNumSubscriberDoesNotThrow()
+        public void CtrlDigitPutsThatResultOfTheMainWindowIntoTheRow()
         {
-            // Nothing in the program subscribes GetMemByNum; the memory shortcut must not break typing.
-            Open(TxtUtx("One.", "Two."));
-            RichEditControl editor = EditTarget(0);
-            Press(editor, Keys.Control | Keys.D3);
-            Press(editor, Keys.Control | Keys.NumPad0);
-            Type(form.GetActiveEditorRichEditControl(), "一");
-            Assert.Equal("草稿", StatusOf(form.DataSource[0]).TranStatus);
+            string memory = Path.Combine(dir, "m.uetm");
+            new MemFileService().InsertMemBy_Sqliet("Hello world again.", "又一次你好，世界。", false, "英语", "中文简体", memory, Pwd);
+            string termbase = Path.Combine(dir, "t.uetb");
+            new TermFileSwrvice().CreateTerm(termbase, "英语", "中文简体");
+            new TermFileSwrvice().InsertTerm(new List<MemoryFields> { new MemoryFields { Orig = "world", Tran = "世界" } }, "英语", "中文简体", termbase);
+            // 插入翻译记忆 set to Ctrl in 快捷键设置.
+            using (MainForm main = OpenInMainWindow(TxtUtx("Hello world.", "Two."), au => Program.Usercg.LstLangConfigs.LangConfig.ForEach(lc => lc.GetMemByNum = "Ctrl")))
+            {
+                ProjectWith(memory, termbase);
+                RichEditControl editor = EditTarget(0);
+                DevExpress.XtraGrid.Views.Grid.GridView hits = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(MainForm).GetField("gridView1", Private).GetValue(main);
+                WaitUntil(() => hits.RowCount == 2);
+                Press(editor, Keys.Control | Keys.D1);
+                editor = form.GetActiveEditorRichEditControl();
+                Assert.Equal("又一次你好，世界。", editor.Text);
+                editor.Document.CaretPosition = editor.Document.CreatePosition(0);
+                Press(editor, Keys.Control | Keys.D2);
+                form.MainTranView.CloseEditor();
+                Assert.Equal("世界又一次你好，世界。", form.DataSource[0].TranWordPlainText);
+            }
         }
 
         [Fact]
@@ -586,6 +599,31 @@ namespace Transmate.Tests
             {
                 MainForm.fm = null;
             }
+        }
+
+        [Fact]
+        public void ConfirmButtonOfTheMainWindowConfirmsLikeCtrlEnterAndSaves()
+        {
+            string memory = Path.Combine(dir, "m.uetm");
+            new MemFileService().InsertMemBy_Sqliet("Unrelated.", "无关。", false, "英语", "中文简体", memory, Pwd);
+            string termbase = Path.Combine(dir, "t.uetb");
+            new TermFileSwrvice().CreateTerm(termbase, "英语", "中文简体");
+            string utx = TxtUtx("I have 2 cats.", "Two.");
+            using (new ProjectDialogs())
+            using (MainForm main = OpenInMainWindow(utx))
+            {
+                ProjectWith(memory, termbase);
+                Type(EditTarget(0), "我有三只猫。");
+                typeof(MainForm).GetMethod("iCtrlEnterButton_ItemClick", Private).Invoke(main, new object[] { null, null });
+                Pump();
+                Status status = StatusOf(form.DataSource[0]);
+                Assert.Equal("已完成", status.TranStatus);
+                Assert.Equal("原译文数字不一致", status.ErrorInfo);
+                Assert.Equal(1, form.MainTranView.FocusedRowHandle);
+                var found = new MemFileService().ExacmatchMemBy_Sqliet("I have 2 cats.", "英语", "中文简体", memory, Pwd);
+                Assert.Equal("我有三只猫。", found.Single().TranWordLst[0].TranWord);
+            }
+            Assert.Equal("已完成", StatusOf(new TranslationForm().OpenFile(utx)[0]).TranStatus);
         }
 
         [Fact]

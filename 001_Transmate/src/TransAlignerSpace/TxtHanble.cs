@@ -114,8 +114,15 @@ namespace TransAlignerSpace
                         else
                         {
                             // The nth non-empty line of the second file goes to the nth row read
-                            // from the first file.
-                            this.DataLst[v++ - 1].TranWord = line;
+                            // from the first file; lines past those rows become rows with an empty source.
+                            if (v > this.DataLst.Count)
+                            {
+                                this.DataLst.Add(new SouAndTran() { ParagraphIndex = v++, SouWord = "", TranWord = line });
+                            }
+                            else
+                            {
+                                this.DataLst[v++ - 1].TranWord = line;
+                            }
                         }
                     }
                     line = sr.ReadLine();

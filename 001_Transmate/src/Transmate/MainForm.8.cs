@@ -74,6 +74,8 @@ namespace Transmate
             ChildForm.MdiParent = this;
             ChildForm.ButtonChanged -= childForm_ButtonChanged;
             ChildForm.ButtonChanged += childForm_ButtonChanged;
+            ChildForm.GetMemByNum -= GetTranslationResultByIndex;
+            ChildForm.GetMemByNum += GetTranslationResultByIndex;
             ChildForm.Leave -= ChildForm_Leave;
             ChildForm.Leave += ChildForm_Leave;
             PropertyChanged -= ChildForm.OnMainFormPropertyChanged;

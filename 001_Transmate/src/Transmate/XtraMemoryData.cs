@@ -384,7 +384,7 @@ namespace Transmate
             }
             if (e.FintOrR == FintOrReplace.ReplaceAll)
             {
-                // 先关闭编辑器,免得它稍后把替换前的文字写回
+                // 先关闭编辑器,写入其中改过的文字
                 gridView1.CloseEditor();
                 foreach (MemoryFields item in GridDataSource)
                 {

@@ -42,6 +42,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private GridColumn focusedColumn;
         private BaseEdit editor;
         private int editHandle;
+        /// <summary>The editor's text when it opened or last posted: only a change from it is written to the cell.</summary>
+        private string editorText;
         private GridColumn editColumn;
         private int indicatorWidth = -1;
         private int lastTopRow = -1;
@@ -452,6 +454,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!filterRow && (OptionsBehavior.ReadOnly || col.OptionsColumn.ReadOnly)) ed.Properties.ReadOnly = true;
             object value = filterRow ? GetRowCellDisplayText(focusedHandle, col) : GetRowCellValue(focusedHandle, col);
             ed.Properties.WithoutEditValueChanging(() => ed.EditValue = value);
+            editorText = Convert.ToString(ed.EditValue);
             editor = ed;
             editHandle = focusedHandle;
             editColumn = col;
@@ -473,7 +476,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             HideEditor();
         }
 
-        /// <summary>Writes the editor's value into the cell; the editor stays open.</summary>
+        /// <summary>Writes the editor's value into the cell when it changed in the editor; the editor stays open.</summary>
         public void PostEditor()
         {
             if (editor == null || posting) return;
@@ -488,9 +491,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                     autoFilter[editColumn] = text;
                     RefreshRows(false);
                 }
-                else if (IsDataRow(editHandle) && Convert.ToString(value) != Convert.ToString(GetRowCellValue(editHandle, editColumn)))
+                else if (IsDataRow(editHandle) && Convert.ToString(value) != editorText)
                 {
-                    SetRowCellValue(editHandle, editColumn, value);
+                    editorText = Convert.ToString(value);
+                    if (editorText != Convert.ToString(GetRowCellValue(editHandle, editColumn))) SetRowCellValue(editHandle, editColumn, value);
                 }
             }
             finally { posting = false; }
