@@ -544,6 +544,50 @@ namespace Transmate.Tests
         }
 
         [Fact]
+        public void LinksOfAWordSourceAreOfferedInsertedIntoTheTargetAndExported()
+        {
+            string docx = Path.Combine(dir, "links.docx");
+            using (var doc = WordprocessingDocument.Create(docx, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                MainDocumentPart main = doc.AddMainDocumentPart();
+                Func<string, string, W.Hyperlink> link = (text, uri) => new W.Hyperlink(new W.Run(new W.Text(text))) { Id = main.AddHyperlinkRelationship(new Uri(uri), true).Id };
+                main.Document = new W.Document(new W.Body(
+                    new W.Paragraph(new W.Run(new W.Text("See ") { Space = DocumentFormat.OpenXml.SpaceProcessingModeValues.Preserve }), link("the first site", "http://a.example/"), new W.Run(new W.Text("."))),
+                    new W.Paragraph(link("Second site.", "http://b.example/"))));
+            }
+            Open(NewUtx(docx));
+            Assert.Contains("<a href=\"http://a.example/\">", form.DataSource[0].SouWord);
+
+            RichEditControl editor = EditTarget(0);
+            Type(editor, "见第一个网站。");
+            ContextMenuStrip menu = Field<ContextMenuStrip>("myrtbMenuStrip");
+            typeof(ToolStripDropDown).GetMethod("OnOpening", Private).Invoke(menu, new object[] { new System.ComponentModel.CancelEventArgs() });
+            Assert.True(Field<ToolStripMenuItem>("SelectLinkToolStripMenuItem").Enabled);
+            editor = form.GetActiveEditorRichEditControl();
+            editor.Document.Selection = editor.Document.CreateRange(1, 5);
+            using (new ProjectDialogs(f => ((SimpleButton)typeof(XtraSelectLinkForm).GetField("simpleButton1", Private).GetValue(f)).PerformClick()))
+            {
+                Click("SelectLinkToolStripMenuItem");
+            }
+            form.MainTranView.CloseEditor();
+
+            string target = Path.Combine(dir, "links_译文.docx");
+            using (new ProjectDialogs(f => ProjectDialogs.ChooseFile(f, target)))
+            {
+                form.Daochu(false);
+            }
+            using (var doc = WordprocessingDocument.Open(target, false))
+            {
+                Assert.Empty(new DocumentFormat.OpenXml.Validation.OpenXmlValidator().Validate(doc));
+                MainDocumentPart main = doc.MainDocumentPart;
+                var links = main.Document.Body.Descendants<W.Hyperlink>().ToList();
+                Assert.Equal(new[] { "第一个网站|http://a.example/", "Second site.|http://b.example/" },
+                    links.Select(h => h.InnerText + "|" + main.GetReferenceRelationship(h.Id).Uri));
+                Assert.Equal("见第一个网站。", main.Document.Body.Elements<W.Paragraph>().First().InnerText);
+            }
+        }
+
+        [Fact]
         public void ChiFormShowsMemoryAndTermResultsAndFillsAnExactMatch()
         {
             string memory = Path.Combine(dir, "m.uetm");

@@ -63,11 +63,12 @@ namespace UEFrame.FileStyle
                     foreach (var run in TextRuns(p))
                     {
                         string style = RunStyle(run.RunProperties);
+                        string link = LinkOf(doc.MainDocumentPart, run);
                         foreach (var c in run.ChildElements)
                         {
-                            if (c is Text) runs.Add(new RunText(((Text)c).Text, style));
-                            else if (c is TabChar) runs.Add(new RunText("\t", style));
-                            else if (c is Break || c is CarriageReturn) runs.Add(new RunText("\n", style));
+                            if (c is Text) runs.Add(new RunText(((Text)c).Text, style, link));
+                            else if (c is TabChar) runs.Add(new RunText("\t", style, link));
+                            else if (c is Break || c is CarriageReturn) runs.Add(new RunText("\n", style, link));
                         }
                     }
                     result.Add(runs);
@@ -82,6 +83,38 @@ namespace UEFrame.FileStyle
                 }
             }
             return result;
+        }
+
+        /// <summary>
+        /// Run所在超链接的地址：外部链接为其关系中的地址，文档内链接为“#书签名”；不在超链接中为null
+        /// </summary>
+        private static string LinkOf(MainDocumentPart part, Run run)
+        {
+            var link = run.Ancestors<Hyperlink>().FirstOrDefault();
+            if (link == null)
+            {
+                return null;
+            }
+            var rel = link.Id == null ? null : part.HyperlinkRelationships.FirstOrDefault(r => r.Id == link.Id.Value);
+            if (rel != null)
+            {
+                return rel.Uri.OriginalString;
+            }
+            return link.Anchor == null ? null : "#" + link.Anchor.Value;
+        }
+
+        /// <summary>
+        /// 指向地址的空超链接：外部地址用已有的或新加的关系，“#书签名”为文档内链接
+        /// </summary>
+        private static Hyperlink NewHyperlink(MainDocumentPart part, string href)
+        {
+            if (href.StartsWith("#"))
+            {
+                return new Hyperlink { Anchor = href.Substring(1) };
+            }
+            var rel = part.HyperlinkRelationships.FirstOrDefault(r => r.Uri.OriginalString == href)
+                      ?? part.AddHyperlinkRelationship(new Uri(href, UriKind.RelativeOrAbsolute), true);
+            return new Hyperlink { Id = rel.Id, History = true };
         }
 
         /// <summary>
@@ -118,11 +151,14 @@ namespace UEFrame.FileStyle
         }
 
         /// <summary>
-        /// HTML（或纯文本）转为Run，格式以baseProps为底，HTML中写明的格式覆盖它
+        /// HTML（或纯文本）转为Run，格式以baseProps为底，HTML中写明的格式覆盖它；
+        /// 给出part时<a href>中的Run放在指向同一地址的超链接中
         /// </summary>
-        private static List<Run> HtmlToWordRuns(string html, RunProperties baseProps)
+        private static List<OpenXmlElement> HtmlToWordRuns(string html, RunProperties baseProps, MainDocumentPart part = null)
         {
-            var runs = new List<Run>();
+            var runs = new List<OpenXmlElement>();
+            Hyperlink link = null;
+            string linkHref = null;
             foreach (var piece in HtmlToRuns(html))
             {
                 var run = new Run();
@@ -154,7 +190,19 @@ namespace UEFrame.FileStyle
                     if (i > 0) run.AppendChild(new Break());
                     if (parts[i].Length > 0) run.AppendChild(new Text(parts[i]) { Space = SpaceProcessingModeValues.Preserve });
                 }
-                runs.Add(run);
+                string href;
+                if (part == null || !css.TryGetValue("href", out href) || href.Length == 0)
+                {
+                    runs.Add(run);
+                    linkHref = null;
+                    continue;
+                }
+                if (href != linkHref)
+                {
+                    runs.Add(link = NewHyperlink(part, href));
+                    linkHref = href;
+                }
+                link.AppendChild(run);
             }
             return runs;
         }
@@ -179,23 +227,31 @@ namespace UEFrame.FileStyle
                     {
                         continue;
                     }
-                    var baseProps = runs[0].RunProperties;
-                    var newRuns = new List<Run>();
+                    // 译文的格式以第一个不在超链接中的Run为底
+                    var baseProps = (runs.FirstOrDefault(r => !r.Ancestors<Hyperlink>().Any()) ?? runs[0]).RunProperties;
+                    var newRuns = new List<OpenXmlElement>();
                     for (int j = 0; j < items.Count; j++)
                     {
                         if (j > 0 && Separator(data, items[j - 1], items[j]).Length > 0)
                         {
                             newRuns.AddRange(HtmlToWordRuns(" ", baseProps));
                         }
-                        newRuns.AddRange(HtmlToWordRuns(TranslationOf(items[j]), baseProps));
+                        newRuns.AddRange(HtmlToWordRuns(TranslationOf(items[j]), baseProps, doc.MainDocumentPart));
                     }
+                    // 译文放在段落这一级：第一个Run在超链接中时放在那个超链接之前
+                    OpenXmlElement first = (OpenXmlElement)runs[0].Ancestors<Hyperlink>().FirstOrDefault() ?? runs[0];
                     foreach (var run in newRuns)
                     {
-                        runs[0].InsertBeforeSelf(run);
+                        first.InsertBeforeSelf(run);
                     }
                     foreach (var run in runs)
                     {
                         run.Remove();
+                    }
+                    // 原文超链接中的文字已删去，不留空的超链接
+                    foreach (var emptyLink in paragraphs[i].Descendants<Hyperlink>().Where(h => !h.Descendants<Run>().Any()).ToList())
+                    {
+                        emptyLink.Remove();
                     }
                 }
                 doc.MainDocumentPart.Document.Save();
