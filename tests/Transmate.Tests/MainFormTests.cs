@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
+using QuaraTia;
 using UEFrame.FileStyle;
 using YmGeneralLib.Generic;
 using Xunit;
@@ -118,7 +119,7 @@ namespace Transmate.Tests
         }
 
         [Fact]
-        public void A_file_opened_on_a_pool_thread_leaves_that_thread_without_the_window_context()
+        public void A_file_opened_on_a_pool_thread_has_its_menus_on_the_window_thread_and_leaves_that_thread_without_the_window_context()
         {
             using (MainForm form = new MainForm(MakeUtx()))
             {
@@ -129,9 +130,11 @@ namespace Transmate.Tests
                 // A context left on the pool thread made later web requests wait for their time-out.
                 object context = "not run";
                 new MainForm.OpenFileCreateForm(form.CreateForm).BeginInvoke(MakeUtx("b.txt"), null, null, ar => context = System.Threading.SynchronizationContext.Current, null);
-                WaitFor(() => form.MdiChildren.OfType<ChiForm>().Skip(1).FirstOrDefault());
+                ChiForm second = WaitFor(() => form.MdiChildren.OfType<ChiForm>().Skip(1).FirstOrDefault());
                 Pump();
                 Assert.Null(context);
+                // Under Mono a menu made on the pool thread belongs to it and never paints.
+                Assert.False(((Control)typeof(TranslationForm).GetField("myrtbMenuStrip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(second)).InvokeRequired);
                 form.Close();
             }
         }

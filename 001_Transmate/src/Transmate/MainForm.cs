@@ -355,7 +355,9 @@ namespace Transmate
 						MethodInvoker ribbonShow = new MethodInvoker(() => this.barEditItem2.Visibility = BarItemVisibility.Always);
 						this.Invoke(ribbonShow);
 						//将窗口添加到tab页
-						ChiForm ChildForm = OpenFileFormOnce.CreateFormByKey(typeof(ChiForm), FilePath, new object[] { FilePath, null }) as ChiForm;
+						// Built on the window's thread: Mono makes a context menu's window as soon as the menu is built, on the
+						// thread that builds it, and one made on this pool thread never paints (the editor's menus showed empty).
+						ChiForm ChildForm = this.Invoke(new Func<object>(() => OpenFileFormOnce.CreateFormByKey(typeof(ChiForm), FilePath, new object[] { FilePath, null }))) as ChiForm;
 						// Unsubscribing first keeps one handler even when the same form instance
 						// is handed back.
 						ChildForm.MemAndTermChenged -= new TranslationForm.MemAndTermHandler(this.SetMemAndTermCh);

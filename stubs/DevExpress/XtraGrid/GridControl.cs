@@ -116,6 +116,21 @@ namespace DevExpress.XtraGrid
             EnableHeadersVisualStyles = false;
         }
 
+        // Mono scrolls sideways to a last column that a rounding pixel overhangs, though there is no horizontal
+        // scroll bar to scroll back with: the first column then stayed out of view. The grid starts at its first column.
+        protected override void OnScroll(ScrollEventArgs e)
+        {
+            base.OnScroll(e);
+            if ((ScrollBars & ScrollBars.Horizontal) == 0 && HorizontalScrollBar.Value != 0 && IsHandleCreated) BeginInvoke(new Action(ScrollToFirstColumn));
+        }
+
+        private void ScrollToFirstColumn()
+        {
+            if (IsDisposed || HorizontalScrollBar.Value == 0) return;
+            HorizontalScrollBar.Value = 0;
+            OnResize(EventArgs.Empty);
+        }
+
         // Enter does not move to the next row: the view's KeyDown gets it (Enter/F2 open the editor there).
         protected override bool ProcessDialogKey(Keys keyData)
         {
