@@ -63,6 +63,8 @@ namespace Transmate.Tests
             // "Smith." does.
             List<string> parts = FileConfig.SplitWord("I met Mr. Smith. He left.");
             Assert.Equal(new[] { "I met Mr. Smith. ", "He left." }, parts);
+            // An abbreviation that opens a sentence, right after a cut, is recognised too.
+            Assert.Equal(new[] { "He left. ", "Dr. Brown came." }, FileConfig.SplitWord("He left. Dr. Brown came."));
         }
 
         [Fact]

@@ -171,6 +171,7 @@ namespace TransAlignerSpace
         /// </summary>
         private static bool IsSplitText(string text)
         {
+            text = " " + text;
             foreach (string suoxie in suoxieword)
             {
                 if (text.Length >= (suoxie.Trim().Length + 2))
