@@ -597,6 +597,12 @@ namespace Transmate.Tests
             new TermFileSwrvice().CreateTerm(termbase, "英语", "中文简体");
             new TermFileSwrvice().InsertTerm(new List<MemoryFields> { new MemoryFields { Orig = "world", Tran = "世界" } }, "英语", "中文简体", termbase);
             ProjectWith(memory, termbase);
+            // A second memory in use that lacks the segment leaves the first one's exact match.
+            string other = Path.Combine(dir, "o.uetm");
+            new MemFileService().InsertMemBy_Sqliet("Unrelated.", "无关。", false, "英语", "中文简体", other, Pwd);
+            foreach (string file in new[] { "Management.xml", "FileInformation.ueprj" })
+                File.WriteAllText(Path.Combine(dir, file), File.ReadAllText(Path.Combine(dir, file)).Replace("</MemoryManagement>",
+                    "<Memory><UseState>True</UseState><UpdateStatus>False</UpdateStatus><MemoryPaths>" + other + "</MemoryPaths></Memory></MemoryManagement>"));
             var results = new List<MemAndTremEvent>();
             try
             {

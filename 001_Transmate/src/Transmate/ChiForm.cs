@@ -60,6 +60,8 @@ namespace Transmate
         /// </summary>
         private string NowRowSouWord = "";
 
+        private readonly object _memLock = new object();
+
         /// <summary>
         /// Two results are duplicates only when the source text and the first translation both
         /// match. A result with no translations never equals another, so it is always kept. A null
@@ -208,13 +210,21 @@ namespace Transmate
 
         internal void SetMemAndTer()
         {
-            // Row, source and target are read on the UI thread before the task starts. The worker
-            // then relies on Rowindex and NowRowSouWord, which the next call overwrites.
-            Rowindex = this.MainTranView.FocusedRowHandle;
-            NowRowSouWord = FormatHelper.HtmlToPlainText(this.MainTranView.GetRowCellValue(Rowindex, this.MainTranView.Columns["SouWord"]).ToString()).Trim();
-            var nowTranWord=FormatHelper.HtmlToPlainText(this.MainTranView.GetRowCellValue(Rowindex, this.MainTranView.Columns["TranWord"]).ToString());
+            // Row, source and target are read on the UI thread before the task starts. Each task
+            // copies them into Rowindex and NowRowSouWord under a lock, so lookups run one at a time.
+            int row = this.MainTranView.FocusedRowHandle;
+            var souWord = FormatHelper.HtmlToPlainText(this.MainTranView.GetRowCellValue(row, this.MainTranView.Columns["SouWord"]).ToString()).Trim();
+            var nowTranWord=FormatHelper.HtmlToPlainText(this.MainTranView.GetRowCellValue(row, this.MainTranView.Columns["TranWord"]).ToString());
             //数据加载异步处理
-            Task.Factory.StartNew(() => { SetMemThread(nowTranWord.Trim()); }).LogExceptions();
+            Task.Factory.StartNew(() =>
+            {
+                lock (_memLock)
+                {
+                    Rowindex = row;
+                    NowRowSouWord = souWord;
+                    SetMemThread(nowTranWord.Trim());
+                }
+            }).LogExceptions();
 
         }
 
@@ -235,7 +245,15 @@ namespace Transmate
             {
                 if (File.Exists(path))
                 {
-                    this.Lst = msvice.ExacmatchMemBy_Sqliet(NowRowSouWord, this.DataSource.SouLang, this.DataSource.TranLang, path, ConnectionString.SqlitePwd);
+                    var exactLst = msvice.ExacmatchMemBy_Sqliet(NowRowSouWord, this.DataSource.SouLang, this.DataSource.TranLang, path, ConnectionString.SqlitePwd);
+                    if (this.Lst == null)
+                    {
+                        this.Lst = exactLst;
+                    }
+                    else
+                    {
+                        this.Lst.AddRange(exactLst);
+                    }
                 }
             }
             // Lst is null only when no memory file exists. Otherwise AutoFill runs here, before
@@ -329,14 +347,15 @@ namespace Transmate
                 this.Invoke(new MethodInvoker(
                      () =>
                      {
-                         if (String.IsNullOrWhiteSpace(this.myrtb.Text))//判断目标区是否为未插入文本
+                         bool editorOnRow = Rowindex == this.MainTranView.FocusedRowHandle && this.myrtb.Document != null;
+                         if (editorOnRow ? String.IsNullOrWhiteSpace(this.myrtb.Text) : String.IsNullOrWhiteSpace(FormatHelper.HtmlToPlainText(Convert.ToString(this.MainTranView.GetRowCellValue(Rowindex, TranColumn)))))//判断目标区是否为未插入文本
                          {
                              // Non-breaking spaces from the memory become ordinary spaces before
                              // filling.
                              String nTran = this.Lst[0].TranWordLst[0].TranWord.Trim().Replace('\u00A0', ' ');
                              // If focus has moved since the lookup started, the text goes into the
                              // grid cell of the original row instead of the open editor.
-                             if (Rowindex == this.MainTranView.FocusedRowHandle && this.myrtb.Document != null)
+                             if (editorOnRow)
                              {
                                  SetNowRowTranWordMem(nTran);
                              }
@@ -345,8 +364,8 @@ namespace Transmate
                                  this.MainTranView.SetRowCellValue(Rowindex, TranColumn, nTran);
                              }
 
-                             string rowindex = this.MainTranView.GetFocusedRowCellValue("RowIndex").ToString();
-                             string tranStatus = TransStatusHelper.UpdateSource(this.MainTranView.GetFocusedRowCellValue("TranStatus").ToString(), "100%", nTran);
+                             string rowindex = this.MainTranView.GetRowCellValue(Rowindex, "RowIndex").ToString();
+                             string tranStatus = TransStatusHelper.UpdateSource(this.MainTranView.GetRowCellValue(Rowindex, "TranStatus").ToString(), "100%", nTran);
                              int mRowIndex = 0;
 
                              // The status is written to the item whose index is the RowIndex cell
