@@ -328,6 +328,24 @@ namespace Transmate.Tests
             Assert.Equal(new[] { term }, fm.TerminologyUsed);
         }
 
+        [Fact]
+        public void CreateProject_BackFromTheFilesStepThenFinishKeepsTheProjectAndItsFiles()
+        {
+            OpenProjectList();
+            string txt = SourceFile("a.txt", "Good morning.");
+            ProjectDialogs d = new ProjectDialogs(
+                cp => { FillProject(cp, "Alpha", "英语", "中文简体"); Press(cp, "simpleButton4"); },   // 下一步
+                files => { Press(files, "simpleButton14"); Press(files, "simpleButton5"); },        // 导入文件, 上一步
+                dialog => ProjectDialogs.ChooseFile(dialog, txt),
+                back => { Get<Control>(back, "textEdit3").Text = "客户乙"; Press(back, "simpleButton1"); }); // 完成
+            using (d) proinfo.CreateProject();
+
+            XmlNode file = Load(Ueprj("Alpha")).SelectSingleNode("//ProjectInformation/File[FileName='a.txt']");
+            Assert.NotNull(file);
+            Assert.True(File.Exists(file.SelectSingleNode("UtxPath").InnerText));
+            Assert.Equal(new[] { "客户乙" }, Texts(Load(Registry), "//Name[ProjectName='Alpha']/Client"));
+        }
+
         private static void AddResource(XmlDocument reg, string group, string element, string nameField, string pathField, string path, string src, string tgt)
         {
             XmlElement e = reg.CreateElement(element);

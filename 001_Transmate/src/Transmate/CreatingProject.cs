@@ -99,7 +99,9 @@ namespace Transmate
                 textEdit1.Text = mp.ProjectName;
                 listBoxControl1.SelectedValue = mp.SourceLanguage;
                 listBoxControl2.SelectedValue = mp.TargetLanguage;
-                dateTimePicker1.Text = mp.CreateTime;
+                if (!String.IsNullOrEmpty(mp.EndTime))
+                    dateTimePicker1.Value = DateTime.Parse(mp.EndTime);
+                dateTimePicker1.Checked = !String.IsNullOrEmpty(mp.EndTime);
                 textEdit3.Text = mp.Client;
                 textEdit4.Text = mp.ProjectLocation;
                 textEdit2.Text = mp.Remark;
@@ -115,11 +117,25 @@ namespace Transmate
             //项目名称不可编辑时为修改已有项目
             if (!textEdit1.Enabled)
             {
-                // In edit mode, if the old folder still exists, its entry is dropped from the
-                // shared list and the folder is deleted. The project is then created again from
-                // the form. If the folder is gone, nothing happens.
+                // In edit mode, if the old folder still exists, its entry in the shared list and
+                // its info file are updated from the form. If the folder is gone, nothing happens.
                 if (Directory.Exists(listmpi[0].ProjectLocation))
                 {
+                    if (listBoxControl1.Text == listBoxControl2.Text)
+                    {
+                        XtraMessageBox.Show("对不起,不能选择相同语言对", "Transmate");
+                        return;
+                    }
+                    if (dateTimePicker1.Checked)
+                    {
+                        DateTime dt1 = DateTime.Parse(dateTimePicker1.Value.ToString("yyyy-MM-dd HH:mm"));
+                        DateTime dt3 = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
+                        if (dt1.CompareTo(dt3) < 0)
+                        {
+                            XtraMessageBox.Show("对不起,截止时间不能早于当前时间", "Transmate");
+                            return;
+                        }
+                    }
                     XmlDocument xmldoc = new XmlDocument();
                     xmldoc.Load(CreatingProject.XMLFile);
                     XmlNode root = xmldoc.DocumentElement;//获取根节点
@@ -141,7 +157,7 @@ namespace Transmate
                                                 // Entries are matched by project name only.
                                                 if (xn3.InnerText == listmpi[0].ProjectName)
                                                 {
-                                                    root.RemoveChild(xn);
+                                                    UpdateProjectNode(xn1);
                                                 }
                                             }
                                         }
@@ -149,12 +165,21 @@ namespace Transmate
                                 }
                             }
                         }
-                    // Deleting the old folder first lets CreateProject pass its "directory already
-                    // exists" check when the project is rebuilt at the same path. Everything
-                    // inside is removed, including FileInformation.ueprj, and is written again.
-                    Directory.Delete(listmpi[0].ProjectLocation, true);
+                    // The folder and its files are kept; only the project details are rewritten.
                     xmldoc.Save(CreatingProject.XMLFile);
-                    CreateProject();
+                    string strFileInfo = Path.Combine(listmpi[0].ProjectLocation, "FileInformation.ueprj");
+                    if (File.Exists(strFileInfo))
+                    {
+                        XmlDocument infoDoc = new XmlDocument();
+                        infoDoc.Load(strFileInfo);
+                        XmlNode infoName = infoDoc.SelectSingleNode("ProjectManagement/ProjectInformation/Name");
+                        if (infoName != null)
+                        {
+                            UpdateProjectNode(infoName);
+                            infoDoc.Save(strFileInfo);
+                        }
+                    }
+                    Close();
                 }
             }
             else
@@ -551,7 +576,7 @@ namespace Transmate
                     TargetLanguage = listBoxControl2.Text.Trim(),
                     ProjectSchedule = "0%",
                     CreateTime = file.CreationTime.ToShortDateString().Trim(),
-                    EndTime = dateTimePicker1.Value.ToString(),
+                    EndTime = dateTimePicker1.Checked ? dateTimePicker1.Value.ToString() : "",
                     RecentTime = file.CreationTime.ToShortDateString().Trim(),
                     Client = textEdit3.Text.Trim(),
                     ProjectLocation = proLocation,
@@ -582,7 +607,7 @@ namespace Transmate
                     TargetLanguage = listBoxControl2.Text.Trim(),
                     ProjectSchedule = "0%",
                     CreateTime = file.CreationTime.ToShortDateString().Trim(),
-                    EndTime = dateTimePicker1.Value.ToString(),
+                    EndTime = dateTimePicker1.Checked ? dateTimePicker1.Value.ToString() : "",
                     RecentTime = file.CreationTime.ToShortDateString().Trim(),
                     Client = textEdit3.Text.Trim(),
                     ProjectLocation = proLocation,
@@ -644,6 +669,7 @@ namespace Transmate
                             }
                         // In edit mode, cancelling deletes the project folder and everything in it
                         // whenever the folder exists.
+                        xmldoc.Save(CreatingProject.XMLFile);
                         Directory.Delete(textEdit4.Text.Trim(), true);
                         Close();
                     }
@@ -666,6 +692,19 @@ namespace Transmate
             XmlNode node = xmlDoc.CreateNode(XmlNodeType.Element, name, null);
             node.InnerText = value;
             parentNode.AppendChild(node);
+        }
+
+        private void UpdateProjectNode(XmlNode nameNode)
+        {
+            string endTime = dateTimePicker1.Checked ? dateTimePicker1.Value.ToString() : "";
+            foreach (XmlNode node in nameNode.ChildNodes)
+            {
+                if (node.Name == "SourceLanguage") node.InnerText = listBoxControl1.Text.Trim();
+                else if (node.Name == "TargetLanguage") node.InnerText = listBoxControl2.Text.Trim();
+                else if (node.Name == "EndTime") node.InnerText = endTime.Trim();
+                else if (node.Name == "Client") node.InnerText = textEdit3.Text.Trim();
+                else if (node.Name == "Remarks") node.InnerText = textEdit2.Text.Trim();
+            }
         }
 
         protected override void Dispose(bool disposing)
