@@ -632,6 +632,20 @@ namespace Transmate.Tests
             Assert.Equal(new[] { "a.txt" }, Texts(Load(Ueprj("Alpha")), "//ProjectInformation/File/FileName"));
             Assert.False(Directory.Exists(Path.GetDirectoryName(utxB)));
             Assert.Equal(1, f.gridView2.RowCount);
+
+            // A file taken in as a utx is its own working file: re-imported, it stays in its folder.
+            string u = Path.Combine(Home, "u.utx");
+            File.Copy(utxA, u);
+            Import(f, u);
+            f.gridView2.FocusedRowHandle = 1;
+            using (ProjectDialogs again = new ProjectDialogs())
+            {
+                f.ReimportDile();
+                Assert.Empty(again.Messages);
+            }
+            XmlNode entry = Load(Ueprj("Alpha")).SelectSingleNode("//File[FileName='u.utx']");
+            Assert.Equal(entry.SelectSingleNode("FilePath").InnerText, entry.SelectSingleNode("UtxPath").InnerText);
+            Assert.Contains("Two sentences.", File.ReadAllText(entry.SelectSingleNode("UtxPath").InnerText));
         }
 
         [Fact]

@@ -103,7 +103,7 @@ namespace Transmate
                                                     // Keeps the folder that holds the utx. For example,
                                                     // C:\p\doc\doc.utx gives C:\p\doc, and that folder
                                                     // is then deleted with everything in it.
-                                                    epath = ((XmlNode)xd).InnerText.Substring(0, ((XmlNode)xd).InnerText.LastIndexOf(@"\"));
+                                                    epath = Path.GetDirectoryName(((XmlNode)xd).InnerText);
                                                 }
 
                                                 xm.RemoveChild(x);
@@ -118,12 +118,14 @@ namespace Transmate
                     // The old entry is saved away before its folder is removed and the file is
                     // rebuilt, so the project file never lists the deleted utx.
                     doc.Save(Messpaths);
-                    Directory.Delete(epath, true);
+                    if (!filePaths.StartsWith(epath + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+                        Directory.Delete(epath, true);
                     FileInfo fi = new System.IO.FileInfo(filePaths);
                     // Building the form from the source document produces a new utx, a side file
                     // and a word count.
                     Tf = new QuaraTia.TranslationForm(filePaths, ProjectName);
-                    string utx = Tf.UtxFilePath;
+                    // A utx source is its own working file.
+                    string utx = string.IsNullOrEmpty(Tf.UtxFilePath) ? filePaths : Tf.UtxFilePath;
                     string sf = Tf.SideFile;
                     int allcount = Tf.AllWordCount;
                     //写入项目文件
@@ -177,7 +179,7 @@ namespace Transmate
                 // FileShare.None makes the open fail with an IOException while any other handle is
                 // open. A missing file raises FileNotFoundException, which is also an IOException,
                 // so it counts as locked too.
-                stream = file.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+                stream = file.Open(FileMode.Open, FileAccess.Read, FileShare.None);
             }
             catch (IOException)
             {
