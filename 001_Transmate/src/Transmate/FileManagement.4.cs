@@ -639,19 +639,19 @@ namespace Transmate
                                 listterm = tfs.QueryTerm(projectSourceLanguage, projectTargetLanguage,uetbpath);
                                 CreateExcel ce = new CreateExcel();
                                 // The legacy .xls format allows at most 65536 rows per sheet, so
-                                // longer lists are cut to their first 65536 terms and the user is
-                                // told the export is incomplete.
-                                if (listterm.Count <= 65536)
+                                // with the header row longer lists are cut to their first 65535
+                                // terms and the user is told the export is incomplete.
+                                if (listterm.Count <= 65535)
                                 {
                                     int count = ce.DataTableToExcel(sfd.FileName, ce.list2Datatable<MemoryFields>(listterm), "Sheet1", true);
                                     XtraMessageBox.Show((count - 1) > 0 ? string.Format("成功导出{0}条数据", count-1) : "导出失败", "Transmate");
                                 }
                                 else 
                                 {
-                                    int count = ce.DataTableToExcel(sfd.FileName, ce.list2Datatable<MemoryFields>(listterm.Take(65536).ToList<MemoryFields>()), "Sheet1", true);
-                                    // The truncated message always states 65536 rather than the
+                                    int count = ce.DataTableToExcel(sfd.FileName, ce.list2Datatable<MemoryFields>(listterm.Take(65535).ToList<MemoryFields>()), "Sheet1", true);
+                                    // The truncated message always states 65535 rather than the
                                     // returned count.
-                                    XtraMessageBox.Show((count - 1) > 0 ? string.Format("未完整导出，导出{0}条数据（超出Xls最大索引，建议导出为Xlsx）",65536) : "导出失败", "Transmate");
+                                    XtraMessageBox.Show((count - 1) > 0 ? string.Format("未完整导出，导出{0}条数据（超出Xls最大索引，建议导出为Xlsx）",65535) : "导出失败", "Transmate");
                                 }          
                                 break;
                             }

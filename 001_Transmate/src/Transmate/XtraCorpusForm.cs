@@ -1431,9 +1431,9 @@ namespace Transmate
                             List<MemoryFields> list = term.QueryTerm(Sou, Tran, TermPath);
                             if (list.Count > 0)
                             {
-                                // An .xls sheet holds at most 65536 rows. Longer lists are cut to
-                                // their first 65536 terms, and the rest is not written.
-                                if (list.Count <= 65536)
+                                // An .xls sheet holds at most 65536 rows, one of them the header. Longer
+                                // lists are cut to their first 65535 terms, and the rest is not written.
+                                if (list.Count <= 65535)
                                 {
 
 
@@ -1451,11 +1451,11 @@ namespace Transmate
                                     CreateExcel createexcel = new CreateExcel();
 
                                     outa = createexcel.DataTableToExcel(dlg.FileName, createexcel.list2Datatable
-                                        (list.Take(65536).ToList()), "Sheet1", true);
+                                        (list.Take(65535).ToList()), "Sheet1", true);
 
-                                    // On success the message states 65536, the number of terms
+                                    // On success the message states 65535, the number of terms
                                     // handed to the writer.
-                                    DevExpress.XtraEditors.XtraMessageBox.Show(outa - 1 > 0 ? string.Format("未完整导出，导出{0}条数据（超出Xls最大索引，建议导出为Xlsx）", 65536) : "导出失败", "Transmate");
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(outa - 1 > 0 ? string.Format("未完整导出，导出{0}条数据（超出Xls最大索引，建议导出为Xlsx）", 65535) : "导出失败", "Transmate");
 
                                 }
 
