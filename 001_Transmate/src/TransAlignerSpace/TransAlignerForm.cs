@@ -246,7 +246,7 @@ namespace TransAlignerSpace
             }
             GetsLanguage();
             List<MemoryFields> pairs = GetPairs();
-            string datastring = DateTime.Now.Year + "" + DateTime.Now.Month + "" + DateTime.Now.Day + "T" + DateTime.Now.Hour + "" + DateTime.Now.Minute + "" + DateTime.Now.Second + "Z";
+            string datastring = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
             TMXSerializer tmx = new TMXSerializer { Version = "5.1" };
             Header header = new Header
             {

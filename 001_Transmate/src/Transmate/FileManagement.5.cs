@@ -98,10 +98,9 @@ namespace Transmate
             string souLang = fileconfig.ReplaceLangInverse(projectSourceLanguage);
             string tranLang = fileconfig.ReplaceLangInverse(projectTargetLanguage);
 
-            // Fields are concatenated without zero padding. Month 3, day 7, hour 9, minute 5 and
-            // second 2 give the year followed by "37T952Z". Every unit written in this call gets
-            // the same stamp.
-            string date = DateTime.Now.Year + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + "T" + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString() + "Z";
+            // The stamp is the current UTC time in the form yyyyMMddTHHmmssZ. Every unit written
+            // in this call gets the same stamp.
+            string date = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
 
             // The count is taken before serializing and only picks which message is shown
             // afterwards.
@@ -175,7 +174,7 @@ namespace Transmate
                 string str1 = fileconfig.ReplaceLangInverse(Tf.DataSource.SouLang);
                 string str2 = fileconfig.ReplaceLangInverse(Tf.DataSource.TranLang);
 
-                string date = DateTime.Now.Year + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + "T" + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString() + "Z";
+                string date = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
 
                 SaveFileDialog saveFileDialog = new SaveFileDialog()
                 {

@@ -327,8 +327,8 @@ namespace Transmate
             string souLang = fileconfig.ReplaceLangInverse(ChildForm.DataSource.SouLang);  //将原文语言代码转换成原有代码，便于导出TMX原文和译文头标识
             string tranLang = fileconfig.ReplaceLangInverse(ChildForm.DataSource.TranLang);//将译文语言代码转换成原有代码，便于导出TMX原文和译文头标识 
             // Taken once before the loop and shared by every unit's change, creation and
-            // last-usage dates. The parts are concatenated as plain numbers with no padding.
-            string timestamp = DateTime.Now.Year + DateTime.Now.Month.ToString() + DateTime.Now.Day + "T" + DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second + "Z";//tuv的changedate值
+            // last-usage dates, as the current UTC time in the form yyyyMMddTHHmmssZ.
+            string timestamp = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);//tuv的changedate值
             try
             {
                 int count = ChildForm.DataSource.Count;

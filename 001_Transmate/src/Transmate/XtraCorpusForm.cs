@@ -1589,10 +1589,9 @@ namespace Transmate
 
                             string temsou = fileconfig.ReplaceLangInverse(Sou);
                             string temtran = fileconfig.ReplaceLangInverse(Tran);
-                            // The parts are joined without padding, so month 3, day 7 and hour 9
-                            // contribute "3", "7" and "9". The stamp is taken once, and every unit
-                            // below carries the same change, creation and last-usage value.
-                            string dsf = DateTime.Now.Year+""+DateTime.Now.Month+""+DateTime.Now.Day+"T"+DateTime.Now.Hour+""+DateTime.Now.Minute+""+DateTime.Now.Second+"Z";
+                            // The stamp is the current UTC time as yyyyMMddTHHmmssZ. It is taken once, and
+                            // every unit below carries the same change, creation and last-usage value.
+                            string dsf = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
                             int outcount=liststs.Count;
                             UEFrame.FileStyle.TMXSerializer tms = new UEFrame.FileStyle.TMXSerializer();
                             tms.Version = "5.1";
