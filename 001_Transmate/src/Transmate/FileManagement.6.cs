@@ -242,9 +242,9 @@ namespace Transmate
                         List<MemoryFields> list = client.GetLoaclMemDate(projectSourceLanguage, projectTargetLanguage, loggeman, ConnectionString.SqlitePwd);
                         if (list != null && list.Count > 0)
                         {
-                            // OpenOrCreate opens an existing file without emptying it first.
+                            // Create empties an existing file before writing.
                             // Writing starts at offset 0.
-                            FileStream fs = new FileStream(saveFileDialog.FileName, FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                            FileStream fs = new FileStream(saveFileDialog.FileName, FileMode.Create, System.IO.FileAccess.ReadWrite);
                             // Each pair is written as one GB2312 line: source, a tab, the target,
                             // then CRLF.
                             StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.GetEncoding("gb2312"));
@@ -463,9 +463,9 @@ namespace Transmate
                         if (list != null && list.Count > 0)
                         {
 
-                            // As in the memory export, an existing file is opened, not emptied,
+                            // As in the memory export, an existing file is emptied,
                             // and writing starts at its beginning.
-                            FileStream fs = new FileStream(saveFileDialog.FileName, FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                            FileStream fs = new FileStream(saveFileDialog.FileName, FileMode.Create, System.IO.FileAccess.ReadWrite);
                             // Pairs are written in GB2312, one per CRLF line, with a tab between
                             // source and target.
                             StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.GetEncoding("gb2312"));
