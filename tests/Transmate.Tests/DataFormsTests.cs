@@ -330,6 +330,20 @@ namespace Transmate.Tests
             }
             Assert.Equal(new[] { "kitten", "bird" }, Column(form, "Orig"));
             Assert.Equal(2, Count(mem));
+
+            // Narrowed by the auto-filter row, the grid's first row is "bird": the edit and the
+            // delete go to it, not to the first entry of the page.
+            GridView view = View(form);
+            view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
+            view.FocusedColumn = view.Columns["Orig"];
+            view.ShowEditor();
+            view.ActiveEditor.EditValue = "bird";
+            view.CloseEditor();
+            view.SetRowCellValue(0, "Tran", "小鸟");
+            Assert.Equal("小鸟", new MemFileService().GetLoaclMemDate("英语", "中文简体", mem, Pwd).Single(m => m.Orig == "bird").Tran);
+            view.FocusedRowHandle = 0;
+            using (ProjectDialogs d = new ProjectDialogs { Answer = DialogResult.Yes }) form.DeleteEntery();
+            Assert.Equal(new[] { "kitten" }, new MemFileService().GetLoaclMemDate("英语", "中文简体", mem, Pwd).Select(m => m.Orig));
             form.Close();
         }
 

@@ -229,9 +229,7 @@ namespace Transmate
             int[] rowList = gridView2.GetSelectedRows();
             foreach (int i in rowList)
             {
-                // Selected row handles are used directly as indexes into _myfilelist, which relies
-                // on the grid showing the list unsorted and unfiltered.
-                slist.Add(_myfilelist[i].FilePath);
+                slist.Add(((MyFileinfo)gridView2.GetRow(i)).FilePath);
             }
             if (slist.Count > 1)
             {

@@ -174,11 +174,9 @@ namespace Transmate
                 int[] aa = gridView2.GetSelectedRows();
                 foreach (int i in aa)
                 {
-                    // The selected row handles are used directly as indexes into _myfilelist. This
-                    // holds only while the grid rows keep the list's order, with no sorting,
-                    // filtering or grouping. A group row's negative handle would throw.
-                    mylistfile1.Add(_myfilelist[i].SideFile);
-                    mylistfile2.Add(_myfilelist[i].FileName);
+                    MyFileinfo row = (MyFileinfo)gridView2.GetRow(i);
+                    mylistfile1.Add(row.SideFile);
+                    mylistfile2.Add(row.FileName);
                 }
                 // With no selected rows nothing happens and no message is shown.
                 if (mylistfile1.Count > 0)

@@ -313,9 +313,9 @@ namespace Transmate
             {
                 return;
             }
-            // The grid is bound to the same list instance that the delete methods index by
-            // selected row handle, so row handles and list positions only agree while the grid is
-            // unsorted and unfiltered.
+            // The grid is bound to this list instance; the delete methods read each selected row's
+            // object from the grid, because row handles and list positions only agree while the
+            // grid is unsorted and unfiltered.
             gridControl2.DataSource = _myfilelist;
 
 
@@ -415,9 +415,11 @@ namespace Transmate
 
                 XmlNode root = doc.DocumentElement;
 
-                // Only the first entry with this file name is used, so two imported files with the
-                // same name but different folders resolve to the same working file.
-                XmlNodeList x = root.SelectNodes("ProjectInformation/File[FileName=" + XPathLiteral(Filename) + "]");
+                // The entry is matched by the row's full source path, so two imported files with
+                // the same name but different folders resolve to their own working files.
+                MyFileinfo row = gridView2.GetRow(rowIndex) as MyFileinfo;
+                string key = row != null ? "FilePath=" + XPathLiteral(row.FilePath) : "FileName=" + XPathLiteral(Filename);
+                XmlNodeList x = root.SelectNodes("ProjectInformation/File[" + key + "]");
                 if (x != null && x.Count > 0)
                 {
                     XmlNode e = x[0].SelectSingleNode("UtxPath");
@@ -444,7 +446,9 @@ namespace Transmate
             int[] index = gridView2.GetSelectedRows();
             foreach (int a in index)
             {
-                lststr.Add(_myfilelist[a].FilePath);
+                MyFileinfo row = gridView2.GetRow(a) as MyFileinfo;
+                if (row != null)
+                    lststr.Add(row.FilePath);
             }
             if (lststr.Count <= 0)
             {
@@ -517,7 +521,9 @@ namespace Transmate
             int[] index = gridView2.GetSelectedRows();
             foreach (int a in index)
             {
-                lststr.Add(_myfilelist[a].FilePath);
+                MyFileinfo row = gridView2.GetRow(a) as MyFileinfo;
+                if (row != null)
+                    lststr.Add(row.FilePath);
             }
             if (lststr.Count <= 0)
             {

@@ -120,7 +120,7 @@ namespace Transmate
         public void DeleteEntery()
         {
             List<MemoryFields> lstdel = gridView1.GetSelectedRows().Where(r => r >= 0)
-                .Select(r => new MemoryFields { Orig = GridDataSource[r].Orig, Tran = GridDataSource[r].Tran }).ToList();
+                .Select(r => (MemoryFields)gridView1.GetRow(r)).Select(m => new MemoryFields { Orig = m.Orig, Tran = m.Tran }).ToList();
             if (lstdel.Count == 0)
             {
                 XtraMessageBox.Show("请选择要删除的数据", "Transmate", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -140,7 +140,7 @@ namespace Transmate
         /// </summary>
         private void gridView1_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            MemoryFields item = GridDataSource[e.RowHandle];
+            MemoryFields item = (MemoryFields)gridView1.GetRow(e.RowHandle);
             new MemFileService().UpdataLoaclMem(item.Orig, item.Tran, item.Exa, Sou, Tran, item.Id, MemoryPath, ConnectionString.SqlitePwd);
         }
 
