@@ -161,7 +161,7 @@ namespace Transmate
 				timer1.Stop();
 				return;
 			}
-			ChildForm.ShowDown(ChildForm.DataSource.SouLang);
+			((ChiForm)ActiveMdiChild).ShowDown(((ChiForm)ActiveMdiChild).DataSource.SouLang);
 			barButtonItem5.Enabled = true;
 			iCopySourceButton.Enabled = iNextButton.Enabled = iBackButton.Enabled = false;
 			iSearchButton.Enabled = iReplaceButton.Enabled =
@@ -171,7 +171,7 @@ namespace Transmate
 			barButtonItem8.Enabled = iRelatedSearchBtn.Enabled = CopySourceButton.Enabled = barButtonItem9.Enabled = barButtonItem10.Enabled = iAddTerm.Enabled = iWebSearchBtn.Enabled = true;
 			// Detach the search window from the outgoing document before ChildForm is replaced. It
 			// is re-attached to the new one further down, so it stays bound to one document.
-			if (xsr != null && !xsr.IsDisposed) xsr.GetFintWord -= ChildForm.GetFintWord;
+			if (xsr != null && !xsr.IsDisposed && ChildForm != null) xsr.GetFintWord -= ChildForm.GetFintWord;
 			// The checks above guarantee the active child is a ChiForm here.
 			ChildForm = ActiveMdiChild as ChiForm;
 			// The preview only loads when the path names an existing file. Otherwise the browser
@@ -532,7 +532,7 @@ namespace Transmate
 			// The new interval and the auto-save flag take effect immediately rather than on the
 			// next activation.
 			timer1.Interval = Au.AutoTime;
-			if (Au.AutoSave)
+			if (Au.AutoSave && ActiveMdiChild is ChiForm)
 			{
 				timer1.Start();
 			}
