@@ -99,7 +99,7 @@ namespace Transmate
                 {
                     _sw.WriteLine("<font  class='from'><br/>网络释义</font>");
                     _sw.WriteLine("<br/><hr />");
-                    _sw.WriteLine(webresult.InnerHtml);
+                    _sw.WriteLine(InertHtml(webresult));
                     _sw.WriteLine("<div style='color:#aaa; font-size:12px;'>来源于有道</div>");
                 }
             }
@@ -120,7 +120,7 @@ namespace Transmate
                     _sw.WriteLine("<br/><hr />");
                     foreach (HtmlNode dvs in webresult.Descendants("li"))
                     {
-                        _sw.WriteLine(dvs.InnerHtml);
+                        _sw.WriteLine(InertHtml(dvs));
                     }
                     _sw.WriteLine("<div style='color:#aaa; font-size:12px;'>来源于有道</div>");
                 }
@@ -177,7 +177,7 @@ namespace Transmate
                 {
                     _sw.WriteLine("<br/><font class='from'>百科</font>");
                     _sw.WriteLine("<br/><hr/>");
-                    _sw.WriteLine(webresult.InnerHtml);
+                    _sw.WriteLine(InertHtml(webresult));
                     _sw.WriteLine("<div style='color:#aaa; font-size:12px;'>来源于有道</div>");
                 }
             }
@@ -286,7 +286,7 @@ namespace Transmate
                 {
                     _sw.WriteLine("<br/><span class='from'>网络释义</span>");
                     _sw.WriteLine("<hr />");
-                    _sw.WriteLine(webresult.InnerHtml);
+                    _sw.WriteLine(InertHtml(webresult));
                     _sw.WriteLine("<div style='color:#aaa; font-size:12px;'>来源于有道</div>");
                 }
             }
@@ -305,7 +305,7 @@ namespace Transmate
                 {
                     _sw.WriteLine("<br/><span class='from'>新汉英大词典</span>");
                     _sw.WriteLine("<hr />");
-                    _sw.WriteLine(webresult.InnerHtml);
+                    _sw.WriteLine(InertHtml(webresult));
                     _sw.WriteLine("<div style='color:#aaa; font-size:12px;'>来源于有道</div>");
                 }
             }
@@ -363,7 +363,7 @@ namespace Transmate
                 {
                     _sw.WriteLine("<br/><span class='from'>百科</span>");
                     _sw.WriteLine("<hr />");
-                    _sw.WriteLine(webresult.InnerHtml);
+                    _sw.WriteLine(InertHtml(webresult));
                     _sw.WriteLine("<div style='color:#aaa; font-size:12px;'>来源于有道</div>");
                 }
             }
@@ -392,6 +392,33 @@ namespace Transmate
             {
             }
         }
+        /// <summary>
+        /// The markup of a section of a fetched dictionary page without what would run in the
+        /// browser control: script, frame, object and meta elements are dropped, and so are event
+        /// attributes and script addresses. The layout the style sheet above expects stays.
+        /// </summary>
+        private static string InertHtml(HtmlNode section)
+        {
+            string[] active = { "script", "iframe", "frame", "object", "embed", "meta", "base" };
+            foreach (HtmlNode node in section.Descendants().ToList())
+            {
+                if (active.Contains(node.Name))
+                {
+                    node.Remove();
+                    continue;
+                }
+                foreach (HtmlAttribute attribute in node.Attributes.ToList())
+                {
+                    if (attribute.Name.StartsWith("on", StringComparison.OrdinalIgnoreCase)
+                        || HtmlEntity.DeEntitize(attribute.Value ?? "").Trim().StartsWith("javascript:", StringComparison.OrdinalIgnoreCase))
+                    {
+                        attribute.Remove();
+                    }
+                }
+            }
+            return section.InnerHtml;
+        }
+
         private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
