@@ -258,7 +258,7 @@ namespace Transmate
 						else if (shortcuts[i].ToUpper().Equals("ALT"))
 							mk = mk | Keys.Alt;
 						else
-							mk = mk | (Keys)Enum.Parse(typeof(Keys), shortcuts[i].ToUpper());
+							mk = mk | (Keys)Enum.Parse(typeof(Keys), shortcuts[i], true);
 					}
 					DevExpress.XtraBars.BarShortcut bs = new DevExpress.XtraBars.BarShortcut(mk);
 					this.iSaveAsLargeButton.ItemShortcut = bs;
