@@ -363,11 +363,12 @@ namespace Transmate.Tests
         {
             string memory = Path.Combine(dir, "m.uetm");
             new MemFileService().InsertMemBy_Sqliet("Hello world again.", "又一次你好，世界。", false, "英语", "中文简体", memory, Pwd);
+            new MemFileService().InsertMemBy_Sqliet("Item 1 costs 11 yuan.", "第1项11元。", false, "英语", "中文简体", memory, Pwd);
             string termbase = Path.Combine(dir, "t.uetb");
             new TermFileSwrvice().CreateTerm(termbase, "英语", "中文简体");
             new TermFileSwrvice().InsertTerm(new List<MemoryFields> { new MemoryFields { Orig = "world", Tran = "世界" } }, "英语", "中文简体", termbase);
             // 插入翻译记忆 set to Ctrl in 快捷键设置.
-            using (MainForm main = OpenInMainWindow(TxtUtx("Hello world.", "Two."), au => Program.Usercg.LstLangConfigs.LangConfig.ForEach(lc => lc.GetMemByNum = "Ctrl")))
+            using (MainForm main = OpenInMainWindow(TxtUtx("Hello world.", "Two.", "Item 3 costs 13 yuan."), au => Program.Usercg.LstLangConfigs.LangConfig.ForEach(lc => lc.GetMemByNum = "Ctrl")))
             {
                 ProjectWith(memory, termbase);
                 RichEditControl editor = EditTarget(0);
@@ -380,6 +381,12 @@ namespace Transmate.Tests
                 Press(editor, Keys.Control | Keys.D2);
                 form.MainTranView.CloseEditor();
                 Assert.Equal("世界又一次你好，世界。", form.DataSource[0].TranWordPlainText);
+
+                // A match that differs only in its numbers takes the row's numbers, each in its place.
+                editor = EditTarget(2);
+                WaitUntil(() => hits.RowCount == 1);
+                Press(editor, Keys.Control | Keys.D1);
+                Assert.Equal("第3项13元。", form.GetActiveEditorRichEditControl().Text);
             }
         }
 

@@ -573,10 +573,8 @@ namespace Transmate
                 {
                     if (souWord.Count == memtranWord.Count)
                     {
-                        for (int i = 0; i < souWord.Count; i++)
-                        {
-                            tranSentence = tranSentence.Replace(memtranWord[i], souWord[i]);
-                        }
+                        int n = 0;
+                        tranSentence = Regex.Replace(tranSentence, @"\d+", m => souWord[n++]);
                     }
                     ChildForm.SetNowRowTranWordMem(tranSentence);//译文放入当前行
                     ChildForm.SetNowRowTranWordTranStat("100%", tranSentence);
@@ -728,12 +726,17 @@ namespace Transmate
         }
 
         /// <summary>
-        /// Reads terms from the term path of a dialog that is created but never shown, then inserts
-        /// the terms that are not yet present.
+        /// Reads terms from the term path chosen in the dialog, then inserts the terms that are not
+        /// yet present.
         /// </summary>
         private void 导入uetm文件ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             XtraTermForm form = new XtraTermForm(ChildForm.DataSource.SouLang, ChildForm.DataSource.TranLang, termpagename, termgroupname, true);
+            form.ShowDialog();
+            if (!form.Result)
+            {
+                return;
+            }
             TermFileSwrvice term = new TermFileSwrvice();
             List<MemoryFields> list = term.QueryTerm(ChildForm.DataSource.SouLang, ChildForm.DataSource.TranLang, form.TermPath);
             int count = 0;
