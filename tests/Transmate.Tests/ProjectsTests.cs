@@ -534,7 +534,10 @@ namespace Transmate.Tests
             string utx = Load(Ueprj("Alpha")).SelectSingleNode("//File[FileName='t.txt']/UtxPath").InnerText;
             string copy = Path.Combine(dir, "u.utx");
             File.Copy(utx, copy);
+            string chosen = File.ReadAllText(copy);
             Import(f, copy);
+            // The paths are changed in the project's copy; the chosen utx stays as it was.
+            Assert.Equal(chosen, File.ReadAllText(copy));
 
             Assert.Equal(files.Select(Path.GetFileName).Concat(new[] { "u.utx" }), Texts(Load(Ueprj("Alpha")), "//ProjectInformation/File/FileName"));
             Assert.Equal(files.Count + 1, f.gridView2.RowCount);

@@ -486,16 +486,19 @@ namespace Transmate
                 //修改项目文件路径
                 if (msgNode.Attributes["SourceDocumentPath"] != null)
                 {
-                    // This writes into the utx chosen by the user, not only into the copy. It
-                    // happens only when SourceDocumentPath exists.
+                    // The project copy of the utx is saved with the new paths; the utx chosen by the
+                    // user is left as it is.
                     msgNode.Attributes["LitePath"].Value = p.MessagePath;
-                    sourXdoc.Save(filename);
+                    sourXdoc.Save(Path.Combine(spath, Path.GetFileName(filename)));
                 }
                 //复制utx
                 string utxtPath = Path.Combine(spath, Path.GetFileName(filename));
                 // The project copy is overwritten, and from here on the copy is the file that gets
                 // registered.
-                File.Copy(filename, utxtPath, true);
+                if (msgNode.Attributes["SourceDocumentPath"] == null)
+                {
+                    File.Copy(filename, utxtPath, true);
+                }
                 filename = utxtPath;//后来复制的utx
                 utxPath = utxtPath;
             }

@@ -245,7 +245,9 @@ namespace Transmate
 				}
 				
 				//如果该文件列表存在， 弹出提示框
-				if (myfilelist.Any(t => t.FilePath == filename))
+				if (myfilelist.Any(t => t.FilePath == filename
+				                    || (file.Extension.ToLower() == ".utx" && File.Exists(FileXml)
+				                        && t.FilePath == Path.Combine(Path.Combine(Path.GetDirectoryName(FileXml), Path.GetFileNameWithoutExtension(filename)), Path.GetFileName(filename)))))
 				{
 					XtraMessageBox.Show("该文件已存在", "Transmate", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
@@ -315,15 +317,17 @@ namespace Transmate
 						if (node.Attributes["SourceDocumentPath"] != null)
 						{
 							// LitePath is expected whenever SourceDocumentPath exists. The
-							// original utx is saved with the new paths first, so the copy made
-							// below carries them.
+							// project copy of the utx is saved with the new paths.
 							node.Attributes["LitePath"].Value = FileXml;
-							xmldoc.Save(filename);
+							xmldoc.Save(Path.Combine(copytarget, Path.GetFileName(filename)));
 						}
 						
 						string newName      = Path.Combine(copytarget, Path.GetFileName(filename));
 						
-						File.Copy(filename, newName, true);
+						if (node.Attributes["SourceDocumentPath"] == null)
+						{
+							File.Copy(filename, newName, true);
+						}
 						// From here on, the copy inside the project is what gets recorded as
 						// FilePath and converted.
 						filename = newName;
@@ -556,8 +560,8 @@ namespace Transmate
 													// The folder holding the old intermediate file. For
 													// example, "D:\Proj\doc1\doc1.utx" gives
 													// "D:\Proj\doc1". That whole folder is deleted
-													// below.
-													oldpath = xn.InnerText.Substring(0, xn.InnerText.LastIndexOf("\\"));
+													// below unless it holds the recorded source file.
+													oldpath = Path.GetDirectoryName(xn.InnerText);
 												}
 												xnf.RemoveChild(xn0);
 											}
@@ -571,13 +575,17 @@ namespace Transmate
 					
 					// The old config entry is already saved as removed. A fresh entry is appended
 					// after regeneration, so a re-imported file moves to the end of the list.
-					Directory.Delete(oldpath, true);
+					if (!strFilepath.StartsWith(oldpath + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+					{
+						Directory.Delete(oldpath, true);
+					}
 					
 					
 					//生成中间文件
 					FileInfo file = new FileInfo(strFilepath);
 					tf = new TranslationForm(strFilepath, ProjectPath);
-					string utxFilePath      = tf.UtxFilePath;
+					// A utx source is its own working file.
+					string utxFilePath      = string.IsNullOrEmpty(tf.UtxFilePath) ? strFilepath : tf.UtxFilePath;
 					string sideFilePath     = tf.SideFile;
 					int    alcountchild     = tf.AllWordCount;
 					
