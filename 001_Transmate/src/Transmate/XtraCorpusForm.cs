@@ -234,7 +234,7 @@ namespace Transmate
         {
             List<MemoryFields> list = new List<MemoryFields>();
             TermFileSwrvice tfs = new TermFileSwrvice();
-            list = tfs.QueryTerm(Sou, Tran, Termpath);
+            list = tfs.QueryTerm(Sou, Tran, TermPath);
             // The focused row handle is used directly as an index into the list QueryTerm
             // returned.
             int rows = this.gridView1.FocusedRowHandle;
@@ -268,7 +268,7 @@ namespace Transmate
                     DevExpress.XtraEditors.XtraMessageBox.Show("对不起，数据已存在", "Transmate", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                bool state = tfs.UpdataLoaclTermBy_ID(cnid, Sou, Tran, cn, en, Termpath, "");
+                bool state = tfs.UpdataLoaclTermBy_ID(cnid, Sou, Tran, cn, en, TermPath, "");
                 if (state == true)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("修改成功", "Transmate", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -653,20 +653,20 @@ namespace Transmate
                 List<GlossaryClass> NewListgc = new List<GlossaryClass>();
                 listgc = SelectData(termpath);
                 this.gridControl1.DataSource = null;
-                if (string.IsNullOrEmpty(this.comboBoxEdit2.SelectedText.ToString().Trim()))
+                if (string.IsNullOrEmpty(this.comboBoxEdit2.Text.Trim()))
                 {
-                    if (string.IsNullOrEmpty(this.comboBoxEdit1.SelectedText.ToString().Trim()) && string.IsNullOrEmpty(this.textEdit1.Text.Trim()))
+                    if (string.IsNullOrEmpty(this.comboBoxEdit1.Text.Trim()) && string.IsNullOrEmpty(this.textEdit1.Text.Trim()))
                     {
                         NewListgc = listgc;
                     }
                     else
                     {
                         NewListgc = listgc;
-                        if (!string.IsNullOrEmpty(this.comboBoxEdit1.SelectedText.ToString().Trim()))
+                        if (!string.IsNullOrEmpty(this.comboBoxEdit1.Text.Trim()))
                         {
                             for (int i = NewListgc.Count - 1; i >= 0; i--)
                             {
-                                if (NewListgc[i].TermTargetLanguage != this.comboBoxEdit1.SelectedItem.ToString().Trim())
+                                if (NewListgc[i].TermTargetLanguage != this.comboBoxEdit1.Text.Trim())
                                 {
 
                                     NewListgc.RemoveAt(i);
@@ -694,16 +694,16 @@ namespace Transmate
 
                     foreach (var item in listgc)
                     {
-                        if (item.TerminologySourceLanguage == this.comboBoxEdit2.SelectedText.ToString().Trim())
+                        if (item.TerminologySourceLanguage == this.comboBoxEdit2.Text.Trim())
                         {
                             NewListgc.Add(item);
                         }
                     }
-                    if (this.comboBoxEdit1.SelectedText.ToString() != null && !string.IsNullOrEmpty(this.comboBoxEdit1.SelectedText.ToString().Trim()))
+                    if (this.comboBoxEdit1.Text != null && !string.IsNullOrEmpty(this.comboBoxEdit1.Text.Trim()))
                     {
                         for (int i = NewListgc.Count - 1; i >= 0; i--)
                         {
-                            if (NewListgc[i].TermTargetLanguage != this.comboBoxEdit1.SelectedText.ToString().Trim())
+                            if (NewListgc[i].TermTargetLanguage != this.comboBoxEdit1.Text.Trim())
                             {
 
                                 NewListgc.RemoveAt(i);
@@ -820,6 +820,11 @@ namespace Transmate
                 NewListgc.Add(gc);
 
                 XmlDocument xmldoc = new XmlDocument();
+                if (!File.Exists(termpath))
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("请优先创建项目", "Transmate", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
                 xmldoc.Load(termpath);
                 XmlNode root = xmldoc.DocumentElement;
 
