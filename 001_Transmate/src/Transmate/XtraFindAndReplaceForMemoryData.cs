@@ -223,11 +223,11 @@ namespace Transmate
                         }
 
                         dx(d);
-                        // Resumes one character after the match start, so overlapping matches are
-                        // found. For example, "aa" in "aaa" is reported at 0 and then at 1.
-                        Start++;
-                        flag = false;
                     }
+                    // Resumes one character after the match start, so overlapping matches are
+                    // found. For example, "aa" in "aaa" is reported at 0 and then at 1.
+                    Start++;
+                    flag = false;
                 }
                 else
                 {
@@ -311,9 +311,9 @@ namespace Transmate
                         }
 
                         dx(d);
-                        Start++;
-                        flag = false;
                     }
+                    Start++;
+                    flag = false;
                 }
                 else
                 {
@@ -458,15 +458,12 @@ namespace Transmate
                             //修改替换后的空间坐标，从buddle[0] 开始修改
                             for (int i = 0; i < startAdd.Length; i++)
                             {
-                                if (i >= startAdd.Length - 1)
+                                if (str2.Length > startAdd[i] + souText.Length)
                                 {
-                                    if (str2.Length > startAdd[i] + souText.Length)
-                                    {
-                                        str2 = str2.Substring(0,
-                                            startAdd[i]) +
-                                               replaceText + str2.Substring(startAdd[i] + souText.Length,
-                                            str2.Length - startAdd[i] - souText.Length);
-                                    }
+                                    str2 = str2.Substring(0,
+                                        startAdd[i]) +
+                                           replaceText + str2.Substring(startAdd[i] + souText.Length,
+                                        str2.Length - startAdd[i] - souText.Length);
                                 }
                             }
                         }
@@ -733,7 +730,7 @@ namespace Transmate
                     var e1 = new FintWordEvent()
                     {
                         FieldName = column,
-                        Length = Text.Length,
+                        Length = textEdit2.Text.Length,
                         Rowindex = RowIndex,
                         Start = Start,
                         SouText = textEdit2.Text,
