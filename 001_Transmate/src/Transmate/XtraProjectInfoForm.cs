@@ -994,9 +994,12 @@ namespace Transmate
                         Directory.CreateDirectory(desfolderdir);
                     }
 
-                    // File.Copy does not overwrite. Importing into a folder that already holds a
-                    // file of the same name throws IOException.
-                    File.Copy(file, srcfileName);
+                    // Files already present in the target folder are kept as they are and not
+                    // copied again.
+                    if (!File.Exists(srcfileName))
+                    {
+                        File.Copy(file, srcfileName);
+                    }
                 }
             }
         }
@@ -1268,7 +1271,8 @@ namespace Transmate
         private void clearSimpleButton_Click(object sender, EventArgs e)
         {
             textEdit1.Text = string.Empty;
-            // Rebinds listinfo, which is lstmji once a search has run.
+            // Rebinds listinfo, which is set to lstmji here.
+            listinfo = lstmji;
             gridControl1.DataSource = listinfo;
         }
 
