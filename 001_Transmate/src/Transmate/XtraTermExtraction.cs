@@ -89,11 +89,12 @@ namespace Transmate
         {
             // The minimum frequency is only checked for being positive and then handed to the
             // results window; no entry is filtered by it here. All three boxes must hold integer
-            // text, because Convert.ToInt32 throws on anything else.
+            // text; anything else is rejected with a message.
             string minimumFrequency = textEdit4.Text.Trim();
             // textEdit1 is the minimum length and textEdit2 the maximum. These count characters
             // for Chinese and Japanese and words for the other languages.
-            if(Convert.ToInt32(textEdit1.Text.Trim())<=0||Convert.ToInt32(textEdit2.Text.Trim()) <= 0)
+            int minLen, maxLen, minFreq;
+            if(!int.TryParse(textEdit1.Text.Trim(), out minLen)||!int.TryParse(textEdit2.Text.Trim(), out maxLen)||!int.TryParse(minimumFrequency, out minFreq)||minLen<=0||maxLen <= 0)
             {
                 XtraMessageBox.Show("输入的数字不能小于等于0", "Transmate", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
