@@ -1084,8 +1084,8 @@ namespace Transmate
                             string change1 = UEFrame.FileStyle.fileconfig.ReplaceLangInverse(Sou);
                             string change2 = UEFrame.FileStyle.fileconfig.ReplaceLangInverse(Tran);
                             // Built once so every unit carries the same timestamp. The fields come
-                            // from DateTime.Now and are joined without zero padding.
-                            string CreateTime = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + "T" + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString() + "Z";
+                            // from DateTime.UtcNow and are zero padded.
+                            string CreateTime = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
                             try
                             {
                                 TermFileSwrvice GetTerm = new TermFileSwrvice();
