@@ -172,7 +172,7 @@ namespace QuaraTia.Generic
                 case "葡萄牙语":
                     return "pt";
                 case "日语":
-                    return "jp";
+                    return "ja";
                 case "西班牙语":
                     return "es";
                 case "意大利语":
