@@ -160,10 +160,13 @@ namespace QuaraTia
                 _cmd.ShowOpaqueLayer(MYgridControl, 125, true);
                 System.Threading.Thread thread = new System.Threading.Thread(Waiting);
                 thread.Start();
-                // _sum is the number of rows written. The overlay is hidden only when it equals
-                // trandata.Count.
-                _sum = export.CreateTableToExcel(filename, trandata);
-                if (_sum == trandata.Count)
+                // _sum is the number of rows written. The overlay is hidden once the export ends,
+                // whether or not it succeeded.
+                try
+                {
+                    _sum = export.CreateTableToExcel(filename, trandata);
+                }
+                finally
                 {
                     _cmd.HideOpaqueLayer();
                 }
