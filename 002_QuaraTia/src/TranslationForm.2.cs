@@ -232,7 +232,7 @@ namespace QuaraTia
             // else happens.
             if (MainTranView.FocusedRowHandle >= 0)
             {
-                trandata[MainTranView.FocusedRowHandle].StateTranslation = true;
+                (MainTranView.GetRow(MainTranView.FocusedRowHandle) as TransmateData).StateTranslation = true;
             }
             else
             {

@@ -111,7 +111,7 @@ namespace QuaraTia
                             {
                                 // This reads the last character, which needs a non-empty SouStr.
                                 // For example "12." becomes "12。".
-                                var SouStr1 = SouStr.Substring(SouStr.Length - 1, 1);
+                                var SouStr1 = SouStr.Length > 0 ? SouStr.Substring(SouStr.Length - 1, 1) : string.Empty;
                                 if (SouStr1 == ".")
                                 {
                                     var SouStr2 = SouStr.Remove(SouStr.Length - 1);
@@ -397,7 +397,7 @@ namespace QuaraTia
                 // current row.
                 if (myrtb != null && myrtb.Document != null && trandata.Rowindex >= 0)
                 {
-                    myrtb.Document.Replace(myrtb.Document.Selection, DataSource[trandata.Rowindex].TranWord);
+                    myrtb.Document.Replace(myrtb.Document.Selection, (MainTranView.GetRow(trandata.Rowindex) as TransmateData).TranWord);
                 }
             }
             catch (Exception ex)
@@ -614,10 +614,11 @@ namespace QuaraTia
             //输入数字、字母、空格或退格时状态改为草稿
             if ((e.KeyValue > 47 && e.KeyValue < 58) || (e.KeyValue > 64 && e.KeyValue < 91) || (e.KeyValue > 96 && e.KeyValue < 123) || e.KeyValue == 32 || e.KeyValue == 8)
             {
-                var rowStatus = DataSource[MainTranView.FocusedRowHandle].TranStatus;
+                var rowData = MainTranView.GetRow(MainTranView.FocusedRowHandle) as TransmateData;
+                var rowStatus = rowData.TranStatus;
                 var CurStatus = rowStatus.JsonDeserialize<Status>() ?? new Status("未翻译", "", "", "", "");
                 CurStatus.TranStatus = "草稿";
-                DataSource[MainTranView.FocusedRowHandle].TranStatus = CurStatus.JsonSerializer();
+                rowData.TranStatus = CurStatus.JsonSerializer();
             }
         }
         #endregion

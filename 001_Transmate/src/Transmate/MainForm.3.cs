@@ -273,7 +273,7 @@ namespace Transmate
                     XtraRichEdit rtctrl = GetActiveEditorRichEditControl();
                     if (rtctrl != null)
                     {
-                        rtctrl.Document.Replace(ChildForm.myrtb.Document.Selection, FormatHelper.HtmlToPlainText(ChildForm.DataSource[ChildForm.Rowindex].SouWord));
+                        rtctrl.Document.Replace(ChildForm.myrtb.Document.Selection, FormatHelper.HtmlToPlainText((ChildForm.MainTranView.GetFocusedRow() as TransmateData).SouWord));
 
                     }
 
