@@ -299,11 +299,12 @@ namespace QuaraTia
                 !string.IsNullOrEmpty(TranWordText.Text))
             {
                 bool rowShow = true;
-                string souWord = DataSource[e.ListSourceRow].SouWord;
+                TransmateData boundRow = (TransmateData)((System.Collections.IList)MYgridControl.DataSource)[e.ListSourceRow];
+                string souWord = boundRow.SouWord;
                 // Rich text is compared as plain text so markup never matches or blocks a search
                 // term. Matching ignores case, and both terms must be found.
                 string checkSouWord = IsRichTextEdit ? FormatHelper.HtmlToPlainText(souWord) : souWord;
-                string tranWord = DataSource[e.ListSourceRow].TranWord;
+                string tranWord = boundRow.TranWord;
                 string checkTranWord = IsRichTextEdit ? FormatHelper.HtmlToPlainText(tranWord) : tranWord;
                 //获取原文列里的值
                 if (!string.IsNullOrEmpty(SouWordText.Text) &&
