@@ -594,7 +594,7 @@ namespace QuaraTia
                 bar.Visibility = BarItemVisibility.Always;
                 // The bar is made visible with an initial value of 10 before any file work starts.
                 bar.EditValue = 10;
-                if (string.IsNullOrEmpty(trandata.SouFilename) &&
+                if (string.IsNullOrEmpty(trandata.SouFilename) ||
                     !System.IO.File.Exists(trandata.SouFilename))
                 {
                     bar.Visibility = BarItemVisibility.Never;
