@@ -207,6 +207,13 @@ namespace QuaraTia
 
         private void simpleButton4_Click_1(object sender, EventArgs e)
         {
+            // The Excel path must name an existing file. Otherwise the form stays open and Result
+            // stays false.
+            if (!File.Exists(this.labelControl4.Text))
+            {
+                XtraMessageBox.Show("请选择要导入的数据库文件！", "提示");
+                return;
+            }
             this.TermPath = this.labelControl4.Text;
             // For Excel, index 1 means the translation column comes first. That maps to
             // TXT_NORMAL, as side by side does for txt.
