@@ -1,4 +1,4 @@
-// MainForm.5.cs imports this namespace; nothing in the program uses a type from it.
+// MainForm.RibbonCommands.cs imports this namespace; nothing in the program uses a type from it.
 namespace MemoryDataBaseInfo.ORM
 {
 }

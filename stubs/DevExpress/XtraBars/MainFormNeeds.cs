@@ -1,4 +1,4 @@
-// Stand-in for DevExpress: the ribbon members the main window's designer part sets (MainForm.1.Designer.cs),
+// Stand-in for DevExpress: the ribbon members the main window's designer part sets (MainForm.Components.Designer.cs),
 // written from those calls: the application button's menu and image list of the ribbon, the items of the
 // selection mini toolbar, and the ribbon and status bar of a RibbonForm.
 namespace DevExpress.XtraBars.Ribbon

@@ -13,7 +13,7 @@ namespace Transmate
         /// 设计器支持所需的方法 - 不要
         /// 使用代码编辑器修改此方法的内容。
         /// 它分为四段：这里创建全部组件，InitializeComponentPart2、Part3、Part4
-        /// (MainForm.Designer.cs、MainForm.2.Designer.cs、MainForm.Design.cs) 依次设置，
+        /// (MainForm.Designer.cs、MainForm.BarItems.Designer.cs、MainForm.Design.cs) 依次设置，
         /// 其后的部分完成窗体。
         /// </summary>
         private void InitializeComponent()
