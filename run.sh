@@ -8,5 +8,5 @@ port="${WEBSTUB_PORT:-18080}"
 mono stubs/WebStub/bin/Release/net48/WebStub.exe "$port" & stub=$!
 trap 'kill $stub 2>/dev/null' EXIT
 export http_proxy="http://127.0.0.1:$port" MONO_IOMAP=all TEMP="${TEMP:-/tmp}"
-exe=001_Transmate/bin/Release/net48/Transmate.exe
+exe=Transmate/bin/Release/net48/Transmate.exe
 if [ -n "${DISPLAY:-}" ]; then mono "$exe" "$@"; else xvfb-run -a mono "$exe" "$@"; fi
