@@ -224,8 +224,8 @@ namespace Transmate
         /// <param name="e"></param>
         private void 制表符分割ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int ceshi = this.gridView3.FocusedRowHandle;
-            if (ceshi >= 0)
+            int focusedRow = this.gridView3.FocusedRowHandle;
+            if (focusedRow >= 0)
             {
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
                 saveFileDialog.Filter = "文本文档(*.txt)|*.txt";
@@ -235,9 +235,9 @@ namespace Transmate
                     {
                         // The memory is identified by the fourth grid column, index 3. Changing
                         // the column order changes what gets exported.
-                        string loggeman = gridView3.GetRowCellValue(ceshi, gridView3.Columns[3]).ToString().Trim();
+                        string selectedPath = gridView3.GetRowCellValue(focusedRow, gridView3.Columns[3]).ToString().Trim();
                         MemFileService client = new MemFileService();
-                        List<MemoryFields> list = client.GetLoaclMemDate(projectSourceLanguage, projectTargetLanguage, loggeman, ConnectionString.SqlitePwd);
+                        List<MemoryFields> list = client.GetLoaclMemDate(projectSourceLanguage, projectTargetLanguage, selectedPath, ConnectionString.SqlitePwd);
                         if (list != null && list.Count > 0)
                         {
                             // Create empties an existing file before writing.
@@ -276,13 +276,13 @@ namespace Transmate
         /// <param name="e"></param>
         private void excel表格ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int ceshi = this.gridView3.FocusedRowHandle;
-            if (ceshi < 0)
+            int focusedRow = this.gridView3.FocusedRowHandle;
+            if (focusedRow < 0)
             {
                 XtraMessageBox.Show("没有记忆库可以导出", "Transmate", MessageBoxButtons.OK, MessageBoxIcon.None);
                 return;
             }
-            string loggeman = gridView3.GetRowCellValue(ceshi, gridView3.Columns[3]).ToString().Trim();
+            string selectedPath = gridView3.GetRowCellValue(focusedRow, gridView3.Columns[3]).ToString().Trim();
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "Excel工作簿(*.xlsx)|*.xlsx|Excel 97-2003 工作簿(*.xls)|*.xls";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -290,7 +290,7 @@ namespace Transmate
                 MemFileService client = new MemFileService();
                 // Unlike the txt export, this path has no try/catch. An exception from the query
                 // or from writing the workbook leaves the handler.
-                List<MemoryFields> list = client.GetLoaclMemDate(projectSourceLanguage, projectTargetLanguage, loggeman, ConnectionString.SqlitePwd);
+                List<MemoryFields> list = client.GetLoaclMemDate(projectSourceLanguage, projectTargetLanguage, selectedPath, ConnectionString.SqlitePwd);
                 CreateExcel excel = new CreateExcel();
                 int num = excel.DataTableToExcel(saveFileDialog.FileName, excel.list2Datatable(list), "Sheet1", true);
                 // The export counts as successful only if DataTableToExcel returns more than 1.
@@ -314,13 +314,13 @@ namespace Transmate
         /// <param name="e"></param>
         private void tbxToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int ceshi = this.gridView3.FocusedRowHandle;
-            if (ceshi < 0)
+            int focusedRow = this.gridView3.FocusedRowHandle;
+            if (focusedRow < 0)
             {
                 XtraMessageBox.Show("没有记忆库可以导出", "Transmate", MessageBoxButtons.OK, MessageBoxIcon.None);
                 return;
             }
-            string loggeman = gridView3.GetRowCellValue(ceshi, gridView3.Columns[3]).ToString().Trim();
+            string selectedPath = gridView3.GetRowCellValue(focusedRow, gridView3.Columns[3]).ToString().Trim();
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "(*.tbx)|*.tbx";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -362,7 +362,7 @@ namespace Transmate
                 List<MemoryFields> list = new List<MemoryFields>();
                 // The first empty list is replaced by the query result at once. Count is then read
                 // straight from that result.
-                list = client.GetLoaclMemDate(projectSourceLanguage, projectTargetLanguage, loggeman, ConnectionString.SqlitePwd);
+                list = client.GetLoaclMemDate(projectSourceLanguage, projectTargetLanguage, selectedPath, ConnectionString.SqlitePwd);
                 if (list.Count > 0)
                 {
                     for (int i = 0; i < list.Count; i++)
@@ -408,13 +408,13 @@ namespace Transmate
         /// <param name="e"></param>
         private void tmxToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int ceshi = this.gridView3.FocusedRowHandle;
-            if (ceshi < 0)
+            int focusedRow = this.gridView3.FocusedRowHandle;
+            if (focusedRow < 0)
             {
                 XtraMessageBox.Show("没有记忆库可以导出", "Transmate", MessageBoxButtons.OK, MessageBoxIcon.None);
                 return;
             }
-            string loggeman = gridView3.GetRowCellValue(ceshi, gridView3.Columns[3]).ToString().Trim();
+            string selectedPath = gridView3.GetRowCellValue(focusedRow, gridView3.Columns[3]).ToString().Trim();
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "(*.tmx)|*.tmx";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -422,7 +422,7 @@ namespace Transmate
                 try
                 {
                     MemFileService client = new MemFileService();
-                    List<MemoryFields> list = client.GetLoaclMemDate(projectSourceLanguage, projectTargetLanguage, loggeman, ConnectionString.SqlitePwd);
+                    List<MemoryFields> list = client.GetLoaclMemDate(projectSourceLanguage, projectTargetLanguage, selectedPath, ConnectionString.SqlitePwd);
                     // Writing the TMX file is left to ExportTmxFile. Any exception from the query
                     // or the export is shown in an error box.
                     ExportTmxFile(list, saveFileDialog.FileName);
@@ -443,8 +443,8 @@ namespace Transmate
         /// <param name="e"></param>
         private void 分割的文本文件ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int ceshi = this.gridView4.FocusedRowHandle;
-            if (ceshi >= 0)
+            int focusedRow = this.gridView4.FocusedRowHandle;
+            if (focusedRow >= 0)
             {
 
                 SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -455,9 +455,9 @@ namespace Transmate
                     {
                         // This export finds the term base by the column named
                         // TerminologyDatabasePath. The other term-base exports use column index 3.
-                        string loggeman = gridView4.GetRowCellValue(ceshi, gridView4.Columns["TerminologyDatabasePath"]).ToString().Trim();
+                        string selectedPath = gridView4.GetRowCellValue(focusedRow, gridView4.Columns["TerminologyDatabasePath"]).ToString().Trim();
                         TermFileSwrvice client = new TermFileSwrvice();
-                        List<MemoryFields> list = client.QueryTerm(projectSourceLanguage, projectTargetLanguage, loggeman);
+                        List<MemoryFields> list = client.QueryTerm(projectSourceLanguage, projectTargetLanguage, selectedPath);
                         if (list != null && list.Count > 0)
                         {
 
@@ -498,13 +498,13 @@ namespace Transmate
         /// <param name="e"></param>
         private void excel表格ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            int ceshi = this.gridView4.FocusedRowHandle;
-            if (ceshi < 0)
+            int focusedRow = this.gridView4.FocusedRowHandle;
+            if (focusedRow < 0)
             {
                 // With no focused term-base row the handler returns without any message.
                 return;
             }
-            string loggeman = gridView4.GetRowCellValue(ceshi, gridView4.Columns[3]).ToString().Trim();
+            string selectedPath = gridView4.GetRowCellValue(focusedRow, gridView4.Columns[3]).ToString().Trim();
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "Excel工作簿(*.xlsx)|*.xlsx|Excel 97-2003 工作簿(*.xls)|*.xls";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -515,7 +515,7 @@ namespace Transmate
                 {
                     case 1:
                         TermFileSwrvice client = new TermFileSwrvice();
-                        List<MemoryFields> list = client.QueryTerm(projectSourceLanguage, projectTargetLanguage, loggeman); CreateExcel excel = new CreateExcel();
+                        List<MemoryFields> list = client.QueryTerm(projectSourceLanguage, projectTargetLanguage, selectedPath); CreateExcel excel = new CreateExcel();
                         int num = excel.DataTableToExcel(saveFileDialog.FileName, excel.list2Datatable(list), "Sheet1", true);
                         // A return value of 1 or less is treated as failure. The reported count is
                         // one less than the return value.
@@ -531,7 +531,7 @@ namespace Transmate
                         break;
                     case 2:
                         TermFileSwrvice client1 = new TermFileSwrvice();
-                        List<MemoryFields> list1 = client1.QueryTerm(projectSourceLanguage, projectTargetLanguage, loggeman);
+                        List<MemoryFields> list1 = client1.QueryTerm(projectSourceLanguage, projectTargetLanguage, selectedPath);
                         CreateExcel excel1 = new CreateExcel();
                         int num1 = excel1.DataTableToExcel(saveFileDialog.FileName, excel1.list2Datatable(list1), "Sheet1", true);
                         if (num1 - 1 > 0)
@@ -561,7 +561,7 @@ namespace Transmate
                 // failure is shown as a message.
                 try
                 {
-                    string loggeman = gridView4.GetRowCellValue(i, gridView4.Columns[3]).ToString().Trim();
+                    string selectedPath = gridView4.GetRowCellValue(i, gridView4.Columns[3]).ToString().Trim();
                     SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                     saveFileDialog1.Filter = "tbx文件|*.tbx";
                     if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -601,7 +601,7 @@ namespace Transmate
                         string sourcelang = fileconfig.ReplaceLangInverse(projectTargetLanguage);
                         TermFileSwrvice client = new TermFileSwrvice();
                         List<MemoryFields> list = new List<MemoryFields>();
-                        list = client.QueryTerm(projectSourceLanguage, projectTargetLanguage, loggeman);
+                        list = client.QueryTerm(projectSourceLanguage, projectTargetLanguage, selectedPath);
                         if (list.Count > 0)
                         {
                             for (int j = 0; j < list.Count; j++)
@@ -666,7 +666,7 @@ namespace Transmate
                 // With no focused row the handler returns without any message.
                 return;
             }
-            string loggeman = gridView4.GetRowCellValue(i, gridView4.Columns[3]).ToString().Trim();
+            string selectedPath = gridView4.GetRowCellValue(i, gridView4.Columns[3]).ToString().Trim();
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "TMX文件|*.tmx";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -674,7 +674,7 @@ namespace Transmate
                 try
                 {
                     TermFileSwrvice client = new TermFileSwrvice();
-                    List<MemoryFields> list = client.QueryTerm(projectSourceLanguage, projectTargetLanguage, loggeman);
+                    List<MemoryFields> list = client.QueryTerm(projectSourceLanguage, projectTargetLanguage, selectedPath);
                     // The term list is passed to ExportTmxFile, the same writer the memory TMX
                     // export uses.
                     ExportTmxFile(list, saveFileDialog1.FileName);
@@ -710,15 +710,15 @@ namespace Transmate
             #endregion
             // The focused row is what gets exported, not the selected set. With one row selected
             // these are normally the same row.
-            int ceshi = this.gridView2.FocusedRowHandle;
-            if (ceshi < 0)
+            int focusedRow = this.gridView2.FocusedRowHandle;
+            if (focusedRow < 0)
             {
                 XtraMessageBox.Show("请选择需要导出的文件.", "Transmate", MessageBoxButtons.OK, MessageBoxIcon.None);
                 return;
             }
             // The file is matched by the fifth grid column, index 4, compared with FilePath in the
             // project file after trimming.
-            string loggeman = gridView2.GetRowCellValue(ceshi, gridView2.Columns[4]).ToString().Trim();
+            string selectedPath = gridView2.GetRowCellValue(focusedRow, gridView2.Columns[4]).ToString().Trim();
             string UtxPath = "";
             XmlDocument xmldoc = new XmlDocument();
             // Messpaths is loaded here without the existence check that QueryStatus does.
@@ -748,7 +748,7 @@ namespace Transmate
                                 {
                                     // If several File nodes match, the last one wins. If none
                                     // matches, UtxPath stays an empty string.
-                                    if (aa == loggeman)
+                                    if (aa == selectedPath)
                                     {
                                         UtxPath = xn.InnerText;
                                     }
