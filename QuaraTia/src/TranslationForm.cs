@@ -471,7 +471,7 @@ namespace QuaraTia
                     ABSFile t = Activator.CreateInstance(type) as ABSFile;
                     // Word, Excel and PowerPoint sources carry formatting, so both rich editors
                     // switch to HTML. Every other type is edited as plain rich text.
-                    if (t is Wordfile || t is Exclefile || t is PPT)
+                    if (t is Wordfile || t is Excelfile || t is PPT)
                     {
                         IsRichTextEdit = true;
                         this.repositoryItemRichTextEdit1.DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat.Html;

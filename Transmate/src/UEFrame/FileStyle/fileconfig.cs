@@ -17,9 +17,9 @@ namespace UEFrame.FileStyle
             { ".doc", typeof(Wordfile) },
             { ".docx", typeof(Wordfile) },
             { ".wps", typeof(Wordfile) },
-            { ".xls", typeof(Exclefile) },
-            { ".xlsx", typeof(Exclefile) },
-            { ".et", typeof(Exclefile) },
+            { ".xls", typeof(Excelfile) },
+            { ".xlsx", typeof(Excelfile) },
+            { ".et", typeof(Excelfile) },
             { ".ppt", typeof(PPT) },
             { ".pptx", typeof(PPT) },
             { ".txt", typeof(Txtfile) },
@@ -69,7 +69,7 @@ namespace UEFrame.FileStyle
             {
                 return "Word 文档(*.docx)|*.docx|Word 97-2003 文档(*.doc)|*.doc";
             }
-            if (type == typeof(Exclefile))
+            if (type == typeof(Excelfile))
             {
                 return "Excel 工作簿(*.xlsx)|*.xlsx|Excel 97-2003 工作簿(*.xls)|*.xls";
             }

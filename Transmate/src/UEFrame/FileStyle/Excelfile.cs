@@ -14,7 +14,7 @@ namespace UEFrame.FileStyle
     /// <summary>
     /// Excel工作簿（.xlsx用OpenXml；.xls、.et用NPOI），每个文字单元格为一段
     /// </summary>
-    public class Exclefile : ABSFile
+    public class Excelfile : ABSFile
     {
         protected override bool IsRich
         {
