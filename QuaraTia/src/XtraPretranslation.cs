@@ -119,7 +119,7 @@ namespace QuaraTia
                         ResultTranWord best = null;
                         foreach (string path in memPaths)
                         {
-                            foreach (SentenceResult result in memService.FuzzyMemBy_sqliet(sou, data.SouLang, data.TranLang, path, matchPercent, sqlitepwd))
+                            foreach (SentenceResult result in memService.FuzzyMemBy_Sqlite(sou, data.SouLang, data.TranLang, path, matchPercent, sqlitepwd))
                             {
                                 foreach (ResultTranWord word in result.TranWordLst)
                                 {

@@ -362,8 +362,8 @@ namespace Transmate.Tests
         public void CtrlDigitPutsThatResultOfTheMainWindowIntoTheRow()
         {
             string memory = Path.Combine(dir, "m.uetm");
-            new MemFileService().InsertMemBy_Sqliet("Hello world again.", "又一次你好，世界。", false, "英语", "中文简体", memory, Pwd);
-            new MemFileService().InsertMemBy_Sqliet("Item 1 costs 11 yuan.", "第1项11元。", false, "英语", "中文简体", memory, Pwd);
+            new MemFileService().InsertMemBy_Sqlite("Hello world again.", "又一次你好，世界。", false, "英语", "中文简体", memory, Pwd);
+            new MemFileService().InsertMemBy_Sqlite("Item 1 costs 11 yuan.", "第1项11元。", false, "英语", "中文简体", memory, Pwd);
             string termbase = Path.Combine(dir, "t.uetb");
             new TermFileSwrvice().CreateTerm(termbase, "英语", "中文简体");
             new TermFileSwrvice().InsertTerm(new List<MemoryFields> { new MemoryFields { Orig = "world", Tran = "世界" } }, "英语", "中文简体", termbase);
@@ -509,7 +509,7 @@ namespace Transmate.Tests
         {
             string memory = Path.Combine(dir, "m.uetm");
             var service = new MemFileService();
-            service.InsertMemBy_Sqliet("Hello world.", "你好，世界。", false, "英语", "中文简体", memory, Pwd);
+            service.InsertMemBy_Sqlite("Hello world.", "你好，世界。", false, "英语", "中文简体", memory, Pwd);
             string utx = TxtUtx("Hello world.", "Unknown line.");
             Open(utx);
             form.DataSource.Litepath = memory;
@@ -598,15 +598,15 @@ namespace Transmate.Tests
         public void ChiFormShowsMemoryAndTermResultsAndFillsAnExactMatch()
         {
             string memory = Path.Combine(dir, "m.uetm");
-            new MemFileService().InsertMemBy_Sqliet("Hello world.", "你好，世界。", false, "英语", "中文简体", memory, Pwd);
-            new MemFileService().InsertMemBy_Sqliet("Hello world again.", "又一次你好，世界。", false, "英语", "中文简体", memory, Pwd);
+            new MemFileService().InsertMemBy_Sqlite("Hello world.", "你好，世界。", false, "英语", "中文简体", memory, Pwd);
+            new MemFileService().InsertMemBy_Sqlite("Hello world again.", "又一次你好，世界。", false, "英语", "中文简体", memory, Pwd);
             string termbase = Path.Combine(dir, "t.uetb");
             new TermFileSwrvice().CreateTerm(termbase, "英语", "中文简体");
             new TermFileSwrvice().InsertTerm(new List<MemoryFields> { new MemoryFields { Orig = "world", Tran = "世界" } }, "英语", "中文简体", termbase);
             ProjectWith(memory, termbase);
             // A second memory in use that lacks the segment leaves the first one's exact match.
             string other = Path.Combine(dir, "o.uetm");
-            new MemFileService().InsertMemBy_Sqliet("Unrelated.", "无关。", false, "英语", "中文简体", other, Pwd);
+            new MemFileService().InsertMemBy_Sqlite("Unrelated.", "无关。", false, "英语", "中文简体", other, Pwd);
             foreach (string file in new[] { "Management.xml", "FileInformation.ueprj" })
                 File.WriteAllText(Path.Combine(dir, file), File.ReadAllText(Path.Combine(dir, file)).Replace("</MemoryManagement>",
                     "<Memory><UseState>True</UseState><UpdateStatus>False</UpdateStatus><MemoryPaths>" + other + "</MemoryPaths></Memory></MemoryManagement>"));
@@ -636,7 +636,7 @@ namespace Transmate.Tests
         public void ChiFormWritesAConfirmedSegmentIntoTheMemoryMarkedForUpdate()
         {
             string memory = Path.Combine(dir, "m.uetm");
-            new MemFileService().InsertMemBy_Sqliet("Unrelated.", "无关。", false, "英语", "中文简体", memory, Pwd);
+            new MemFileService().InsertMemBy_Sqlite("Unrelated.", "无关。", false, "英语", "中文简体", memory, Pwd);
             string termbase = Path.Combine(dir, "t.uetb");
             new TermFileSwrvice().CreateTerm(termbase, "英语", "中文简体");
             ProjectWith(memory, termbase);
@@ -649,7 +649,7 @@ namespace Transmate.Tests
                 Press(editor, Keys.Control | Keys.Return);
                 Assert.Equal("已完成", StatusOf(form.DataSource[0]).TranStatus);
                 Assert.Equal(1, form.MainTranView.FocusedRowHandle);
-                var found = new MemFileService().ExacmatchMemBy_Sqliet("Good morning.", "英语", "中文简体", memory, Pwd);
+                var found = new MemFileService().ExacmatchMemBy_Sqlite("Good morning.", "英语", "中文简体", memory, Pwd);
                 Assert.Equal("早上好。", found.Single().TranWordLst[0].TranWord);
             }
             finally
@@ -662,7 +662,7 @@ namespace Transmate.Tests
         public void ConfirmButtonOfTheMainWindowConfirmsLikeCtrlEnterAndSaves()
         {
             string memory = Path.Combine(dir, "m.uetm");
-            new MemFileService().InsertMemBy_Sqliet("Unrelated.", "无关。", false, "英语", "中文简体", memory, Pwd);
+            new MemFileService().InsertMemBy_Sqlite("Unrelated.", "无关。", false, "英语", "中文简体", memory, Pwd);
             string termbase = Path.Combine(dir, "t.uetb");
             new TermFileSwrvice().CreateTerm(termbase, "英语", "中文简体");
             string utx = TxtUtx("I have 2 cats.", "Two.");
@@ -677,7 +677,7 @@ namespace Transmate.Tests
                 Assert.Equal("已完成", status.TranStatus);
                 Assert.Equal("原译文数字不一致", status.ErrorInfo);
                 Assert.Equal(1, form.MainTranView.FocusedRowHandle);
-                var found = new MemFileService().ExacmatchMemBy_Sqliet("I have 2 cats.", "英语", "中文简体", memory, Pwd);
+                var found = new MemFileService().ExacmatchMemBy_Sqlite("I have 2 cats.", "英语", "中文简体", memory, Pwd);
                 Assert.Equal("我有三只猫。", found.Single().TranWordLst[0].TranWord);
             }
             Assert.Equal("已完成", StatusOf(new TranslationForm().OpenFile(utx)[0]).TranStatus);

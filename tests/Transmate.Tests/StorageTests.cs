@@ -76,21 +76,21 @@ namespace Transmate.Tests
             Assert.Equal("英语", MemoryDataBaseInfo.Generic.ReplaceLangugaToCn(pair[0]));
             Assert.Equal("中文简体", MemoryDataBaseInfo.Generic.ReplaceLangugaToCn(pair[1]));
 
-            List<SentenceResult> exact = mfs.ExacmatchMemBy_Sqliet("Hello world.", "英语", "中文简体", mem, Pwd);
+            List<SentenceResult> exact = mfs.ExacmatchMemBy_Sqlite("Hello world.", "英语", "中文简体", mem, Pwd);
             Assert.Single(exact);
             Assert.Equal("100%", exact[0].TranWordLst[0].Percentage);
             Assert.Equal("你好，世界。", exact[0].TranWordLst[0].TranWord);
             Assert.Equal(mem, exact[0].TranWordLst[0].TypeName);
 
             // One letter differs in 23: 22/23 = 95%.
-            List<SentenceResult> fuzzy = mfs.FuzzyMemBy_sqliet("The cat sat on the hat.", "英语", "中文简体", mem, 70, Pwd);
+            List<SentenceResult> fuzzy = mfs.FuzzyMemBy_Sqlite("The cat sat on the hat.", "英语", "中文简体", mem, 70, Pwd);
             Assert.Single(fuzzy);
             Assert.Equal("The cat sat on the mat.", fuzzy[0].SouWord);
             Assert.Equal("95%", fuzzy[0].TranWordLst[0].Percentage);
             Assert.Equal(95, fuzzy[0].TranWordLst[0].Centi);
             Assert.Equal(95, Convert.ToInt32(fuzzy[0].TranWordLst[0].PercentageValue));
-            Assert.Empty(mfs.FuzzyMemBy_sqliet("The cat sat on the hat.", "英语", "中文简体", mem, 96, Pwd));
-            Assert.Empty(mfs.ExacmatchMemBy_Sqliet("Hello world.", "德语", "中文简体", mem, Pwd));
+            Assert.Empty(mfs.FuzzyMemBy_Sqlite("The cat sat on the hat.", "英语", "中文简体", mem, 96, Pwd));
+            Assert.Empty(mfs.ExacmatchMemBy_Sqlite("Hello world.", "德语", "中文简体", mem, Pwd));
 
             // Word count: segments with a 100% match are counted, the others are handed back.
             List<string> remaining = new List<string>();
@@ -109,7 +109,7 @@ namespace Transmate.Tests
             Assert.Equal(2, mfs.InsertMemBy_Sqlite(list, "英语", "中文简体", mem, Pwd));
             Assert.Equal(0, mfs.InsertMemBy_Sqlite(list, "英语", "中文简体", mem, Pwd));
             Assert.Equal(1, mfs.InsertMemBy_Sqlite(Pairs("one", "壹"), "英语", "中文简体", mem, Pwd));
-            Assert.Equal(0, mfs.InsertMemBy_Sqliet("two", "二", false, "英语", "中文简体", mem, Pwd));
+            Assert.Equal(0, mfs.InsertMemBy_Sqlite("two", "二", false, "英语", "中文简体", mem, Pwd));
             Assert.Equal(3, mfs.GetLoclMemCount("英语", "中文简体", mem, Pwd));
 
             TermFileSwrvice tfs = new TermFileSwrvice();

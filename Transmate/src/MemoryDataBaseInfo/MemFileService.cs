@@ -80,7 +80,7 @@ namespace MemoryDataBaseInfo
         /// <summary>
         /// 插入一条记忆,返回插入的条数(已有时为0)
         /// </summary>
-        public int InsertMemBy_Sqliet(string orig, string tranText, bool state, string sl, string tl, string path, string pwd)
+        public int InsertMemBy_Sqlite(string orig, string tranText, bool state, string sl, string tl, string path, string pwd)
         {
             return LiteFile.Insert(path, sl, tl, new[] { new MemoryFields { Orig = orig, Tran = tranText, Exa = state } });
         }
@@ -96,7 +96,7 @@ namespace MemoryDataBaseInfo
         /// <summary>
         /// 句段的完全匹配(100%)
         /// </summary>
-        public List<SentenceResult> ExacmatchMemBy_Sqliet(string sou, string sl, string tl, string path, string pwd)
+        public List<SentenceResult> ExacmatchMemBy_Sqlite(string sou, string sl, string tl, string path, string pwd)
         {
             return LiteFile.Exact(path, sl, tl, sou);
         }
@@ -104,7 +104,7 @@ namespace MemoryDataBaseInfo
         /// <summary>
         /// 句段的模糊匹配:匹配率不低于 matchPercent 的记忆(含100%),匹配率高的在前
         /// </summary>
-        public List<SentenceResult> FuzzyMemBy_sqliet(string sou, string sl, string tl, string path, int matchPercent, string pwd)
+        public List<SentenceResult> FuzzyMemBy_Sqlite(string sou, string sl, string tl, string path, int matchPercent, string pwd)
         {
             return LiteFile.Fuzzy(path, sl, tl, sou, matchPercent);
         }

@@ -245,7 +245,7 @@ namespace Transmate
             {
                 if (File.Exists(path))
                 {
-                    var exactLst = msvice.ExacmatchMemBy_Sqliet(NowRowSouWord, this.DataSource.SouLang, this.DataSource.TranLang, path, ConnectionString.SqlitePwd);
+                    var exactLst = msvice.ExacmatchMemBy_Sqlite(NowRowSouWord, this.DataSource.SouLang, this.DataSource.TranLang, path, ConnectionString.SqlitePwd);
                     if (this.Lst == null)
                     {
                         this.Lst = exactLst;
@@ -272,7 +272,7 @@ namespace Transmate
             foreach (var path in MemPath)
             {
                 //获取记忆库数据
-                Lst.AddRange(msvice.FuzzyMemBy_sqliet(NowRowSouWord, this.DataSource.SouLang, this.DataSource.TranLang, path, this.Au.MatchPercent, ConnectionString.SqlitePwd));
+                Lst.AddRange(msvice.FuzzyMemBy_Sqlite(NowRowSouWord, this.DataSource.SouLang, this.DataSource.TranLang, path, this.Au.MatchPercent, ConnectionString.SqlitePwd));
             }
             // Duplicates across files, and between the exact and fuzzy lookups, collapse to their
             // first occurrence, so exact results stay ahead of fuzzy ones.
@@ -455,7 +455,7 @@ namespace Transmate
                     for (int i = 0; i < MemPath.Count; ++i)
                     {
                         String path = MemPath[i];
-                        msvice.InsertMemBy_Sqliet(e.OldSouText.Trim(), e.OldTranText.Trim(), false,
+                        msvice.InsertMemBy_Sqlite(e.OldSouText.Trim(), e.OldTranText.Trim(), false,
                             this.DataSource.SouLang, this.DataSource.TranLang, path, ConnectionString.SqlitePwd);
 
                     }

@@ -38,7 +38,7 @@ namespace Transmate
             }
             else
             {
-                count = new MemFileService().InsertMemBy_Sqliet(orig, tran, checkEdit1.Checked, Sl, Tl, DbName, ConnectionString.SqlitePwd);
+                count = new MemFileService().InsertMemBy_Sqlite(orig, tran, checkEdit1.Checked, Sl, Tl, DbName, ConnectionString.SqlitePwd);
             }
             if (count > 0)
             {

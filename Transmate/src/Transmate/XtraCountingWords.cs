@@ -295,7 +295,7 @@ namespace Transmate
                 listSubNew = new List<SentenceResult>();
                 foreach (string memory in Memorystr)
                 {
-                    listSubNew.AddRange(mfs.FuzzyMemBy_sqliet(list[i], Sou, Tran, memory, s, FromEvent.ConnectionString.SqlitePwd));
+                    listSubNew.AddRange(mfs.FuzzyMemBy_Sqlite(list[i], Sou, Tran, memory, s, FromEvent.ConnectionString.SqlitePwd));
                 }
                 if (listSubNew.Count > 0)
                 {
@@ -516,7 +516,7 @@ namespace Transmate
                         for (int k = 0; k < Memorystr.Count; k++)
                         {
                             //只带入每个文本进行检索
-                            listSubNew = mfs.ExacmatchMemBy_Sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k],FromEvent.ConnectionString.SqlitePwd);
+                            listSubNew = mfs.ExacmatchMemBy_Sqlite(list2[j].Trim(), Sou, Tran, Memorystr[k],FromEvent.ConnectionString.SqlitePwd);
 
                             if (listSubNew.Count > 0)
                             {
@@ -558,7 +558,7 @@ namespace Transmate
                         listSubNew = new List<SentenceResult>();
                         for (int k = 0; k < Memorystr.Count; k++)
                         {
-                            listSubNew.AddRange(mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
+                            listSubNew.AddRange(mfs.FuzzyMemBy_Sqlite(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
                         }
                         if (listSubNew != null && listSubNew.Count > 0)
                         {
@@ -607,7 +607,7 @@ namespace Transmate
                         listSubNew = new List<SentenceResult>();
                         for (int k = 0; k < Memorystr.Count; k++)
                         {
-                            listSubNew.AddRange(mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
+                            listSubNew.AddRange(mfs.FuzzyMemBy_Sqlite(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
                         }
                         if (listSubNew != null && listSubNew.Count > 0)
                         {
@@ -650,7 +650,7 @@ namespace Transmate
                         listSubNew = new List<SentenceResult>();
                         for (int k = 0; k < Memorystr.Count; k++)
                         {
-                            listSubNew.AddRange(mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
+                            listSubNew.AddRange(mfs.FuzzyMemBy_Sqlite(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
                         }
                         if (listSubNew != null && listSubNew.Count > 0)
                         {
@@ -694,7 +694,7 @@ namespace Transmate
                         listSubNew = new List<SentenceResult>();
                         for (int k = 0; k < Memorystr.Count; k++)
                         {
-                            listSubNew.AddRange(mfs.FuzzyMemBy_sqliet(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
+                            listSubNew.AddRange(mfs.FuzzyMemBy_Sqlite(list2[j].Trim(), Sou, Tran, Memorystr[k], start,FromEvent.ConnectionString.SqlitePwd));
                         }
                         if (listSubNew != null && listSubNew.Count > 0)
                         {
