@@ -246,7 +246,7 @@ namespace TransAlignerSpace
             }
             GetsLanguage();
             List<MemoryFields> pairs = GetPairs();
-            string datastring = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
+            string datastring = TMXSerializer.DateNow();
             TMXSerializer tmx = new TMXSerializer { Version = "5.1" };
             Header header = new Header
             {

@@ -100,7 +100,7 @@ namespace Transmate
 
             // The stamp is the current UTC time in the form yyyyMMddTHHmmssZ. Every unit written
             // in this call gets the same stamp.
-            string date = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
+            string date = TMXSerializer.DateNow();
 
             // The count is taken before serializing and only picks which message is shown
             // afterwards.
@@ -174,7 +174,7 @@ namespace Transmate
                 string str1 = fileconfig.ReplaceLangInverse(Tf.DataSource.SouLang);
                 string str2 = fileconfig.ReplaceLangInverse(Tf.DataSource.TranLang);
 
-                string date = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
+                string date = TMXSerializer.DateNow();
 
                 SaveFileDialog saveFileDialog = new SaveFileDialog()
                 {

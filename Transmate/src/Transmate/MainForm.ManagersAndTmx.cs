@@ -328,7 +328,7 @@ namespace Transmate
             string tranLang = fileconfig.ReplaceLangInverse(ChildForm.DataSource.TranLang);//将译文语言代码转换成原有代码，便于导出TMX原文和译文头标识 
             // Taken once before the loop and shared by every unit's change, creation and
             // last-usage dates, as the current UTC time in the form yyyyMMddTHHmmssZ.
-            string timestamp = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);//tuv的changedate值
+            string timestamp = TMXSerializer.DateNow();//tuv的changedate值
             try
             {
                 int count = ChildForm.DataSource.Count;

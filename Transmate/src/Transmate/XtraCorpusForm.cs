@@ -1596,7 +1596,7 @@ namespace Transmate
                             string temtran = fileconfig.ReplaceLangInverse(Tran);
                             // The stamp is the current UTC time as yyyyMMddTHHmmssZ. It is taken once, and
                             // every unit below carries the same change, creation and last-usage value.
-                            string dsf = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
+                            string dsf = TMXSerializer.DateNow();
                             int outcount=liststs.Count;
                             UEFrame.FileStyle.TMXSerializer tms = new UEFrame.FileStyle.TMXSerializer();
                             tms.Version = "5.1";

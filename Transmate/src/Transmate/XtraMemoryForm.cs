@@ -1452,7 +1452,7 @@ namespace Transmate
                                 #region 获取创建时间的时间戳
                                 // One timestamp is taken once and shared by every unit in the
                                 // file.
-                                string datastring = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
+                                string datastring = TMXSerializer.DateNow();
                                 #endregion
                                 MemFileService ssstmx = new MemFileService();
                                 sslist = ssstmx.GetLoaclMemDate(Sou, Tran, memory, ConnectionString.SqlitePwd);

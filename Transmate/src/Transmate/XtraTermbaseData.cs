@@ -1085,7 +1085,7 @@ namespace Transmate
                             string change2 = UEFrame.FileStyle.fileconfig.ReplaceLangInverse(Tran);
                             // Built once so every unit carries the same timestamp. The fields come
                             // from DateTime.UtcNow and are zero padded.
-                            string CreateTime = DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", System.Globalization.CultureInfo.InvariantCulture);
+                            string CreateTime = TMXSerializer.DateNow();
                             try
                             {
                                 TermFileSwrvice GetTerm = new TermFileSwrvice();

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace UEFrame.FileStyle
@@ -17,6 +19,15 @@ namespace UEFrame.FileStyle
 
         [XmlElement("body")]
         public TmxBody Body { get; set; }
+
+        /// <summary>
+        /// The TMX date of this moment, for creationdate and changedate: UTC in the form
+        /// YYYYMMDDThhmmssZ.
+        /// </summary>
+        public static string DateNow()
+        {
+            return DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", CultureInfo.InvariantCulture);
+        }
     }
 
     public class Header
