@@ -121,20 +121,9 @@ namespace Transmate
                 // its info file are updated from the form. If the folder is gone, nothing happens.
                 if (Directory.Exists(listmpi[0].ProjectLocation))
                 {
-                    if (listBoxControl1.Text == listBoxControl2.Text)
+                    if (!LanguagesAndDeadlineAccepted())
                     {
-                        XtraMessageBox.Show("对不起,不能选择相同语言对", "Transmate");
                         return;
-                    }
-                    if (dateTimePicker1.Checked)
-                    {
-                        DateTime dt1 = DateTime.Parse(dateTimePicker1.Value.ToString("yyyy-MM-dd HH:mm"));
-                        DateTime dt3 = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
-                        if (dt1.CompareTo(dt3) < 0)
-                        {
-                            XtraMessageBox.Show("对不起,截止时间不能早于当前时间", "Transmate");
-                            return;
-                        }
                     }
                     XmlDocument xmldoc = new XmlDocument();
                     xmldoc.Load(CreatingProject.XMLFile);
@@ -205,27 +194,9 @@ namespace Transmate
                 return;
             }
 
-            // Languages are compared by their display text, the same strings from lan that are
-            // written to the XML.
-            if (listBoxControl1.Text == listBoxControl2.Text)
+            if (!LanguagesAndDeadlineAccepted())
             {
-                XtraMessageBox.Show("对不起,不能选择相同语言对", "Transmate");
                 return;
-            }
-            if (dateTimePicker1.Checked)
-            {
-                DateTime date = dateTimePicker1.Value;
-                // Both times are cut to whole minutes before comparing, so a deadline inside the
-                // current minute is accepted. For example, now 10:30:45 and a deadline of 10:30:10
-                // both become 10:30 and pass.
-                DateTime dt1 = DateTime.Parse(date.ToString("yyyy-MM-dd HH:mm"));
-                DateTime dt2 = DateTime.Now;
-                DateTime dt3 = DateTime.Parse(dt2.ToString("yyyy-MM-dd HH:mm"));
-                if (dt1.CompareTo(dt3) < 0)
-                {
-                    XtraMessageBox.Show("对不起,截止时间不能早于当前时间", "Transmate");
-                    return;
-                }
             }
             string s = @"\";
             // If the last path segment is not the project name, the name is appended. The default
@@ -425,22 +396,9 @@ namespace Transmate
             }
             // Here the language and deadline checks run before the name checks, and the name
             // checks run only when a new project is built.
-            if (listBoxControl1.Text == listBoxControl2.Text)
+            if (!LanguagesAndDeadlineAccepted())
             {
-                XtraMessageBox.Show("对不起,不能选择相同语言对", "Transmate");
                 return;
-            }
-            if (dateTimePicker1.Checked)
-            {
-                DateTime date = dateTimePicker1.Value;
-                DateTime dt1 = DateTime.Parse(date.ToString("yyyy-MM-dd HH:mm"));
-                DateTime dt2 = DateTime.Now;
-                DateTime dt3 = DateTime.Parse(dt2.ToString("yyyy-MM-dd HH:mm"));
-                if (dt1.CompareTo(dt3) < 0)
-                {
-                    XtraMessageBox.Show("对不起,截止时间不能早于当前时间", "Transmate");
-                    return;
-                }
             }
             string strFileInfo = Path.Combine(proLocation, "FileInformation.ueprj");
 
@@ -692,6 +650,35 @@ namespace Transmate
             XmlNode node = xmlDoc.CreateNode(XmlNodeType.Element, name, null);
             node.InnerText = value;
             parentNode.AppendChild(node);
+        }
+
+        /// <summary>
+        /// The language pair and the deadline of the form, as creating and editing a project both
+        /// check them: the same language twice, or a deadline before now, is refused with a message.
+        /// </summary>
+        private bool LanguagesAndDeadlineAccepted()
+        {
+            // Languages are compared by their display text, the same strings from lan that are
+            // written to the XML.
+            if (listBoxControl1.Text == listBoxControl2.Text)
+            {
+                XtraMessageBox.Show("对不起,不能选择相同语言对", "Transmate");
+                return false;
+            }
+            if (dateTimePicker1.Checked)
+            {
+                // Both times are cut to whole minutes before comparing, so a deadline inside the
+                // current minute is accepted. For example, now 10:30:45 and a deadline of 10:30:10
+                // both become 10:30 and pass.
+                DateTime dt1 = DateTime.Parse(dateTimePicker1.Value.ToString("yyyy-MM-dd HH:mm"));
+                DateTime dt3 = DateTime.Parse(DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
+                if (dt1.CompareTo(dt3) < 0)
+                {
+                    XtraMessageBox.Show("对不起,截止时间不能早于当前时间", "Transmate");
+                    return false;
+                }
+            }
+            return true;
         }
 
         private void UpdateProjectNode(XmlNode nameNode)
