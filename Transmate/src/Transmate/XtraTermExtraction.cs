@@ -213,10 +213,11 @@ namespace Transmate
                                                     string[] numstr = stromg.Split(' ');
                                                     // numstr ends with an empty element from the
                                                     // trailing space, so Length - 1 is the word count. A
-                                                    // phrase is kept only when that count is greater
-                                                    // than the minimum. With the defaults 2 and 4, these
-                                                    // are the 3- and 4-word phrases starting at word j.
-                                                    if ((numstr.Length - 1) > Convert.ToInt32(textEdit1.Text.Trim()) && stromg != "")
+                                                    // phrase is kept only when that count is at least
+                                                    // the minimum, as in the Chinese/Japanese branch. With
+                                                    // the defaults 2 and 4, these are the 2- to 4-word
+                                                    // phrases starting at word j.
+                                                    if ((numstr.Length - 1) >= Convert.ToInt32(textEdit1.Text.Trim()) && stromg != "")
                                                     {
                                                         Regex reg2 = new Regex("[a-zA-Z]+");
                                                         MemoryFields ms = new MemoryFields();                                                      
@@ -264,8 +265,10 @@ namespace Transmate
                                                     Match eadmatch = reg3.Match(Tword);
                                                     if (eadmatch.Success == true)
                                                     {
+                                                        // Tword has no trailing space, so Tint.Length is its
+                                                        // word count; kept at a minimum of one word.
                                                         string[] Tint = Tword.Split(' ');
-                                                        if ((Tint.Length - 1) > Convert.ToInt32(textEdit1.Text.Trim()) && Tword != "")
+                                                        if (Tint.Length >= Convert.ToInt32(textEdit1.Text.Trim()) && Tword != "")
                                                         {
                                                             MemoryFields MS = new MemoryFields();
                                                             List<MemoryFields> tempMF = listMf.FindAll(p => p.Orig == Tword);//最末位单词数累计
@@ -297,7 +300,7 @@ namespace Transmate
                                                     // Phrases here are bounded by the end of the chunk.
                                                     // The longest has max - 1 words or the words left,
                                                     // whichever is fewer, and the same
-                                                    // greater-than-minimum rule applies.
+                                                    // at-least-the-minimum rule applies.
                                                     for (int v = 0; v < (Convert.ToInt32(textEdit2.Text.Trim()) - 1); v++)
                                                     {
                                                         if ((j + v) <= (smalllist.Length - 1))
@@ -308,7 +311,7 @@ namespace Transmate
                                                             if (eadmatch.Success == true)
                                                             {
                                                                 string[] str1 = Tword.Split(' ');
-                                                                if ((str1.Length - 1) > Convert.ToInt32(textEdit1.Text.Trim()) && Tword != "")
+                                                                if ((str1.Length - 1) >= Convert.ToInt32(textEdit1.Text.Trim()) && Tword != "")
                                                                 {
                                                                     MemoryFields MS = new MemoryFields();                                                                   
                                                                     MS.Orig = Tword.Substring(0, Tword.Length - 1);
