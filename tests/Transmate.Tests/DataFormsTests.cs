@@ -215,7 +215,7 @@ namespace Transmate.Tests
         [Fact]
         public void Memory_manager_imports_and_exports_the_exchange_formats()
         {
-            string mem = Memory("a.uetm", "cat", "猫");
+            string mem = Memory("a.uetm", "façade", "立面");
             XtraMemoryForm form = new XtraMemoryForm(Registry(mem, "英语", "中文简体"));
             View(form).FocusedRowHandle = 0;
             string tmx = InDir("in.tmx");
@@ -248,7 +248,8 @@ namespace Transmate.Tests
             List<UEFrame.FileStyle.TMX> entries = new UEFrame.FileStyle.TBXFile().OpenTMX(tbx);
             Assert.Equal(new[] { "英语", "中文简体" }, entries[1].Tu.Select(t => t.Lang));
             Assert.Equal(new[] { "dog", "狗" }, entries[1].Tu.Select(t => t.SouWord));
-            Assert.Equal("cat\t猫\r\ndog\t狗\r\nbird\t鸟\r\n", File.ReadAllText(tabbed, System.Text.Encoding.GetEncoding("gb2312")));
+            // ç, outside GB2312, stays.
+            Assert.Equal("façade\t立面\r\ndog\t狗\r\nbird\t鸟\r\n", File.ReadAllText(tabbed));
         }
 
         [Fact]
@@ -350,18 +351,22 @@ namespace Transmate.Tests
         [Fact]
         public void Memory_data_editor_imports_and_exports()
         {
-            string mem = Memory("a.uetm", "cat", "猫");
+            string mem = Memory("a.uetm", "façade", "立面");
             XtraMemoryData form = new XtraMemoryData("英语", "中文简体", mem);
             string tbx = InDir("in.tbx");
             File.WriteAllText(tbx, "<martif type=\"TBX\"><text><body><termEntry><langSet xml:lang=\"en-us\"><tig><term>dog</term></tig></langSet><langSet xml:lang=\"zh-cn\"><tig><term>狗</term></tig></langSet></termEntry></body></text></martif>");
             string tmx = InDir("out.tmx");
-            using (ProjectDialogs d = new ProjectDialogs(Choose(tbx), Choose(tmx, 5)))
+            string txt = InDir("out.txt");
+            using (ProjectDialogs d = new ProjectDialogs(Choose(tbx), Choose(tmx, 5), Choose(txt, 1), Fill<QuaraTia.XtraExportPresentation>("simpleButton1")))
             {
                 form.ImportData();
                 form.ExportData();
-                Assert.Equal(new[] { "导入记忆库成功，总条数1条，插入了1条", "成功导出2条数据" }, d.Messages);
+                form.ExportData();
+                Assert.Equal(new[] { "导入记忆库成功，总条数1条，插入了1条", "成功导出2条数据", "成功导出2条数据" }, d.Messages);
             }
-            Assert.Equal(new[] { "cat", "dog" }, Column(form, "Orig"));
+            Assert.Equal(new[] { "façade", "dog" }, Column(form, "Orig"));
+            // ç, outside GB2312, stays in the text export.
+            Assert.Contains("façade", File.ReadAllText(txt));
             List<UEFrame.FileStyle.TMX> units = new UEFrame.FileStyle.TMXFile().OpenTMX(tmx);
             Assert.Equal(new[] { "dog", "狗" }, units[1].Tu.Select(t => t.SouWord));
             Assert.Equal(new[] { "英语", "中文简体" }, units[1].Tu.Select(t => t.Lang));
@@ -511,23 +516,27 @@ namespace Transmate.Tests
         [Fact]
         public void Term_data_editor_imports_and_exports()
         {
-            string tb = TermBase("t.uetb", "cat", "猫");
+            string tb = TermBase("t.uetb", "façade", "立面");
             XtraTermbaseData form = new XtraTermbaseData("英语", "中文简体", tb);
             string txt = InDir("in.txt");
             File.WriteAllText(txt, "dog\t狗\nbird\t鸟\n");
             string tbx = InDir("out.tbx");
+            string outTxt = InDir("out.txt");
             using (ProjectDialogs d = new ProjectDialogs(Choose(txt), Form<QuaraTia.XtraTermForm>(f =>
             {
                 Get<RadioGroup>(f, "radioGroup1").SelectedIndex = 1;
                 Click(f, "simpleButton2");
-            }), Choose(tbx, 4)))
+            }), Choose(tbx, 4), Choose(outTxt, 1), Fill<QuaraTia.XtraExportPresentation>("simpleButton1")))
             {
                 form.ImportData();
                 form.ExportData();
-                Assert.Equal(new[] { "术语文件导入成功！一共添加2条", "成功导出3条数据到tbx术语库" }, d.Messages);
+                form.ExportData();
+                Assert.Equal(new[] { "术语文件导入成功！一共添加2条", "成功导出3条数据到tbx术语库", "成功导出3条数据到TXT术语库" }, d.Messages);
             }
-            Assert.Equal(new[] { "cat", "dog", "bird" }, Column(form, "Orig"));
-            Assert.Equal(new[] { "cat", "dog", "bird" }, new UEFrame.FileStyle.TBXFile().OpenTMX(tbx).Select(t => t.Tu[0].SouWord));
+            Assert.Equal(new[] { "façade", "dog", "bird" }, Column(form, "Orig"));
+            Assert.Equal(new[] { "façade", "dog", "bird" }, new UEFrame.FileStyle.TBXFile().OpenTMX(tbx).Select(t => t.Tu[0].SouWord));
+            // ç, outside GB2312, stays in the text export.
+            Assert.Equal(new[] { "façade", "立面", "dog", "狗", "bird", "鸟" }, File.ReadAllLines(outTxt));
         }
 
         [Fact]
@@ -645,6 +654,8 @@ namespace Transmate.Tests
                 Click(f, "simpleButton1");
             }, new[] { Choose(tb) }, "Open the translation memory now.", "Save the translation memory, then close the translation memory and exit.");
             Assert.Equal(3, terms.Single(t => t.Orig == "the translation memory").Number);
+            // Two words, the minimum length, count too.
+            Assert.Equal(3, terms.Single(t => t.Orig == "translation memory").Number);
             // Once only: below the minimum frequency.
             Assert.DoesNotContain(terms, t => t.Orig == "Open the translation");
             Assert.Equal(new[] { "the translation memory" }, new TermFileSwrvice().QueryTerm("英语", "中文简体", tb).Select(t => t.Orig));
@@ -739,7 +750,8 @@ namespace Transmate.Tests
         [Fact]
         public void Term_base_manager_imports_sdltb_and_exports_text()
         {
-            string tb = TermBase("t.uetb", "cat", "猫");
+            // ç is outside GB2312.
+            string tb = TermBase("t.uetb", "façade", "立面");
             XtraCorpusForm form = new XtraCorpusForm(TermRegistry(tb, "英语", "中文简体"));
             View(form).FocusedRowHandle = 0;
             string sdltb = InDir("in.sdltb");
@@ -752,7 +764,7 @@ namespace Transmate.Tests
                 Assert.Equal("导入术语库成功，总条数1条，插入了1条", d.Messages[0]);
             }
             // Two lines a pair, written with WriteLine.
-            Assert.Equal(string.Join(Environment.NewLine, "cat", "猫", "glossary", "术语表", ""), File.ReadAllText(txt, System.Text.Encoding.GetEncoding("gb2312")));
+            Assert.Equal(string.Join(Environment.NewLine, "façade", "立面", "glossary", "术语表", ""), File.ReadAllText(txt));
         }
 
         [Fact]

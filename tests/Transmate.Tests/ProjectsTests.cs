@@ -951,6 +951,14 @@ namespace Transmate.Tests
             ProjectDialogs export = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, tmx, 5));
             using (export) f.MemExport();
             Assert.True(File.Exists(tmx));
+            // The text export and the menu's tab-separated one are read back as UTF-8.
+            string txt = Path.Combine(Home, "m1.txt");
+            ProjectDialogs text = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, txt, 1), layout => Press(layout, "simpleButton1"));
+            using (text) f.MemExport();
+            Assert.Contains("早上好。", File.ReadAllText(txt));
+            string tabbed = Path.Combine(Home, "m1.tab.txt");
+            using (new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, tabbed))) Call(f, "制表符分割ToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal("Good morning.\t早上好。\r\n", File.ReadAllText(tabbed));
 
             view.FocusedRowHandle = 1;
             ProjectDialogs import = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, tmx));
@@ -997,18 +1005,26 @@ namespace Transmate.Tests
             // A TBX with one term goes in, then out again.
             string tbxIn = Path.Combine(Home, "in.tbx");
             File.WriteAllText(tbxIn, "<?xml version=\"1.0\" encoding=\"utf-8\"?><martif type=\"TBX\" xml:lang=\"en\"><martifHeader><fileDesc><sourceDesc><p/></sourceDesc></fileDesc></martifHeader>" +
-                "<text><body><termEntry id=\"c1\"><langSet xml:lang=\"en-US\"><tig><term>cat</term></tig></langSet><langSet xml:lang=\"zh-CN\"><tig><term>猫</term></tig></langSet></termEntry></body></text></martif>");
+                "<text><body><termEntry id=\"c1\"><langSet xml:lang=\"en-US\"><tig><term>façade</term></tig></langSet><langSet xml:lang=\"zh-CN\"><tig><term>立面</term></tig></langSet></termEntry></body></text></martif>");
             view.FocusedRowHandle = 0;
             ProjectDialogs import = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, tbxIn));
             using (import) f.TermImport();
             List<MemoryFields> rows = new TermFileSwrvice().QueryTerm("英语", "中文简体", term);
-            Assert.Equal("cat", rows.Single().Orig);
-            Assert.Equal("猫", rows.Single().Tran);
+            Assert.Equal("façade", rows.Single().Orig);
+            Assert.Equal("立面", rows.Single().Tran);
 
             string tbxOut = Path.Combine(Home, "out.tbx");
             ProjectDialogs export = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, tbxOut, 4));
             using (export) f.TermExport();
-            Assert.Contains("猫", File.ReadAllText(tbxOut));
+            Assert.Contains("立面", File.ReadAllText(tbxOut));
+            // The text export keeps ç, which is outside GB2312.
+            string txtOut = Path.Combine(Home, "out.txt");
+            ProjectDialogs text = new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, txtOut, 1), layout => Press(layout, "simpleButton1"));
+            using (text) f.TermExport();
+            Assert.Equal(new[] { "façade", "立面" }, File.ReadAllLines(txtOut));
+            string tabbed = Path.Combine(Home, "out.tab.txt");
+            using (new ProjectDialogs(dialog => ProjectDialogs.ChooseFile(dialog, tabbed))) Call(f, "分割的文本文件ToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal("façade\t立面\r\n", File.ReadAllText(tabbed));
 
             ProjectDialogs delete = new ProjectDialogs();
             using (delete) f.TermDelete();

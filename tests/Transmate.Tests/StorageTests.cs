@@ -177,7 +177,7 @@ namespace Transmate.Tests
             Assert.True(TermType.Single == TermType.TXT_NORMAL && TermType.Flat == TermType.TXT_NORMAL && TermType.PageBreak == TermType.TXT_NORMAL
                 && TermType.Term == TermType.TXT_NORMAL && TermType.Tabseperated == TermType.TXT_NORMAL);
 
-            // Two lines a pair, in GB2312 as the txt export writes it.
+            // Two lines a pair, in GB2312.
             string twoLines = InDir("two.txt");
             File.WriteAllText(twoLines, "Good morning.\r\n早上好。\r\n\r\nGood bye.\r\n再见。\r\n", Encoding.GetEncoding("gb2312"));
             string mem = InDir("e.uetm");

@@ -417,7 +417,7 @@ namespace MemoryDataBaseInfo
         }
 
         /// <summary>
-        /// 文本文件:有BOM按BOM,否则按UTF-8,不是UTF-8时按GB2312(导出的文本文件是GB2312)
+        /// 文本文件:有BOM按BOM,否则按UTF-8,不是UTF-8时按GB2312
         /// </summary>
         private static string ReadText(string file)
         {

@@ -276,9 +276,9 @@ namespace Transmate
                                 if (list.Count > 0)
                                 {
                                     System.IO.FileStream memTxtFile = new System.IO.FileStream(memSaveDialog.FileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-                                    // Text is written in GB2312, so characters outside that code
-                                    // page cannot be written as-is.
-                                    System.IO.StreamWriter writer = new System.IO.StreamWriter(memTxtFile, System.Text.Encoding.GetEncoding("gb2312"));
+                                    // Text is written in UTF-8, so every character is written
+                                    // as it is.
+                                    System.IO.StreamWriter writer = new System.IO.StreamWriter(memTxtFile, System.Text.Encoding.UTF8);
                                     // Bilingual writes the source and the translation on alternate
                                     // lines. Tab-separated writes one "source<TAB>translation"
                                     // line per entry. Any other TT value produces an empty file,

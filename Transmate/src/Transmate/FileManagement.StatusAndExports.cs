@@ -243,9 +243,9 @@ namespace Transmate
                             // Create empties an existing file before writing.
                             // Writing starts at offset 0.
                             FileStream fs = new FileStream(saveFileDialog.FileName, FileMode.Create, System.IO.FileAccess.ReadWrite);
-                            // Each pair is written as one GB2312 line: source, a tab, the target,
+                            // Each pair is written as one UTF-8 line: source, a tab, the target,
                             // then CRLF.
-                            StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.GetEncoding("gb2312"));
+                            StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.UTF8);
                             foreach (MemoryFields item in list)
                             {
                                 // A tab or line break inside Orig or Tran ends up inside that same
@@ -464,9 +464,9 @@ namespace Transmate
                             // As in the memory export, an existing file is emptied,
                             // and writing starts at its beginning.
                             FileStream fs = new FileStream(saveFileDialog.FileName, FileMode.Create, System.IO.FileAccess.ReadWrite);
-                            // Pairs are written in GB2312, one per CRLF line, with a tab between
+                            // Pairs are written in UTF-8, one per CRLF line, with a tab between
                             // source and target.
-                            StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.GetEncoding("gb2312"));
+                            StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.UTF8);
                             foreach (MemoryFields item in list)
                             {
                                 sw.Write(item.Orig + "\t" + item.Tran + "\r\n");

@@ -572,10 +572,9 @@ namespace Transmate
                                             // FileMode.Create truncates an existing file of the
                                             // same name.
                                             FileStream fs = new FileStream(sfd.FileName, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-                                            // The text export is written in the GB2312 code page,
-                                            // not UTF-8, so characters outside that set cannot be
-                                            // represented.
-                                            StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.GetEncoding("gb2312"));
+                                            // The text export is written in UTF-8, so terms in any
+                                            // language keep their characters.
+                                            StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.UTF8);
                                             // OrigTran writes the source and the translation on
                                             // alternating lines. Term writes one tab-separated
                                             // pair per line ending in CRLF, e.g. "apple\t苹果\r\n".

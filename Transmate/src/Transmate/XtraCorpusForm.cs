@@ -1355,10 +1355,9 @@ namespace Transmate
                                 if (list.Count > 0)
                                 {
                                     FileStream fs = new FileStream(dlg.FileName, FileMode.Create, FileAccess.ReadWrite);
-                                    // The text file is written as GB2312. Characters outside that
-                                    // code page go through the encoder's fallback instead of being
-                                    // written as they are.
-                                    StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.GetEncoding("gb2312"));
+                                    // The text file is written as UTF-8, so every character is
+                                    // written as it is.
+                                    StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.UTF8);
                                     // Diagonal writes the source and the translation on
                                     // alternating lines. Flat writes one "source<TAB>translation"
                                     // line per term, ending in CRLF. Any other TermType writes no

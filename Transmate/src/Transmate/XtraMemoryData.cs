@@ -271,7 +271,7 @@ namespace Transmate
                         {
                             return;
                         }
-                        using (StreamWriter sw = new StreamWriter(save.FileName, false, Encoding.GetEncoding("gb2312")))
+                        using (StreamWriter sw = new StreamWriter(save.FileName, false, Encoding.UTF8))
                         {
                             foreach (MemoryFields item in list)
                             {

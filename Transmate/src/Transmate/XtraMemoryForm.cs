@@ -1282,7 +1282,7 @@ namespace Transmate
                                     if (list.Count > 0)
                                     {
                                         StreamWriter sw = new StreamWriter(new FileStream(sf.FileName, FileMode.Create, FileAccess.ReadWrite),
-                                            Encoding.GetEncoding("gb2312"));
+                                            Encoding.UTF8);
                                         // Double writes each pair on two lines, source and then
                                         // target. Single writes "source\ttarget\r\n" on one line.
                                         if (xng.TT == TermType.Double)

@@ -862,8 +862,8 @@ namespace Transmate
                                     if (lstsourece.Count > 0)
                                     {
                                         FileStream fs = new FileStream(open.FileName, FileMode.Create, FileAccess.ReadWrite);
-                                        // The text export is written in gb2312.
-                                        StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.GetEncoding("gb2312"));
+                                        // The text export is written in UTF-8.
+                                        StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.UTF8);
                                         // OneLIne writes the source and the target on separate
                                         // lines, two lines per entry. PageBreak writes one line
                                         // per entry, with a tab between source and target.
